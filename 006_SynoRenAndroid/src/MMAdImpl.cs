@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+
+namespace SynoRen.Android {
+	partial class MMAdImpl {
+	}
+}

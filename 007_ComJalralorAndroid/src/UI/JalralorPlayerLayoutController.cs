@@ -1,0 +1,77 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Jalralor.Android.UI {
+	[global::Android.Runtime.RegisterAttribute ("com/jalralor/android/ui/JalralorPlayerLayoutController", DoNotGenerateAcw=true)]
+	public partial class JalralorPlayerLayoutController : global::Com.Jalralor.Android.UI.AbstractJalralorPlayerLayoutController {
+		/// <summary>
+		/// Cached JNI class handle, filled on first use by FindClass through the ref argument so
+		/// later lookups skip the class search; "new" hides the base class's handle so each level
+		/// keeps its own.
+		/// </summary>
+		internal static new IntPtr java_class_handle;
+		internal static new IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/jalralor/android/ui/JalralorPlayerLayoutController", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// The runtime compares this class and type against the instance's own to decide whether a
+		/// call can go straight to this level or must be dispatched as an override.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (JalralorPlayerLayoutController); }
+		}
+
+		/// <summary>
+		/// Used by the runtime to wrap an existing Java object; transfer says whether this wrapper
+		/// takes over the JNI reference.
+		/// </summary>
+		protected JalralorPlayerLayoutController (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+	/// <summary>
+	/// Constructor and method IDs start as zero and are meant to be looked up once, then reused.
+	/// </summary>
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_Lcom_jalralor_android_ui_AbstractJalralorPlayerLayoutController_DefaultControlStyle_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_Lcom_jalralor_android_ui_AbstractJalralorPlayerLayoutController_DefaultControlStyle_Lcom_jalralor_android_EmbedTokenGenerator_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_Lcom_jalralor_android_ui_AbstractJalralorPlayerLayoutController_DefaultControlStyle_Lcom_jalralor_android_EmbedTokenGenerator_Lcom_jalralor_android_configuration_Options_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Lcom_jalralor_android_JalralorPlayer_Lcom_jalralor_android_ui_AbstractJalralorPlayerLayoutController_DefaultControlStyle_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_Lcom_jalralor_android_configuration_Options_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_Lcom_jalralor_android_EmbedTokenGenerator_;
+	static IntPtr id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Lcom_jalralor_android_JalralorPlayer_;
+#pragma warning restore 649
+
+		static Delegate cb_doFullscreenChange_Z;
+#pragma warning disable 0169
+		/// <summary>
+		/// Builds the JNI callback delegate once and keeps it in a static field so it stays
+		/// reachable while Java code can still call it.
+		/// </summary>
+		static Delegate GetDoFullscreenChange_ZHandler ()
+		{
+			if (cb_doFullscreenChange_Z == null)
+				cb_doFullscreenChange_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_DoFullscreenChange_Z);
+			return cb_doFullscreenChange_Z;
+		}
+
+		static void n_DoFullscreenChange_Z (IntPtr jnienv, IntPtr native__this, bool p0)
+		{
+			// DoNotTransfer because the Java caller still owns native__this; the wrapper must not
+			// release it.
+			global::Com.Jalralor.Android.UI.JalralorPlayerLayoutController __this = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.UI.JalralorPlayerLayoutController> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.DoFullscreenChange (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_doFullscreenChange_Z;
+	}
+}

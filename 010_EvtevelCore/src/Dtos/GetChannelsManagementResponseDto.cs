@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+using Evtevel.Core.Code.Evtevel.Core.UI.Adapters.MainScreenAdapter;
+
+namespace Evtevel.Core.Dtos
+{
+    [DataContract]
+    public class GetChannelsManagementResponseDto
+    {
+        [DataMember]
+        public long UniqueId { get; set; }
+
+        [DataMember]
+        public List<ChannelsManagementData> Data { get; set; }
+
+        [DataMember]
+        public AllChannelsDto allChannels { get; set; }
+
+        [DataMember]
+        public List<SubSection> Sections { get; set; }
+
+        [DataMember]
+        public BreakingNewsDto breakingNews { get; set; }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace Evtevel.Core.Models
+{
+	public class Link
+	{
+		public Link()
+		{		
+		}
+
+		/// <summary>
+		/// LinkUrl
+		/// </summary>
+		public string Url{ get; set;}
+
+		/// <summary>
+		/// ExternalUrl
+		/// </summary>
+		public string ExternalUrl{ get; set;}
+
+		/// <summary>
+		/// DisplayText
+		/// </summary>
+		public string DisplayText{ get; set;}
+
+		/// <summary>
+		/// Foreign Item ID
+		/// </summary>
+		public string ForeignId { get; set; }
+
+		public int Order{ get; set;}
+
+		/// <summary>
+		/// ForeignId is not compared. If Url, ExternalUrl or DisplayText is null on this link, the
+		/// comparison throws. GetHashCode is not overridden to match.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			var otherLink = obj as Link;
+			if (otherLink == null)
+			{
+				return false;
+			}
+
+			var result = Url.Equals(otherLink.Url) && 
+				ExternalUrl.Equals(otherLink.ExternalUrl) && 
+				DisplayText.Equals(otherLink.DisplayText) && 
+				Order == otherLink.Order;
+
+			return result;
+		}		
+	}	
+}

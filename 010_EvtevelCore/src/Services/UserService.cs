@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using Synolor.Core.Services;
+using Evtevel.Core.ViewModels;
+using System.Threading.Tasks;
+using Evtevel.Core.Models;
+using System.Linq;
+using Synolor.Core.Templates;
+using Synolor.Core.Models;
+
+namespace Evtevel.Core.Services
+{
+    public class UserService : IUserService
+    {
+
+        private bool _isInit = true;
+        public UserService()
+        {
+        }
+
+
+        #region IUserService implementation
+
+        public Channel CurrentChannel { get; set; }
+
+        public string CurrentArticleId { get; set; }
+
+        public async Task<bool> Init()
+        {
+            _isInit = true;
+            return true;
+        }
+
+        public void PostInit()
+        {
+        }
+
+        public bool IsInit { get { return _isInit; }  }
+
+        /// <summary>
+        /// Items that are not ActiveArticle become null entries rather than being dropped, so the
+        /// count matches FilteredArticles.
+        /// </summary>
+        public IEnumerable<Article> VisibleArticles
+        {
+            get
+            {
+                if (FilteredArticles != null)
+                {
+                    return (FilteredArticles.Select(article => (article as ActiveArticle != null) ? (article as ActiveArticle).TheItem : null)).ToList();
+                }
+                return new List<Article>();
+            }
+        }
+
+        /// <summary>
+        /// Not initialised here, so the add and remove calls throw until it is assigned.
+        /// </summary>
+        public List<ActiveArticle> BookMarkedArticles { get; set; }
+
+        public void AddArticleToBookMarkedArticles(ActiveArticle article)
+        {
+            BookMarkedArticles.Add(article);
+        }
+
+        public void RemoveArticleFromeBookMarkedArticles(string id)
+        {
+            // Only the first article with a matching Id is removed.
+            var art = BookMarkedArticles.FirstOrDefault(a => a.TheItem.Id == id);
+            if (art != null)
+            {
+                BookMarkedArticles.Remove(art);
+            }
+        }
+
+        public IEnumerable<ITemplateItem> FilteredArticles { get; set; }
+
+        #endregion
+    }
+}

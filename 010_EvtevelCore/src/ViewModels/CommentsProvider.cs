@@ -1,0 +1,11 @@
+namespace Evtevel.Core.ViewModels
+{
+	/// <summary>
+	/// Comment services that can be chosen for article discussion.
+	/// </summary>
+	public enum CommentsProvider
+	{
+		Disqus,
+		LiveFyre
+	}
+}

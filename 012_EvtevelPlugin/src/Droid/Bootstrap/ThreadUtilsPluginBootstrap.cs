@@ -1,0 +1,14 @@
+using Cirrious.CrossCore.Plugins;
+using Cirrious.MvvmCross.Plugins.ThreadUtils;
+
+namespace Evtevel.Plugin.Droid.Bootstrap
+{
+    /// <summary>
+    /// The generic argument names the ThreadUtils plugin loader; MvvmCross finds and runs this
+    /// bootstrap action at setup.
+    /// </summary>
+    public class ThreadUtilsPluginBootstrap
+        : MvxPluginBootstrapAction<PluginLoader>
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Cirrious.CrossCore;
+using Cirrious.CrossCore.Converters;
+using Cirrious.CrossCore.Localization;
+using Cirrious.CrossCore.IoC;
+
+namespace Evtevel.Plugin.Social
+{
+    /// <summary>
+    /// Empty placeholder with no registrations; it exists only so the type is present.
+    /// </summary>
+    internal class Setup 
+    {    
+
+        public Setup()
+        {
+        }
+
+    }
+}

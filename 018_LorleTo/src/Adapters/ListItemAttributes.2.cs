@@ -1,0 +1,20 @@
+namespace LorleTo.Adapters
+{
+    /// <summary>
+    /// How article captions sit relative to the image.
+    /// </summary>
+    public enum AnnotationType
+    {
+        Standard,
+        FullImageRegular,
+        FullImageBottom,
+        NoImageRegular
+    }
+
+    public enum CellType
+    {
+        FullImage,
+        Standard,
+        Mixed
+    }
+}

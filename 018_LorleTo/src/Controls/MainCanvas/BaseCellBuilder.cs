@@ -1,0 +1,24 @@
+namespace LorleTo.Controls.MainCanvas
+{
+    /// <summary>
+    /// Builds one cell; all setup happens in Build.
+    /// </summary>
+    internal interface ICellBuilder
+    {
+        void Build();
+    }
+
+    internal enum ImageBorderType
+    {
+        Standard,
+        DropShadow,
+        WhiteBorder,
+        GrayBorder
+    }
+
+    internal enum ImagePosition
+    {
+        BelowText,
+        AboveText
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Globalization;
+using Android.Content;
+using Android.Content.Res;
+using Cirrious.CrossCore.Converters;
+
+namespace LorleTo.Converters
+{
+	public class SmallSuPaddingValueConverter : MvxValueConverter<string, PaddingValues>
+	{
+		protected override PaddingValues Convert (string value, Type targetType, object parameter,
+		                                              CultureInfo culture)
+		{
+			var padding = new PaddingValues ();
+			// Null or empty input yields a default PaddingValues, so no left padding is applied.
+			if (string.IsNullOrEmpty (value)) {
+				return padding;
+			}
+			// The dimension is read from Resources.System and converted to pixels, and only the
+			// left side receives it.
+			int dimension = Resources.System.GetDimensionPixelSize (Resource.Dimension.su_small_padding);
+			padding.PaddingLeft = dimension;
+			return padding;
+		}
+	}
+}
