@@ -83,7 +83,7 @@ namespace Synolor.Core
         /// The Font rule kind tags this string, written as "size,color,weight", for example
         /// "20,#000000,Bold".
         /// </summary>
-        [Synolor(SynolorAttributes.Font)]
+        [SynolorAttribute(SynolorAttributes.Font)]
         [DataMember]
         public string TitleFontAttributes { get; set; }
         /// <summary>

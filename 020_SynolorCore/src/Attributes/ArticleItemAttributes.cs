@@ -500,7 +500,7 @@ namespace Synolor.Core.Attributes
         /// Builds a new instance on each call, so the caller owns the result. The id is stored as
         /// given; duplicate ids make instances compare equal under ArticleItemAttributesComparer.
         /// </summary>
-        public static ArticleItemAttributes CreateDefaultItem(int id)
+        public static ArticleItemAttributes CreateDefaultItem(int id = 0)
         {
             ArticleItemAttributes temp = new ArticleItemAttributes();
             temp.Id = id;

@@ -11,13 +11,13 @@ namespace Synolor.Core.Attributes
     [DataContract]
     public class ButtonsAttributes:IValidAttribute
     {
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public String BackgroundColor { get; set; }
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public String TextColor { get; set; }
-        [DataMember, Synolor(SynolorAttributes.ButtonStyle)]
+        [DataMember, SynolorAttribute(SynolorAttributes.ButtonStyle)]
         public String ButtonStyle { get; set; }
-        [Synolor(SynolorAttributes.ButtonFont), DataMember]
+        [SynolorAttribute(SynolorAttributes.ButtonFont), DataMember]
         public string ButtonFont { get; set; }
 
         /// <summary>

@@ -35,15 +35,15 @@ namespace Synolor.Core.Attributes
         }
 
 
-        [DataMember, Synolor(SynolorAttributes.FontType)]
+        [DataMember, SynolorAttribute(SynolorAttributes.FontType)]
         public String FontType { get; set; }
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public String BackgroundColor { get; set; }
-        [DataMember, Synolor(SynolorAttributes.ButtonStyle)]
+        [DataMember, SynolorAttribute(SynolorAttributes.ButtonStyle)]
         public String ButtonStyle { get; set; }
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public String PagerDotsSelectedColor { get; set; }
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public String PagerDotsUnSelectedColor { get; set; }
         /// <summary>
         /// Not tagged with Synolor, so it is not range-checked and a deserialized 0 passes
@@ -59,13 +59,13 @@ namespace Synolor.Core.Attributes
         [DataMember]
         public int PackageId { get; set; }
 
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public string SecondaryCategoryFGColor { get; set; }
 
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public string SecondaryBGColor { get; set; }
 
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public string SecondaryFGColor { get; set; }
 
         public bool IsValid

@@ -33,7 +33,7 @@ namespace Synolor.Core.Attributes
             get { return _defaultItem; }
         }
 
-        [DataMember, Synolor(SynolorAttributes.Columns)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Columns)]
         public Int32 Columns { get; set; }
         [DataMember]
         public Int32 ColumnsStyleId { get; set; }
@@ -49,13 +49,13 @@ namespace Synolor.Core.Attributes
         public Boolean Separators { get; set; }
         [DataMember]
         public Int32 SeparatorsWidth { get; set; }
-        [DataMember, Synolor(SynolorAttributes.Color)]
+        [DataMember, SynolorAttribute(SynolorAttributes.Color)]
         public String SeparatorsColor { get; set; }
-        [DataMember, Synolor(SynolorAttributes.SeparatorStyle)]
+        [DataMember, SynolorAttribute(SynolorAttributes.SeparatorStyle)]
         public String SeparatorsStyle { get; set; }
         [DataMember]
         public Boolean BreakingNews { get; set; }
-        [DataMember, Synolor(SynolorAttributes.OverlayPadding)]
+        [DataMember, SynolorAttribute(SynolorAttributes.OverlayPadding)]
         public String Margins { get; set; }
 
         /// <summary>

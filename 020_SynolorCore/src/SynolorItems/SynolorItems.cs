@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Synolor.Core.SynolorItems
 {
     /// <summary>
@@ -8,6 +10,13 @@ namespace Synolor.Core.SynolorItems
         string Name { get; }
         string Class { get; }
     }
+    /// <summary>
+    /// An ordered list of parsed items, itself an item.
+    /// </summary>
+    public interface ISynolorItemContainer : IList<ISynolorItem>, ISynolorItem
+    {
+    }
+
     public enum SpanType
     {
         Bold,

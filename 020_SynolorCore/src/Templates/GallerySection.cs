@@ -1,4 +1,3 @@
-using Synolor.Core.Interfaces;
 using Synolor.Core.Models;
 using System;
 using Synolor.Core.Attributes;

@@ -44,7 +44,7 @@ namespace Synolor.Core.Templates
             _length = !Vertical ? lineWidth : lineHeight;
         }
 
-        public Separator(int x, int y, int width, int length, bool isVertical, string type)
+        public Separator(int x, int y, int width, int length, bool isVertical, string type = null)
         {
             _x = x;
             _y = y;

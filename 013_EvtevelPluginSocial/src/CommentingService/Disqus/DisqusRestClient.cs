@@ -120,7 +120,7 @@ namespace Evtevel.Plugin.Social.CommentingService.Disqus
         {
             // AddQueryParam comes from Evtevel.Utils.Helpers and appends the dictionary to the
             // resolved endpoint.
-            var requestUri = new Uri(BaseApiUri, callUri).AddQueryParam(queryParams);
+            var requestUri = HttpHelper.AddQueryParam(new Uri(BaseApiUri, callUri), queryParams);
             return _restService.GetAsync<T>(requestUri, cancellationToken);
         }
 

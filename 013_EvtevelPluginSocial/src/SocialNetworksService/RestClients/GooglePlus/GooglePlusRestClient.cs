@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using Evtevel.Utils.Exceptions;
 using Evtevel.Utils.Helpers;
 using Evtevel.Utils.RestClient;
 
