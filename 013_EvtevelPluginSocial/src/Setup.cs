@@ -1,6 +1,5 @@
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Converters;
-using Cirrious.CrossCore.Localization;
 using Cirrious.CrossCore.IoC;
 
 namespace Evtevel.Plugin.Social
