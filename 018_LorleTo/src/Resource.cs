@@ -64,6 +64,32 @@ namespace LorleTo
             public const int zoom_in_sub = 2130968607;
             public const int zoom_out_root = 2130968608;
             public const int zoom_out_sub = 2130968609;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f040400.
+            public const int FadeIn = 2130969600;
+            public const int FadeOut = 2130969601;
+            public const int bookmark_icon_shrink = 2130969602;
+            public const int bookmark_shrink_animation = 2130969603;
+            public const int breaking_news_slide_in = 2130969604;
+            public const int breaking_news_slide_out = 2130969605;
+            public const int fade_In = 2130969606;
+            public const int fade_in = 2130969607;
+            public const int menu_slide_in_from_left = 2130969608;
+            public const int menu_slide_in_from_right = 2130969609;
+            public const int menu_slide_out_to_left = 2130969610;
+            public const int menu_slide_out_to_right = 2130969611;
+            public const int new_articles_message_slide_in = 2130969612;
+            public const int new_articles_message_slide_out = 2130969613;
+            public const int packageE_deleteBookmarkListItem_fadeOut = 2130969614;
+            public const int pullrefresh_title_slide_in = 2130969615;
+            public const int pullrefresh_title_slide_out = 2130969616;
+            public const int purchase_animation = 2130969617;
+            public const int slide_left_in = 2130969618;
+            public const int slide_left_out = 2130969619;
+            public const int slide_out_bottom = 2130969620;
+            public const int slide_right_in = 2130969621;
+            public const int slide_up_fade_in = 2130969622;
+            public const int zominA = 2130969623;
+            public const int zominB = 2130969624;
 
             static Animation()
             {
@@ -75,6 +101,26 @@ namespace LorleTo
             }
         }
 
+        public class Animator
+        {
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f0e0400.
+            public const int bubble_toolip_appear = 2131624960;
+            public const int fade_in_animation = 2131624961;
+            public const int fade_in_animation_fullscreen = 2131624962;
+            public const int fade_in_animation_text = 2131624963;
+            public const int fade_out_animation_fullscreen = 2131624964;
+            public const int fadeout = 2131624965;
+
+            static Animator()
+            {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Animator()
+            {
+            }
+        }
+
         public class Array
         {
             public const int pp_card_months = 2131492868;
@@ -82,6 +128,8 @@ namespace LorleTo
             public const int pp_countries = 2131492865;
             public const int pp_country_codes = 2131492866;
             public const int pp_states_provinces = 2131492864;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f0c0400.
+            public const int user_title_values = 2131493888;
 
             static Array()
             {
@@ -292,6 +340,11 @@ namespace LorleTo
             public const int is_tablet = 2131296262;
             public const int settings_show_edit_channel_button = 2131296264;
             public const int use_tablet_sidebar_width = 2131296263;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f090400.
+            public const int isHandset = 2131297280;
+            public const int isTablet = 2131297281;
+            public const int is_device_tablet = 2131297282;
+            public const int phone = 2131297283;
 
             static Boolean()
             {
@@ -422,6 +475,27 @@ namespace LorleTo
             public const int transparent = 2131034143;
             public const int video_icon_grey = 2131034185;
             public const int white = 2131034149;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f050400.
+            public const int ActivityBackground = 2131035136;
+            public const int BackgroundPressed = 2131035137;
+            public const int CHANNEL_CHECKED_BG = 2131035138;
+            public const int CHANNEL_CHECKED_CLOSED_BG = 2131035139;
+            public const int CHANNEL_UNCHECKED_BG = 2131035140;
+            public const int black_plate_caption_background = 2131035141;
+            public const int dots_bg = 2131035142;
+            public const int gallery_action_bar_bg = 2131035143;
+            public const int holo_gray = 2131035144;
+            public const int light_gray = 2131035145;
+            public const int main_background = 2131035146;
+            public const int outer_light_gray = 2131035147;
+            public const int package_d_cell_background = 2131035148;
+            public const int package_d_cell_no_image_background = 2131035149;
+            public const int romw_blue = 2131035150;
+            public const int simple_caption_background = 2131035151;
+            public const int synolor_redTransparent = 2131035152;
+            public const int tile_text = 2131035153;
+            public const int transparent_gradient = 2131035154;
+            public const int transparent_white = 2131035155;
 
             static Color()
             {
@@ -756,6 +830,108 @@ namespace LorleTo
             public const int tool_tip_text_padding_left = 2131361936;
             public const int tool_tip_text_size = 2131361923;
             public const int tool_tip_text_size_sml = 2131361924;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f0a0400.
+            public const int BookmarkTextPadding = 2131362816;
+            public const int BoolmarkItemRightPadding = 2131362817;
+            public const int Category_LongStyle3_LineStrokedTextView_StrokeWidth = 2131362818;
+            public const int Category_LongStyle4_5_LineStrokedTextView_StrokeWidth = 2131362819;
+            public const int LinkHeight = 2131362820;
+            public const int News_title_margin_right = 2131362821;
+            public const int SmallArrowLeftMargin = 2131362822;
+            public const int SmallArrowRightMargin = 2131362823;
+            public const int SmallArrowWidth = 2131362824;
+            public const int Standard = 2131362825;
+            public const int ToolTipArrowCommentMargin = 2131362826;
+            public const int ToolTipArrowOffset = 2131362827;
+            public const int ToolTipArrowRightMargin = 2131362828;
+            public const int ToolTipArrowRightMarginOverflow = 2131362829;
+            public const int actionbar_action_width = 2131362830;
+            public const int actionbar_height_fixed = 2131362831;
+            public const int analytics_frame_height_percentage = 2131362832;
+            public const int analytics_frame_width_percentage = 2131362833;
+            public const int analytics_header_height = 2131362834;
+            public const int article_annotations = 2131362835;
+            public const int article_bundle_title = 2131362836;
+            public const int article_category_size = 2131362837;
+            public const int article_category_size_single = 2131362838;
+            public const int article_maxlayoutwidth = 2131362839;
+            public const int article_title_size = 2131362840;
+            public const int article_title_size_single = 2131362841;
+            public const int base_text_middle = 2131362842;
+            public const int bookmark_icon_padding__horizontal = 2131362843;
+            public const int bookmark_icon_padding__vertical = 2131362844;
+            public const int bookmark_icon_width = 2131362845;
+            public const int bookmark_indicator_size = 2131362846;
+            public const int bookmarkobtainpadding = 2131362847;
+            public const int brand_image_width = 2131362848;
+            public const int category_side_padding = 2131362849;
+            public const int category_stroke_width_3 = 2131362850;
+            public const int category_stroke_width_4 = 2131362851;
+            public const int category_text_size = 2131362852;
+            public const int cell_content_padding = 2131362853;
+            public const int content_padding = 2131362854;
+            public const int full_image_blw_caption_blw = 2131362855;
+            public const int halfWidth_StaggeredImageBottom_ArticleHeader = 2131362856;
+            public const int header_big_shadow = 2131362857;
+            public const int header_height = 2131362858;
+            public const int header_light_shadow = 2131362859;
+            public const int header_small_shadow = 2131362860;
+            public const int home_screen_side_padding = 2131362861;
+            public const int image_browse_category_size = 2131362862;
+            public const int image_browse_category_size_single = 2131362863;
+            public const int image_browse_title_size = 2131362864;
+            public const int image_browse_title_size_single = 2131362865;
+            public const int main_canvas_cell_margin_single = 2131362866;
+            public const int manual_popup_padding = 2131362867;
+            public const int manual_popup_text_size_small = 2131362868;
+            public const int menu_info_width = 2131362869;
+            public const int menu_option_overflow_width = 2131362870;
+            public const int menu_width = 2131362871;
+            public const int package_b_cell_padding = 2131362872;
+            public const int package_b_social_top_line_space = 2131362873;
+            public const int package_b_title_top_line_space = 2131362874;
+            public const int package_d_cell_content_padding = 2131362875;
+            public const int package_d_cell_no_image_padding_top = 2131362876;
+            public const int package_d_cell_padding = 2131362877;
+            public const int package_d_cell_separator_height = 2131362878;
+            public const int package_d_cell_separator_margin_bottom = 2131362879;
+            public const int package_d_cell_separator_margin_top = 2131362880;
+            public const int package_d_cell_title_margin_bottom = 2131362881;
+            public const int package_d_cell_title_padding_top = 2131362882;
+            public const int package_d_title_text_size = 2131362883;
+            public const int package_q_bookmark_title_padding_right = 2131362884;
+            public const int package_q_cell_annotations_margin_bottom = 2131362885;
+            public const int package_q_cell_content_padding = 2131362886;
+            public const int package_q_cell_separator_height = 2131362887;
+            public const int padding_for_bookmark = 2131362888;
+            public const int padding_top_category = 2131362889;
+            public const int readingpane_actionbar_overflow_divider_height = 2131362890;
+            public const int readingpane_actionbar_overflow_marginTop = 2131362891;
+            public const int row_height_full = 2131362892;
+            public const int running_padding = 2131362893;
+            public const int separator_height = 2131362894;
+            public const int side_menu_width = 2131362895;
+            public const int sidebar_icon_size2x = 2131362896;
+            public const int sidebar_icon_width_item = 2131362897;
+            public const int single_article_bundle_title = 2131362898;
+            public const int small_cell_d_medium_layout_pd = 2131362899;
+            public const int small_cell_d_padding = 2131362900;
+            public const int small_cell_d_right_padding_icon = 2131362901;
+            public const int small_cell_d_title_padding_bottom = 2131362902;
+            public const int social_comment_icon_padding = 2131362903;
+            public const int social_icon_package = 2131362904;
+            public const int social_left_padding = 2131362905;
+            public const int social_right_padding = 2131362906;
+            public const int su_small_padding = 2131362907;
+            public const int title_padding = 2131362908;
+            public const int title_text_margin = 2131362909;
+            public const int title_text_size_small = 2131362910;
+            public const int title_text_top_margin_package = 2131362911;
+            public const int title_vertical_margin = 2131362912;
+            public const int user_name_left_padding = 2131362913;
+            public const int widgetCategoryPaddingHorizontal = 2131362914;
+            public const int widgetCategoryPaddingLeftHorizontal = 2131362915;
+            public const int widgetCategoryPaddingVertical = 2131362916;
 
             static Dimension()
             {
@@ -1073,6 +1249,65 @@ namespace LorleTo
             public const int tooltip_swipe1finger = 2130837804;
             public const int tooltip_swipedelete = 2130837805;
             public const int update_content_message_selector = 2130837806;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f020400.
+            public const int Arrow = 2130838528;
+            public const int HomeIconVideo = 2130838529;
+            public const int Icon_arrow = 2130838530;
+            public const int ImageGradientBottom = 2130838531;
+            public const int MainCanvasVideoPlayIconLarge = 2130838532;
+            public const int MainCanvasVideoPlayIconSmall = 2130838533;
+            public const int Play_button = 2130838534;
+            public const int bookmark_not_selected = 2130838535;
+            public const int bookmark_selected = 2130838536;
+            public const int bookmark_toggle = 2130838537;
+            public const int bookmarks_icon = 2130838538;
+            public const int bottom_border_dim = 2130838539;
+            public const int breaking_news_bottom_separator = 2130838540;
+            public const int breaking_news_ticker_separator = 2130838541;
+            public const int card_background_selector = 2130838542;
+            public const int category_long_style_1_gradient = 2130838543;
+            public const int gallery_icon = 2130838544;
+            public const int gallery_icon_small = 2130838545;
+            public const int ic_action_bookmark_header_white = 2130838546;
+            public const int ic_action_bookmark_included = 2130838547;
+            public const int ic_action_bookmark_included_header_white = 2130838548;
+            public const int ic_action_comments = 2130838549;
+            public const int ic_action_like = 2130838550;
+            public const int ic_gallerylarge_mipmap = 2130838551;
+            public const int ic_gallerysmall_mipmap = 2130838552;
+            public const int ic_playvideo_mipmap = 2130838553;
+            public const int ic_tooltip_add_bookmarks = 2130838554;
+            public const int ic_tooltip_bookmark = 2130838555;
+            public const int ic_tooltip_drag = 2130838556;
+            public const int ic_tooltip_notifications = 2130838557;
+            public const int ic_video_mipmap = 2130838558;
+            public const int ic_video_v2 = 2130838559;
+            public const int ic_video_v2_small = 2130838560;
+            public const int icon_back_browser = 2130838561;
+            public const int icon_forward = 2130838562;
+            public const int icon_refresh_inverted = 2130838563;
+            public const int icon_sidebar = 2130838564;
+            public const int listitemdisclosureicon = 2130838565;
+            public const int main_canvas_item_border = 2130838566;
+            public const int menu_bar_shadow = 2130838567;
+            public const int pi_unlocked = 2130838568;
+            public const int playicon_transparent = 2130838569;
+            public const int playicon_transparent_phone = 2130838570;
+            public const int quote_alt = 2130838571;
+            public const int settings = 2130838572;
+            public const int settings_icon = 2130838573;
+            public const int story_background = 2130838574;
+            public const int tablet_video_icon = 2130838575;
+            public const int thumbs_up = 2130838576;
+            public const int toolbar_bookmark = 2130838577;
+            public const int toolbar_bookmark_selector = 2130838578;
+            public const int typeicon_video_masonry_large = 2130838579;
+            public const int typeicon_video_masonry_small = 2130838580;
+            public const int vi_locked26 = 2130838581;
+            public const int videothumbnail_play_regular = 2130838582;
+            public const int videothumbnail_play_small = 2130838583;
+            public const int widget_icon_large = 2130838584;
+            public const int widget_icon_small = 2130838585;
 
             static Drawable()
             {
@@ -1488,6 +1723,281 @@ namespace LorleTo
             public const int widget_frame = 2131427720;
             public const int widgets_web_view = 2131427721;
             public const int withText = 2131427374;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f0b0400.
+            public const int Annotations = 2131428352;
+            public const int AnnotationsContainer = 2131428353;
+            public const int BackButton = 2131428354;
+            public const int BookmarkIcon = 2131428355;
+            public const int BtnMenu = 2131428356;
+            public const int Bubbletooltip_ArrowImageView = 2131428357;
+            public const int Bubbletooltip_Box = 2131428358;
+            public const int Bubbletooltip_Dialog = 2131428359;
+            public const int Bubbletooltip_Icon = 2131428360;
+            public const int Bubbletooltip_TextView = 2131428361;
+            public const int Bubbletooltip_TextViewsml = 2131428362;
+            public const int Category = 2131428363;
+            public const int Content = 2131428364;
+            public const int ContentWebView = 2131428365;
+            public const int DescriptionHeaderViewS = 2131428366;
+            public const int FSToolTipArrow = 2131428367;
+            public const int FSToolTipButton = 2131428368;
+            public const int GoForwardButton = 2131428369;
+            public const int GridCell = 2131428370;
+            public const int HeadlineRawCategory = 2131428371;
+            public const int Image = 2131428372;
+            public const int ImageBrowseAnnotataionsBarId = 2131428373;
+            public const int ImageBrowseAnnotataionsTimeStampId = 2131428374;
+            public const int ImageBrowseTimeStampId = 2131428375;
+            public const int ImageContainer = 2131428376;
+            public const int ImageFrameLeft = 2131428377;
+            public const int ImageFrameRight = 2131428378;
+            public const int ImageView = 2131428379;
+            public const int ItemIcon = 2131428380;
+            public const int ItemImage = 2131428381;
+            public const int ItemTitle = 2131428382;
+            public const int ItemTxt = 2131428383;
+            public const int LoadingMsg = 2131428384;
+            public const int MainCanvasCell = 2131428385;
+            public const int MainCanvasFirstHeadlineItemTimestamp = 2131428386;
+            public const int MainCanvasFirstHeadlineSocial = 2131428387;
+            public const int MainCanvasHeadlineVideoIcon = 2131428388;
+            public const int MainCanvasImageFrameLeft = 2131428389;
+            public const int MainCanvasImageFrameRight = 2131428390;
+            public const int MainCanvasItemOverlay = 2131428391;
+            public const int MainCanvasItemRowContainer = 2131428392;
+            public const int MainCanvasItemSeperator = 2131428393;
+            public const int MainCanvasNormalItemImage = 2131428394;
+            public const int MainCanvasNormalItemImageFrame = 2131428395;
+            public const int MainCanvasNormalItemTitle = 2131428396;
+            public const int MainCanvasNormalItemVideoIcon = 2131428397;
+            public const int MainCanvasSingleUnitImage = 2131428398;
+            public const int NoImagetitle = 2131428399;
+            public const int PackageRunningText = 2131428400;
+            public const int PackageTitle = 2131428401;
+            public const int ReadingPaneOptionMenuBookmark = 2131428402;
+            public const int ReadingPaneOptionMenuComments = 2131428403;
+            public const int ReadingPaneOptionMenuFont = 2131428404;
+            public const int ReadingPaneOptionMenuLike = 2131428405;
+            public const int ReadingPaneOptionMenuMore = 2131428406;
+            public const int ReadingPaneOptionShare = 2131428407;
+            public const int RefreshButton = 2131428408;
+            public const int RightMenuBrowserView = 2131428409;
+            public const int RowContainer = 2131428410;
+            public const int RowFrame = 2131428411;
+            public const int SectionNameLabel = 2131428412;
+            public const int SmallPackageAnnotations = 2131428413;
+            public const int Social = 2131428414;
+            public const int SplashImage = 2131428415;
+            public const int TimeStamp = 2131428416;
+            public const int Title = 2131428417;
+            public const int TouchGuardView = 2131428418;
+            public const int VideoIcon = 2131428419;
+            public const int address1 = 2131428420;
+            public const int address2 = 2131428421;
+            public const int adsBanner = 2131428422;
+            public const int annotationLayout = 2131428423;
+            public const int appIcon = 2131428424;
+            public const int arrowLink = 2131428425;
+            public const int articleCell_runningtextview = 2131428426;
+            public const int backButton = 2131428427;
+            public const int back_button_layout = 2131428428;
+            public const int backbttn = 2131428429;
+            public const int bannerGap = 2131428430;
+            public const int bannerLinearLayout = 2131428431;
+            public const int bookmark = 2131428432;
+            public const int bookmarkIcon = 2131428433;
+            public const int bookmarked_icon = 2131428434;
+            public const int bottomBannerControl = 2131428435;
+            public const int bottomNavigationBar = 2131428436;
+            public const int brandLogo = 2131428437;
+            public const int button_cancel = 2131428438;
+            public const int button_create = 2131428439;
+            public const int canvasHeader = 2131428440;
+            public const int canvasStatusNewArticlesMessageButtonRootLayout = 2131428441;
+            public const int canvasStatusNewArticlesMessageTextView = 2131428442;
+            public const int canvasStatusNoConnectionMessage = 2131428443;
+            public const int canvasStatusNoConnectionMessageStatusRestored = 2131428444;
+            public const int card_cvv = 2131428445;
+            public const int card_name = 2131428446;
+            public const int card_number = 2131428447;
+            public const int card_type = 2131428448;
+            public const int channelBreakingNewsLabel = 2131428449;
+            public const int channelBreakingNewsTextView = 2131428450;
+            public const int channelBreakingNewsTickerRelativeLayout = 2131428451;
+            public const int channelListViewPager = 2131428452;
+            public const int checkbox_icon = 2131428453;
+            public const int checkbox_message = 2131428454;
+            public const int city = 2131428455;
+            public const int comment_count_text = 2131428456;
+            public const int comment_icon = 2131428457;
+            public const int comments_count = 2131428458;
+            public const int container_content = 2131428459;
+            public const int container_description = 2131428460;
+            public const int country = 2131428461;
+            public const int cover_cancel_button = 2131428462;
+            public const int cover_html = 2131428463;
+            public const int cover_switch_user = 2131428464;
+            public const int create_account_update_email = 2131428465;
+            public const int editButton = 2131428466;
+            public const int editChannelRowContainer = 2131428467;
+            public const int editChannelsCheckBox = 2131428468;
+            public const int editChannelsTitle = 2131428469;
+            public const int first_name = 2131428470;
+            public const int fl_more_container = 2131428471;
+            public const int fontFactorReadingPanelButton = 2131428472;
+            public const int fullscreen_custom_content = 2131428473;
+            public const int gallery_menu_image = 2131428474;
+            public const int gallery_toolbar_title = 2131428475;
+            public const int galleryicon = 2131428476;
+            public const int header_image = 2131428477;
+            public const int header_text = 2131428478;
+            public const int homeImageView = 2131428479;
+            public const int id_icon = 2131428480;
+            public const int imageCursor = 2131428481;
+            public const int imagePremium = 2131428482;
+            public const int image_credit = 2131428483;
+            public const int image_description = 2131428484;
+            public const int image_gallery = 2131428485;
+            public const int image_indicator = 2131428486;
+            public const int image_info = 2131428487;
+            public const int imageview1 = 2131428488;
+            public const int inappWebView = 2131428489;
+            public const int initializationLayout = 2131428490;
+            public const int itemContainer = 2131428491;
+            public const int item_container = 2131428492;
+            public const int item_title = 2131428493;
+            public const int ivReadingPanelArrowIcon = 2131428494;
+            public const int iv_more_image = 2131428495;
+            public const int iv_video_icon = 2131428496;
+            public const int lastViewedLink = 2131428497;
+            public const int lastViewedText = 2131428498;
+            public const int last_name = 2131428499;
+            public const int like_count_icon = 2131428500;
+            public const int like_count_text = 2131428501;
+            public const int like_icon = 2131428502;
+            public const int likesCounter = 2131428503;
+            public const int likes_count = 2131428504;
+            public const int list_item_img = 2131428505;
+            public const int list_item_text = 2131428506;
+            public const int listparent_layout = 2131428507;
+            public const int listrow = 2131428508;
+            public const int listrow_sizesetting = 2131428509;
+            public const int loadingIndicator = 2131428510;
+            public const int logoBorderView = 2131428511;
+            public const int mainCanvasLayout = 2131428512;
+            public const int mainListView = 2131428513;
+            public const int main_canvas_item_title = 2131428514;
+            public const int main_canvas_list_view = 2131428515;
+            public const int main_layout = 2131428516;
+            public const int menuBookmaksEdit = 2131428517;
+            public const int menuHomeButton = 2131428518;
+            public const int menuSectionView = 2131428519;
+            public const int menu_info_list = 2131428520;
+            public const int menu_item_foo_list = 2131428521;
+            public const int menufragment = 2131428522;
+            public const int navbar = 2131428523;
+            public const int navigationLayout = 2131428524;
+            public const int ok = 2131428525;
+            public const int ol_gradients_overlay = 2131428526;
+            public const int package_d_running_text = 2131428527;
+            public const int package_d_vertical_line = 2131428528;
+            public const int package_q_image = 2131428529;
+            public const int package_q_metadata = 2131428530;
+            public const int package_q_running = 2131428531;
+            public const int package_q_title = 2131428532;
+            public const int password = 2131428533;
+            public const int payment_confirmation_done_button = 2131428534;
+            public const int payment_confirmation_html = 2131428535;
+            public const int payment_confirmation_message = 2131428536;
+            public const int pp_progress_bar = 2131428537;
+            public const int preview_image_container = 2131428538;
+            public const int privacy_policy = 2131428539;
+            public const int product_back = 2131428540;
+            public const int product_buy = 2131428541;
+            public const int product_details = 2131428542;
+            public const int product_list_next = 2131428543;
+            public const int product_menu_next = 2131428544;
+            public const int product_name = 2131428545;
+            public const int product_row_fee = 2131428546;
+            public const int product_row_name = 2131428547;
+            public const int product_select = 2131428548;
+            public const int pullRefreshTitle = 2131428549;
+            public const int pull_to_refresh = 2131428550;
+            public const int readingPaneActionImageView = 2131428551;
+            public const int readingPaneBookmarkImageView = 2131428552;
+            public const int readingPaneCommentImageView = 2131428553;
+            public const int readingPaneFontSizeImageView = 2131428554;
+            public const int readingPaneLikeImageView = 2131428555;
+            public const int readingPaneShareImageView = 2131428556;
+            public const int rlHeader = 2131428557;
+            public const int rowContentContainer = 2131428558;
+            public const int rowFrame = 2131428559;
+            public const int row_container = 2131428560;
+            public const int row_image = 2131428561;
+            public const int row_title = 2131428562;
+            public const int running_text = 2131428563;
+            public const int searchIcon = 2131428564;
+            public const int sectionName = 2131428565;
+            public const int sectionPageIndicator = 2131428566;
+            public const int section_item_container = 2131428567;
+            public const int section_name = 2131428568;
+            public const int security_answer = 2131428569;
+            public const int security_question = 2131428570;
+            public const int see_options_button = 2131428571;
+            public const int settingsButn = 2131428572;
+            public const int shareReadingPanelButton = 2131428573;
+            public const int sidebarItemContainer = 2131428574;
+            public const int sidebarItemTitle = 2131428575;
+            public const int sidebar_item_about = 2131428576;
+            public const int sidebar_item_checbox = 2131428577;
+            public const int sidebar_item_contact_us = 2131428578;
+            public const int sidebar_item_icon = 2131428579;
+            public const int sidebar_item_recomendapp = 2131428580;
+            public const int sidebar_item_reviewapp = 2131428581;
+            public const int sidebar_item_title = 2131428582;
+            public const int sidebar_item_version = 2131428583;
+            public const int signin_back = 2131428584;
+            public const int signin_confirm = 2131428585;
+            public const int signin_forgot = 2131428586;
+            public const int signin_password = 2131428587;
+            public const int signin_username = 2131428588;
+            public const int sizesetting_icon = 2131428589;
+            public const int sizesetting_title = 2131428590;
+            public const int small_cell_package_c_image = 2131428591;
+            public const int small_cell_package_c_title = 2131428592;
+            public const int social_container = 2131428593;
+            public const int social_likes = 2131428594;
+            public const int spn_subsection_bar = 2131428595;
+            public const int staggeredContentContainer = 2131428596;
+            public const int state_spinner = 2131428597;
+            public const int textView1 = 2131428598;
+            public const int textview1 = 2131428599;
+            public const int time = 2131428600;
+            public const int time_stamp = 2131428601;
+            public const int time_stamp_text = 2131428602;
+            public const int title_menu_progress = 2131428603;
+            public const int title_menu_refresh = 2131428604;
+            public const int topBannerControl = 2131428605;
+            public const int tvSectionName = 2131428606;
+            public const int tv_metadata = 2131428607;
+            public const int tv_more_title = 2131428608;
+            public const int tv_time_stamp = 2131428609;
+            public const int tvw_separator = 2131428610;
+            public const int tvw_timestamp = 2131428611;
+            public const int tvw_title = 2131428612;
+            public const int username = 2131428613;
+            public const int vListView1 = 2131428614;
+            public const int vMenuItemText = 2131428615;
+            public const int videoIcon = 2131428616;
+            public const int videoicon = 2131428617;
+            public const int viewPager = 2131428618;
+            public const int webProgress = 2131428619;
+            public const int webProgressContainer = 2131428620;
+            public const int widgetWebView = 2131428621;
+            public const int widget_icon = 2131428622;
+            public const int widget_item_container = 2131428623;
+            public const int widget_title = 2131428624;
+            public const int zip = 2131428625;
 
             static Id()
             {
@@ -1508,6 +2018,14 @@ namespace LorleTo
             public const int menu_transition_duration = 2131230722;
             public const int normalScreenMax = 2131230724;
             public const int smallScreenMax = 2131230723;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f080400.
+            public const int app_id = 2131231744;
+            public const int largeBreakPointScree = 2131231745;
+            public const int mediumBreakPointScree = 2131231746;
+            public const int smallBreakPointScree = 2131231747;
+            public const int smallest_width_of_category_four_for_hide_bookmark = 2131231748;
+            public const int smallest_width_of_category_four_for_hide_comment = 2131231749;
+            public const int smallest_width_of_category_four_for_hide_like = 2131231750;
 
             static Integer()
             {
@@ -1674,6 +2192,80 @@ namespace LorleTo
             public const int widget_abc_header = 2130903190;
             public const int widget_row = 2130903191;
             public const int widgets_webview = 2130903192;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f030400.
+            public const int ActionBarCustomMenu = 2130904064;
+            public const int ActionBarEditTextView = 2130904065;
+            public const int BrowserView = 2130904066;
+            public const int ChannelItem = 2130904067;
+            public const int CoverLayout = 2130904068;
+            public const int CreateAccountLayout = 2130904069;
+            public const int DefaultItem = 2130904070;
+            public const int DetailCustomMenu = 2130904071;
+            public const int EditChannelRow = 2130904072;
+            public const int GalleryActionBarTitle = 2130904073;
+            public const int GalleryView = 2130904074;
+            public const int GridItemLayout = 2130904075;
+            public const int ImageGalleryItemLayout = 2130904076;
+            public const int ImagePreviewItem = 2130904077;
+            public const int InAppMessageView = 2130904078;
+            public const int MainCanvasFragmentPage = 2130904079;
+            public const int MarketplaceItem = 2130904080;
+            public const int Ooyala_full_screen_player = 2130904081;
+            public const int PaymentConfirmationLayout = 2130904082;
+            public const int PaymentLayout = 2130904083;
+            public const int ReadingPaneActionOverflowItemLayout = 2130904084;
+            public const int ReadingPaneActionOverflowListLayout = 2130904085;
+            public const int ReadingPaneActionView = 2130904086;
+            public const int ReadingPaneBookmarkActionView = 2130904087;
+            public const int ReadingPaneCommentActionView = 2130904088;
+            public const int ReadingPaneLikeActionView = 2130904089;
+            public const int ReadingPaneShareActionView = 2130904090;
+            public const int ReadingPaneTextSizeActionView = 2130904091;
+            public const int SectionItem = 2130904092;
+            public const int SettingItem = 2130904093;
+            public const int ShareItem = 2130904094;
+            public const int SubSectionItem = 2130904095;
+            public const int SwipeMenu = 2130904096;
+            public const int WeatherItemLayout = 2130904097;
+            public const int WidgetActionbarIcon = 2130904098;
+            public const int WidgetItem = 2130904099;
+            public const int WidgetView = 2130904100;
+            public const int action_title_main_refresh = 2130904101;
+            public const int analytics_view = 2130904102;
+            public const int canvas_base_header = 2130904103;
+            public const int first_item = 2130904104;
+            public const int in_main_page_canvas_list_layout = 2130904105;
+            public const int in_main_page_sub_menu_layout = 2130904106;
+            public const int listrow_sectionheader = 2130904107;
+            public const int listrow_settings_checkable = 2130904108;
+            public const int listrow_settings_size = 2130904109;
+            public const int listrow_settings_standart = 2130904110;
+            public const int main_canvas_mobile_channel = 2130904111;
+            public const int main_list_canvas_single_column = 2130904112;
+            public const int note_single_unit = 2130904113;
+            public const int package_d_full_row_item = 2130904114;
+            public const int product_details = 2130904115;
+            public const int product_list = 2130904116;
+            public const int product_list_row = 2130904117;
+            public const int q_single_unit = 2130904118;
+            public const int row_single_unit_cell_single = 2130904119;
+            public const int signin = 2130904120;
+            public const int simple_item = 2130904121;
+            public const int staggered_full_image_item = 2130904122;
+            public const int staggered_image_bottom_annotation = 2130904123;
+            public const int staggered_image_item = 2130904124;
+            public const int staggered_large_package_b_item_no_image = 2130904125;
+            public const int staggered_large_package_d_item = 2130904126;
+            public const int staggered_large_package_d_item_no_image = 2130904127;
+            public const int staggered_large_package_q_item = 2130904128;
+            public const int staggered_large_package_q_item_no_image = 2130904129;
+            public const int staggered_no_image_item = 2130904130;
+            public const int subsection_ssb = 2130904131;
+            public const int subsubsection_ssb = 2130904132;
+            public const int tooltip = 2130904133;
+            public const int video_single_unit = 2130904134;
+            public const int view_reading_pane = 2130904135;
+            public const int view_reading_pane_actionbar = 2130904136;
 
             static Layout()
             {
@@ -1690,6 +2282,9 @@ namespace LorleTo
             public const int main_canvas_menu = 2131558400;
             public const int rp_menu = 2131558401;
             public const int rp_menu_overflow = 2131558402;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f0d0400.
+            public const int menufragment_bookmate_option = 2131559424;
+            public const int reading_pane_options_menu = 2131559425;
 
             static Menu()
             {
@@ -1964,6 +2559,75 @@ namespace LorleTo
             public const int tool_tip_swipe_in_bookmark = 2131099898;
             public const int twitter = 2131099893;
             public const int video_icon = 2131099863;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f060400.
+            public const int ApplicationBranch = 2131100672;
+            public const int ApplicationHost = 2131100673;
+            public const int ApplicationID = 2131100674;
+            public const int Application_Error = 2131100675;
+            public const int Application_Facebook_Like_Already_Liked = 2131100676;
+            public const int Application_Facebook_Like_Failure = 2131100677;
+            public const int Application_Facebook_Like_Success = 2131100678;
+            public const int Application_Facebook_Share_Failure = 2131100679;
+            public const int Application_Facebook_Share_Success = 2131100680;
+            public const int CrashReportsKey = 2131100681;
+            public const int DragToolTipBookmarks = 2131100682;
+            public const int PixelServiceHost = 2131100683;
+            public const int ReadingPanel_Bookmarks = 2131100684;
+            public const int YieldManagerBaseUri = 2131100685;
+            public const int appName = 2131100686;
+            public const int bookmarksTitle = 2131100687;
+            public const int btnComments = 2131100688;
+            public const int close_confirmation = 2131100689;
+            public const int confirmation_account = 2131100690;
+            public const int confirmation_email = 2131100691;
+            public const int confirmation_name = 2131100692;
+            public const int confirmation_next_billing_date = 2131100693;
+            public const int confirmation_payment_method = 2131100694;
+            public const int confirmation_product = 2131100695;
+            public const int create_account_title = 2131100696;
+            public const int current_email_1 = 2131100697;
+            public const int deepLinkingProtocol = 2131100698;
+            public const int deeplink_manual = 2131100699;
+            public const int err_badauth = 2131100700;
+            public const int err_gen = 2131100701;
+            public const int err_ok = 2131100702;
+            public const int hockeyappId = 2131100703;
+            public const int login_failed = 2131100704;
+            public const int ok_button = 2131100705;
+            public const int payment_confirmation_title = 2131100706;
+            public const int payment_title = 2131100707;
+            public const int pp_confirmation_overridable = 2131100708;
+            public const int product_details = 2131100709;
+            public const int products_offered = 2131100710;
+            public const int readingpane_overflow_bookmark = 2131100711;
+            public const int readingpane_overflow_bookmarked = 2131100712;
+            public const int readingpane_overflow_comments = 2131100713;
+            public const int readingpane_overflow_like = 2131100714;
+            public const int readingpane_overflow_textresize = 2131100715;
+            public const int select_question = 2131100716;
+            public const int serverGcmKey = 2131100717;
+            public const int sidebar_bookmarks = 2131100718;
+            public const int sidebar_settings = 2131100719;
+            public const int sign_terms_and_privacy_policy = 2131100720;
+            public const int signed_out_message = 2131100721;
+            public const int signin = 2131100722;
+            public const int signin_option1_title = 2131100723;
+            public const int signin_option2_title = 2131100724;
+            public const int signin_title = 2131100725;
+            public const int status_message1 = 2131100726;
+            public const int status_message2 = 2131100727;
+            public const int status_message3 = 2131100728;
+            public const int string_GooglePlayServicesInitError = 2131100729;
+            public const int subscription_failed = 2131100730;
+            public const int user_not_authorized = 2131100731;
+            public const int utils_filterOkButton = 2131100732;
+            public const int valid_pw3 = 2131100733;
+            public const int valid_pwbig = 2131100734;
+            public const int valid_pwchr = 2131100735;
+            public const int valid_un3 = 2131100736;
+            public const int valid_unbig = 2131100737;
+            public const int valid_unformat = 2131100738;
+            public const int welcome_message = 2131100739;
 
             static String()
             {
@@ -2136,6 +2800,8 @@ namespace LorleTo
             public const int com_facebook_loginview_default_style = 2131165329;
             public const int com_facebook_loginview_silver_style = 2131165330;
             public const int tooltip_bubble_text = 2131165331;
+            // Added for this build (names the code uses that the designer file lacked); fresh values from 0x7f070400.
+            public const int DialogTheme = 2131166208;
 
             static Style()
             {
@@ -2432,7 +3098,8 @@ namespace LorleTo
             public const int Theme_popupMenuStyle = 2;
             public static int[] UrlImageFrameControl = new int[] {
                     2130772135,
-                    2130772136};
+                    2130772136,
+                    16843037};
             public const int UrlImageFrameControl_isGallery = 1;
             public const int UrlImageFrameControl_scale = 0;
             public static int[] View = new int[] {
@@ -2494,6 +3161,8 @@ namespace LorleTo
                     2130772127};
             public const int com_facebook_profile_picture_view_is_cropped = 1;
             public const int com_facebook_profile_picture_view_preset_size = 0;
+            // Added for this build: index of android:scaleType (0x0101011d), appended to UrlImageFrameControl above.
+            public const int UrlImageFrameControl_android_scaleType = 2;
 
             static Styleable()
             {

@@ -149,13 +149,18 @@ namespace Cirrious.CrossCore.Core
     }
 
     /// <summary>
-    /// Helpers on the main-thread dispatcher for code that holds a dispatcher-owning object.
+    /// Runs actions on the main thread through the registered dispatcher (or at once without one).
     /// </summary>
-    public static class MvxMainThreadDispatchingObjectExtensions
+    public abstract class MvxMainThreadDispatchingObject
     {
-        public static void InvokeOnMainThread(Action action)
+        protected IMvxMainThreadDispatcher Dispatcher
         {
-            var dispatcher = MvxSingleton<IMvxMainThreadDispatcher>.Instance;
+            get { return MvxSingleton<IMvxMainThreadDispatcher>.Instance; }
+        }
+
+        protected void InvokeOnMainThread(Action action)
+        {
+            var dispatcher = Dispatcher;
             if (dispatcher != null)
             {
                 dispatcher.RequestMainThreadAction(action);
@@ -252,6 +257,37 @@ namespace Cirrious.CrossCore.Exceptions
 
 namespace Cirrious.CrossCore.Platform
 {
+    /// <summary>
+    /// The app's private data folder of this stand-in (Android's files dir): default root of the file
+    /// store, the sqlite databases and the settings file. Settable (tests, host); default a per-user
+    /// data folder named after the entry assembly.
+    /// </summary>
+    public static class MvxDataFolder
+    {
+        private static string _root;
+
+        public static string Root
+        {
+            get
+            {
+                var root = _root;
+                if (root == null)
+                {
+                    var entry = System.Reflection.Assembly.GetEntryAssembly();
+                    var name = entry == null ? "app" : entry.GetName().Name;
+                    root = System.IO.Path.Combine(
+                        Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create),
+                        "MvxStandIn", name);
+                }
+
+                System.IO.Directory.CreateDirectory(root);
+                return root;
+            }
+
+            set { _root = value; }
+        }
+    }
+
     public enum MvxTraceLevel
     {
         Diagnostic,

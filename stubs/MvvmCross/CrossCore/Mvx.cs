@@ -533,9 +533,24 @@ namespace Cirrious.CrossCore.IoC
 
             if (waiting != null)
             {
+                // every waiting callback runs; the first failure is rethrown afterwards
+                Exception first = null;
                 foreach (var action in waiting)
                 {
-                    action();
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception exception)
+                    {
+                        Mvx.Error("Callback on registration of {0} failed: {1}", type.Name, exception);
+                        first = first ?? exception;
+                    }
+                }
+
+                if (first != null)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(first).Throw();
                 }
             }
         }

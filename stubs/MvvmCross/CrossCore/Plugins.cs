@@ -257,6 +257,29 @@ namespace Cirrious.CrossCore.Plugins
         }
     }
 
+    /// <summary>
+    /// The usual body of a plugin loader here: load the platform part if one exists
+    /// ("&lt;namespace&gt;.Droid.Plugin"), then register the portable default if the service is still missing.
+    /// </summary>
+    public static class MvxPluginLoaderHelper
+    {
+        public static void EnsurePlatformThenDefault<TLoader, TService>(Func<TService> createDefault)
+            where TLoader : IMvxPluginLoader
+            where TService : class
+        {
+            IMvxPluginManager manager;
+            if (Mvx.TryResolve(out manager))
+            {
+                manager.TryEnsurePlatformAdaptionLoaded<TLoader>();
+            }
+
+            if (!Mvx.CanResolve<TService>() && createDefault != null)
+            {
+                Mvx.RegisterSingleton<TService>(createDefault());
+            }
+        }
+    }
+
     public interface IMvxBootstrapAction
     {
         void Run();

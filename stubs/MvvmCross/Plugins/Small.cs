@@ -57,10 +57,7 @@ namespace Cirrious.MvvmCross.Plugins.Network
 
         public void EnsureLoaded()
         {
-            if (!Mvx.CanResolve<IMvxReachability>())
-            {
-                Mvx.RegisterSingleton<IMvxReachability>(new MvxReachability());
-            }
+            MvxPluginLoaderHelper.EnsurePlatformThenDefault<PluginLoader, IMvxReachability>(() => new MvxReachability());
         }
     }
 }
@@ -101,10 +98,7 @@ namespace Cirrious.MvvmCross.Plugins.ThreadUtils
 
         public void EnsureLoaded()
         {
-            if (!Mvx.CanResolve<IMvxThreadSleep>())
-            {
-                Mvx.RegisterSingleton<IMvxThreadSleep>(new MvxThreadSleep());
-            }
+            MvxPluginLoaderHelper.EnsurePlatformThenDefault<PluginLoader, IMvxThreadSleep>(() => new MvxThreadSleep());
         }
     }
 }
@@ -217,10 +211,7 @@ namespace Cirrious.MvvmCross.Plugins.Location
 
         public void EnsureLoaded()
         {
-            if (!Mvx.CanResolve<IMvxLocationWatcher>())
-            {
-                Mvx.RegisterSingleton<IMvxLocationWatcher>(new MvxLocationWatcher());
-            }
+            MvxPluginLoaderHelper.EnsurePlatformThenDefault<PluginLoader, IMvxLocationWatcher>(() => new MvxLocationWatcher());
         }
     }
 }
@@ -232,13 +223,51 @@ namespace Cirrious.MvvmCross.Plugins.Email
         void ComposeEmail(string to, string cc = null, string subject = null, string body = null, bool isHtml = false);
     }
 
+    public class MvxComposedEmail
+    {
+        public string To { get; set; }
+        public string Cc { get; set; }
+        public string Subject { get; set; }
+        public string Body { get; set; }
+        public bool IsHtml { get; set; }
+    }
+
+    /// <summary>
+    /// The portable fallback (no mail app here): keeps the e-mails asked for.
+    /// </summary>
+    public class MvxRecordingComposeEmailTask : IMvxComposeEmailTask
+    {
+        private readonly List<MvxComposedEmail> _emails = new List<MvxComposedEmail>();
+
+        public IList<MvxComposedEmail> Emails
+        {
+            get
+            {
+                lock (_emails)
+                {
+                    return _emails.ToArray();
+                }
+            }
+        }
+
+        public void ComposeEmail(string to, string cc = null, string subject = null, string body = null, bool isHtml = false)
+        {
+            lock (_emails)
+            {
+                _emails.Add(new MvxComposedEmail { To = to, Cc = cc, Subject = subject, Body = body, IsHtml = isHtml });
+            }
+
+            Mvx.Trace("ComposeEmail to {0}: {1}", to, subject);
+        }
+    }
+
     public class PluginLoader : IMvxPluginLoader
     {
         public static readonly PluginLoader Instance = new PluginLoader();
 
         public void EnsureLoaded()
         {
-            Mvx.Resolve<IMvxPluginManager>().TryEnsurePlatformAdaptionLoaded<PluginLoader>();
+            MvxPluginLoaderHelper.EnsurePlatformThenDefault<PluginLoader, IMvxComposeEmailTask>(() => new MvxRecordingComposeEmailTask());
         }
     }
 }

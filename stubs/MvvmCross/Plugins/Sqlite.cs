@@ -170,14 +170,13 @@ namespace Cirrious.MvvmCross.Plugins.Sqlite
         }
 
         /// <summary>
-        /// Where factories without a folder of their own put databases (default: the per-user data folder).
+        /// Where factories without a folder of their own put databases (default: MvxDataFolder.Root).
         /// </summary>
         public static string DefaultBaseFolder
         {
             get
             {
-                return _defaultBaseFolder
-                       ?? Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
+                return _defaultBaseFolder ?? Cirrious.CrossCore.Platform.MvxDataFolder.Root;
             }
             set { _defaultBaseFolder = value; }
         }
@@ -203,10 +202,7 @@ namespace Cirrious.MvvmCross.Plugins.Sqlite
 
         public void EnsureLoaded()
         {
-            if (!Mvx.CanResolve<ISQLiteConnectionFactory>())
-            {
-                Mvx.RegisterSingleton<ISQLiteConnectionFactory>(new MvxSQLiteConnectionFactory());
-            }
+            MvxPluginLoaderHelper.EnsurePlatformThenDefault<PluginLoader, ISQLiteConnectionFactory>(() => new MvxSQLiteConnectionFactory());
         }
     }
 }
@@ -224,7 +220,10 @@ namespace Cirrious.MvvmCross.Plugins.Sqlite.Droid
     {
         public void Load()
         {
-            Mvx.RegisterSingleton<ISQLiteConnectionFactory>(new MvxDroidSQLiteConnectionFactory());
+            if (!Mvx.CanResolve<ISQLiteConnectionFactory>())
+            {
+                Mvx.RegisterSingleton<ISQLiteConnectionFactory>(new MvxDroidSQLiteConnectionFactory());
+            }
         }
     }
 }
