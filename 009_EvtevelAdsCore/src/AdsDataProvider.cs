@@ -86,5 +86,30 @@ namespace Evtevel.Ads.Core
     RP_BANNER_ARTICLE_TOP_P = 210,
     RP_INT_ARTICLE_SWIPE = 211,
     INT_NAVIGATION = 301,
+
+    // The names the core app uses. Each stands for the inventory of the same place and moment
+    // above (portrait where the catalogue has both); places the catalogue lacks get ids of
+    // their own.
+    MainCenterTopBanner = MC_BANNER_TOP_P,
+    MainCenterBottomBanner = MC_BANNER_BOTTOM_P,
+    TopBulletinBanner = MainCenterTopBanner,
+    BottomBulletinBanner = MainCenterBottomBanner,
+    ListBanner = MC_BANNER_SECTION_P,
+    MainCenterRectangleBanner = MC_BANNER_SLIDER_P,
+    HomeInitScreenInterstitial = MC_INT_SPLASH,
+    SoftAppInterstitial = MC_INT_SOFTEXIT,
+    Open5SectionInterstitial = MC_INT_PAGE_SWIPE,
+    OpenSectionInterstital = MC_INT_RP,
+    FlipArticleInterstital = RP_INT_ARTICLE_SWIPE,
+    Open10SectionInterstitial = INT_NAVIGATION,
+    reading_pane_top = RP_BANNER_TOP_P,
+    reading_pane_bottom = RP_BANNER_BOTTOM_P,
+    RectArticle = RP_BANNER_ARTICLE_P,
+    RectTopArticle = RP_BANNER_ARTICLE_TOP_P,
+    RectBottomArticle = RP_BANNER_ARTICLE_BOTTOM_P,
+    index_banner = 121,
+    reading_pane_middle = 221,
+    longform = 222,
+    push_plus_episode_break = 223,
   }
 }

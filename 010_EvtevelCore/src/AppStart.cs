@@ -67,7 +67,7 @@ namespace Evtevel.Core
             // negated here.
             var firstLoad   = !settings.GetValue("firstLoad", false);
 
-            bool isIOS = (deviceInfo.DeviceOs == DeviceOS.Apple);
+            bool isIOS = (deviceInfo.DeviceOs == DeviceOS.iOS);
             Logger.DebugFormat("forceReload : {0} firstLoad : {1} isPush : {2} isIos : {3}", forceReload,firstLoad,isPushNotification, isIOS, "Start");
 
             // A forced reload publishes a restart message, then blocks this thread for 2 s on iOS

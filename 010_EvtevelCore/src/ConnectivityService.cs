@@ -57,7 +57,7 @@ namespace Evtevel.Core
             // This guard keeps repeated PostInit calls from starting a second polling task.
             if (_timer == null)
             {
-                _timer = new RepeatedBackgroundTask(CheckConnectivity, null, Time: 5000, RepeatTime: 5000);
+                _timer = new RepeatedBackgroundTask(CheckConnectivity, null, 5000, 5000);
             }
         }
 

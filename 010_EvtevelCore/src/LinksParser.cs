@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Evtevel.Core.Infratsructure;
-using Evtevel.Core.Utilities.Resources;
 using Evtevel.Core.Models;
 
 namespace Evtevel.Core

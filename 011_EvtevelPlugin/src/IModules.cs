@@ -50,6 +50,35 @@ namespace Evtevel.Plugin
     {
         IStopWatcher StartWatcher();
         IStopWatcher Profile(ILog logger, string message = null, [CallerMemberName] string methodName = null);
+
+        /// <summary>
+        /// Starts a watcher named after the measured step; disposing it writes the step's time to
+        /// the profile log. The other spellings below all come here.
+        /// </summary>
+        IStopWatcher StartNew(string name)
+        {
+            return Profile(LogManager.GetLogger("Profiler"), null, name);
+        }
+
+        IStopWatcher CreateStopWatcher()
+        {
+            return StartNew(null);
+        }
+
+        IStopWatcher StartNewStopWatcher(string name)
+        {
+            return StartNew(name);
+        }
+
+        IStopWatcher StartLogic(string name, bool log)
+        {
+            return StartNew(name);
+        }
+
+        IStopWatcher CreateStopwatch(string name)
+        {
+            return StartNew(name);
+        }
     }
 
     /// <summary>
@@ -61,5 +90,39 @@ namespace Evtevel.Plugin
         long ElapsedMilliseconds { get; }
         long StopWatch();
         bool IsRunning { get; }
+
+        /// <summary>
+        /// Starts timing again from zero when asked to restart or when the watcher is stopped.
+        /// </summary>
+        void Start(bool restart)
+        {
+            if (restart || !IsRunning)
+            {
+                StartNew();
+            }
+        }
+
+        long Stop()
+        {
+            return StopWatch();
+        }
+
+        long Stop(string message)
+        {
+            return StopWatch();
+        }
+
+        TimeSpan Elapsed()
+        {
+            return TimeSpan.FromMilliseconds(ElapsedMilliseconds);
+        }
+
+        /// <summary>
+        /// The tag a watcher reports under; watchers that keep no tag give null.
+        /// </summary>
+        string ReportingTag
+        {
+            get { return null; }
+        }
     }
 }

@@ -22,5 +22,7 @@ namespace Evtevel.Plugins.Analytics
         /// id.
         /// </summary>
         SDK,                        // IOS/Adroid SDK logger + analytics service
+        Tune,                       // Tune (install and event attribution)
+        EvtevelAnalyticInfrastructure, // Evtevel event hub; the track id is the hub connection string
     }
 }

@@ -46,5 +46,24 @@ namespace Evtevel.Utils
 
             return newList;
         }
+
+        /// <summary>
+        /// Fills each writable property of target that is null with the same property of
+        /// defaults; properties that hold a value are kept. Nothing happens when either is null.
+        /// </summary>
+        public static void SetNullAttributes<T>(T target, T defaults) where T : class
+        {
+            if (target == null || defaults == null)
+                return;
+            foreach (PropertyInfo prop in typeof(T).GetRuntimeProperties())
+            {
+                if (!prop.CanRead || !prop.CanWrite || prop.GetIndexParameters().Length > 0)
+                    continue;
+                if (prop.GetValue(target) == null)
+                {
+                    prop.SetValue(target, prop.GetValue(defaults));
+                }
+            }
+        }
     }
 }

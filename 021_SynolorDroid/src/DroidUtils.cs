@@ -12,9 +12,7 @@ using Synolor.Core.Templates;
 
 using Android.Graphics.Drawables;
 using Android.Content;
-using Synolor.Core.Serial;
 using Synolor.Core.Helpers;
-using Synolor.Core.Enums;
 
 using Android.Content.PM;
 

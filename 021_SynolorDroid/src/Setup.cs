@@ -13,13 +13,15 @@ namespace Synolor.Droid
 
 
     /// <summary>
-    /// Names the cell layouts: one large and three small shapes, vertical, horizontal and square.
+    /// Names the cell layouts: one large shape and the small ones (vertical, horizontal, square, 1x2, 2x1).
     /// </summary>
     public enum StandardCellType
     {
         Large,
         SmallVertical,
         SmallHorizontal,
-        SmallSquare
+        SmallSquare,
+        RectangleSmall_1_2,
+        RectangleSmall_2_1
     }
 }

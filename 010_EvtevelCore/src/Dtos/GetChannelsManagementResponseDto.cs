@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using Evtevel.Core.Code.Evtevel.Core.UI.Adapters.MainScreenAdapter;
 
 namespace Evtevel.Core.Dtos
 {

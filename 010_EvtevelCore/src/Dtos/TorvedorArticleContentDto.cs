@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using Image = Synolor.Content.BasicElements.Image;
 
 namespace Evtevel.Core.Dtos
 {

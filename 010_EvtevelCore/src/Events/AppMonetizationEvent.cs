@@ -25,13 +25,13 @@ namespace Evtevel.Core.Events
             // exists, so entries already in Parameters win.
             if (article != null)
             {
-                if (!Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "ItemId"))
+                if (!Evtevel.Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "ItemId"))
                     Parameters.Add("ItemId", article.Id);
-                if (!Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "ArticleTitle"))
+                if (!Evtevel.Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "ArticleTitle"))
                     Parameters.Add("ArticleTitle", article.Title);
-                if (!Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "AuthorName"))
+                if (!Evtevel.Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "AuthorName"))
                     Parameters.Add("AuthorName", article.Author);
-                if (!Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "Url"))
+                if (!Evtevel.Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, "Url"))
                     Parameters.Add("Url", article.ArticleRealUrl);
             }
 
@@ -41,7 +41,7 @@ namespace Evtevel.Core.Events
             {
                 foreach (var kvp in adRequest.TargetingParams)
                 {
-                    if (kvp.Key != null && !Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, kvp.Key))
+                    if (kvp.Key != null && !Evtevel.Utils.DictionaryHelper.ContainsKeyIgnoreCase(Parameters, kvp.Key))
                     {
                         Parameters.Add(kvp.Key, kvp.Value.ToString());
                     }

@@ -10,7 +10,7 @@ using Synolor.Content.DomainElements;
 using Synolor.Core.Templates;
 using Evtevel.Core.Converters;
 using Evtevel.Core.Dtos;
-using Link = Evtevel.Core.Models.SubModels.Link;
+using Link = Evtevel.Core.Models.Link;
 
 namespace Evtevel.Core.Models
 {
@@ -81,13 +81,13 @@ namespace Evtevel.Core.Models
                 Images = synolorArticle.Images;
             }
 
-            Links = new List<Evtevel.Core.Models.SubModels.Link>();
+            Links = new List<Evtevel.Core.Models.Link>();
             if (synolorArticle.RelatedLinks != null && synolorArticle.RelatedLinks.Any())
             {
                 var orderCounter = 0;
                 foreach (var link in synolorArticle.RelatedLinks)
                 {
-                    Links.Add(new Evtevel.Core.Models.SubModels.Link
+                    Links.Add(new Evtevel.Core.Models.Link
                     {
                         DisplayText = link.DisplayText,
                         Url = link.Url,

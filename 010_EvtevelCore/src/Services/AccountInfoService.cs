@@ -5,7 +5,6 @@ using Cirrious.CrossCore.Core;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using AI.XamarinSDK.Abstractions;
 using Evtevel.Core.Dtos;
-using Evtevel.Core.Models.Remote;
 using Evtevel.Core.Utils;
 using Evtevel.Plugin;
 using Evtevel.Plugin.CrashReports.RayGun;

@@ -5,18 +5,13 @@ using Cirrious.MvvmCross.Plugins.Location;
 using Cirrious.MvvmCross.Plugins.Network.Reachability;
 using Newtonsoft.Json.Linq;
 using Evtevel;
-using Evtevel.Ads.AdUtils;
 using Evtevel.Ads.Core;
-using Evtevel.Ads.Core.Data;
 using Evtevel.Plugin;
 using Evtevel.Plugin.Device;
 using Evtevel.Plugin.Logger;
 using Evtevel.Utils.RestClient;
-using Synolor.Core.IntextProcessor;
-using Evtevel.Utils.Text;
 using Synolor.Core.SynolorItems;
 using Cirrious.MvvmCross.Plugins.Sqlite;
-using Evtevel.Core.MvxServices;
 using Evtevel.Core.Models;
 
 namespace Evtevel.Core.Services

@@ -719,7 +719,7 @@ namespace Evtevel.Core.Services
 			if (synolorParagraph != null)
 			{
 				var id = string.Empty;
-				synolorItems.Insert(synolorItems.IndexOf(synolorParagraph) + 1, new SynolorAds(id));
+				synolorItems.Insert(synolorItems.IndexOf(synolorParagraph) + 1, new SynolorAds(id, null));
 			}
 		}
 
@@ -781,7 +781,7 @@ namespace Evtevel.Core.Services
 		{
 			var stopWatcher = _profiler.StartWatcher();
 
-			var uri = _serverService.AdsGetAttributesUri();
+			var uri = _serverService.GetAdsManagementUri();
 			var response = await _restService.GetAsync<ResponseGetAdsAttributes>(uri).ConfigureAwait(false);
 			stopWatcher.Stop();
 			_adsSdkProxy.SendAnalyticsEvent("LoadRemoteAdsConfigurations", "LoadTime", DeviceInfo.DeviceId, stopWatcher.ElapsedMilliseconds);
@@ -792,45 +792,16 @@ namespace Evtevel.Core.Services
 			}
 
 			// Ignore schema version
-			var adsConfigurationDto = new AdConfigurationDto { AdUnits = response.AdUnits, Demands = response.Demands, LastTimeChanged = response.LastTimeChanged, AdsCleanString = response.AdsCleanString, Inventory = response.Inventory, SchemaVersion = response.SchemaVersion, GlobalAttributes = response.GlobalAttributes, DataPoints = response.DataPoints };
-			var adsConfigurationObject = new AdsConfigurationObject(adsConfigurationDto);
-
 			var appId = _appSettings.AppId;
 			var adsDbService = new AdsDbService(new AdsDb());
 			var currentAdsConfiguration = adsDbService.GetAdsConfiguration(appId);
-			AdsConfigDb adsConfigDb;
-			if (currentAdsConfiguration != null)
+			var adsConfigurationObject = new AdsConfigurationObject(response.AdUnits, response.DataPoints, response.TimeChanged, currentAdsConfiguration);
+			AdsConfigDb adsConfigDb = new AdsConfigDb
 			{
-				currentAdsConfiguration.AdUnits = _jsonConverter.SerializeObject(response.AdUnits);
-				// A missing server timestamp is stored as DateTime.MinValue.
-				currentAdsConfiguration.LastTimeChanged = response.LastTimeChanged ?? DateTime.MinValue;
-				currentAdsConfiguration.AdsCleanString = response.AdsCleanString;
-				currentAdsConfiguration.SchemaVersion = response.SchemaVersion;
-				currentAdsConfiguration.Inventory = _jsonConverter.SerializeObject(response.Inventory);
-				currentAdsConfiguration.GlobalAttributes = _jsonConverter.SerializeObject(response.GlobalAttributes);
-				currentAdsConfiguration.DataPoints = _jsonConverter.SerializeObject(response.DataPoints);
-
-				adsDbService.UpdateAdsConfiguration(currentAdsConfiguration);
-				adsConfigDb = new AdsConfigDb(appId, _jsonConverter.SerializeObject(response.AdUnits),
-					response.DataPoints == null ? string.Empty : _jsonConverter.SerializeObject(response.DataPoints),
-					response.LastTimeChanged);
-			}
-			else
-			{
-				var adsConfiguration = new AdsConfiguration(appId, _jsonConverter.SerializeObject(response.AdUnits),
-					response.LastTimeChanged)
-				{
-					AdsCleanString = response.AdsCleanString,
-					SchemaVersion = response.SchemaVersion > 0 ? response.SchemaVersion : 1,
-					Inventory = response.Inventory == null ? string.Empty : _jsonConverter.SerializeObject(response.Inventory),
-					GlobalAttributes = response.GlobalAttributes == null ? string.Empty : _jsonConverter.SerializeObject(response.GlobalAttributes),
-					DataPoints = response.DataPoints == null ? string.Empty : _jsonConverter.SerializeObject(response.DataPoints)
-				};
-				adsDbService.InsertAdsConfiguration(adsConfiguration);
-				adsConfigDb = new AdsConfigDb(appId, _jsonConverter.SerializeObject(response.AdUnits),
-					response.DataPoints == null ? string.Empty : _jsonConverter.SerializeObject(response.DataPoints),
-					response.LastTimeChanged);
-			}
+				AdUnits = _jsonConverter.SerializeObject(response.AdUnits),
+				DataPoints = response.DataPoints == null ? string.Empty : _jsonConverter.SerializeObject(response.DataPoints),
+				TimeChanged = response.TimeChanged
+			};
 
 			_dataService.SaveAdsConfiguration(adsConfigDb);
 
@@ -1295,7 +1266,7 @@ namespace Evtevel.Core.Services
 		private bool MatchDeviceWithCurrent(Device device)
 		{
 			return ((device.Type == DeviceInfo.DeviceType.ToString()) &&
-					(device.OS == DeviceInfo.DeviceOs.ToString())) || (DeviceInfo.DeviceOs == DeviceOS.Windows);
+					(device.OS == DeviceInfo.DeviceOs.ToString())) || (DeviceInfo.DeviceOs == DeviceOS.Windows8);
 		}
 
 		/// <summary>

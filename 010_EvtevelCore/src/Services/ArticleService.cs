@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Evtevel.Core.Models;
-using Evtevel.Core.MvxServices;
 using Evtevel.Core.Utils;
 using Evtevel.Plugin;
 using Evtevel.Plugin.Device;
@@ -95,7 +94,7 @@ namespace Evtevel.Core.Services
             if (_downloadArticlesDetailsTask == null)
             {
                 // Runs every 20000 ms, which is 20 seconds.
-                _downloadArticlesDetailsTask = new RepeatedBackgroundTask(DownloadArticleItems, 20*1000);
+                _downloadArticlesDetailsTask = new RepeatedBackgroundTask(DownloadArticleItems, 20*1000, 20*1000);
             }
             if (_refreshArticlesDetailsTask == null)
             {
@@ -106,7 +105,7 @@ namespace Evtevel.Core.Services
             if (_deleteOldArticlesDetailsTask == null)
             {
                 // 60 seconds
-                _deleteOldArticlesDetailsTask = new RepeatedBackgroundTask(DeleteOldArticlsDetailsFromDB, DELETE_OLD_ARTICLES_DELAY_IN_SECONDS * 1000);
+                _deleteOldArticlesDetailsTask = new RepeatedBackgroundTask(DeleteOldArticlsDetailsFromDB, DELETE_OLD_ARTICLES_DELAY_IN_SECONDS * 1000, DELETE_OLD_ARTICLES_DELAY_IN_SECONDS * 1000);
             }
         }
 

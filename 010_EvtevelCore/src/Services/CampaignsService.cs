@@ -126,7 +126,7 @@ namespace Evtevel.Core.Services
             var filteredCampaigns = campaigns.Where(c => c.End >= DateTime.UtcNow && 
                 c.Status == "Active" && 
                 CheckSegment(c.Segment) && 
-                CheckPopulation(c.CoverageRatio)).ToList();
+                CheckPopulation((double)c.CoverageRatio)).ToList();
             return filteredCampaigns;
         }
 

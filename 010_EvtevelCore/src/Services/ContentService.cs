@@ -20,6 +20,7 @@ using Synolor.Content.DomainElements;
 using Article = Evtevel.Core.Models.Article;
 using Channel = Synolor.Content.DomainElements.Channel;
 using Video = Synolor.Content.BasicElements.Video;
+using HTMLDecoder = System.Net.WebUtility;
 
 namespace Evtevel.Core.Services
 {

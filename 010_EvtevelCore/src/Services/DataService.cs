@@ -152,7 +152,7 @@ namespace Evtevel.Core.Services
                 using (_profiler.Profile(Logger, null, "GetAccountInfoManagementData"))
                 {
                     var accountInfoList = GetTableWithLock<AccountInfo>(_connection);
-                    Logger.InfoFormat("Read {0} account info", accountInfoList.Count, className: "GetAccountInfoManagementData");
+                    Logger.InfoFormat("Read {0} account info", accountInfoList.Count, methodName: "GetAccountInfoManagementData");
 
                     if (accountInfoList.Count > 0)
                     {
@@ -162,7 +162,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get account info", ex, className: "GetAccountInfoManagementData");
+                Logger.Error("Failed to get account info", ex, methodName: "GetAccountInfoManagementData");
             }
 
             return null;
@@ -179,7 +179,7 @@ namespace Evtevel.Core.Services
 
                 using (_profiler.Profile(Logger, null, "SaveAccountInfoManagementData"))
                 {
-                    Logger.Info("Save account info", className: "SaveAccountInfoManagementData");
+                    Logger.Info("Save account info", methodName: "SaveAccountInfoManagementData");
 
                     // Recreate means drop and create, so the save replaces the whole table. A null
                     // argument still clears the stored account, because the insert that follows
@@ -190,7 +190,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save account info", ex, className: "SaveAccountInfoManagementData");
+                Logger.Error("Failed to save account info", ex, methodName: "SaveAccountInfoManagementData");
             }
         }
 
@@ -214,7 +214,7 @@ namespace Evtevel.Core.Services
 
                 using (_profiler.Profile(Logger, null, "SaveArticleLinks"))
                 {
-                    Logger.InfoFormat("Save {0} links", links.Count(), className: "SaveArticleLinks");
+                    Logger.InfoFormat("Save {0} links", links.Count(), methodName: "SaveArticleLinks");
 
                     RecreateTableWithLock<Link>(_connection);
                     InsertWithLock(_connection, links);
@@ -222,7 +222,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save links", ex, className: "SaveArticleLinks");
+                Logger.Error("Failed to save links", ex, methodName: "SaveArticleLinks");
             }
         }
 
@@ -248,14 +248,14 @@ namespace Evtevel.Core.Services
                     // The predicate overload takes a Func, not an expression, so the whole table
                     // is read and then filtered in memory.
                     var articleLinksList = artId == "-1" ? GetTableWithLock<Link>(connection) : GetTableWithLock<Link>(connection, l => l.ForeignId == artId);
-                    Logger.InfoFormat("Read {0} links", articleLinksList.Count, className: "GetArticleLinks");
+                    Logger.InfoFormat("Read {0} links", articleLinksList.Count, methodName: "GetArticleLinks");
 
                     return articleLinksList;
                 }
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get articles", ex, className: "GetArticleLinks");
+                Logger.Error("Failed to get articles", ex, methodName: "GetArticleLinks");
             }
 
             return null;
@@ -276,7 +276,7 @@ namespace Evtevel.Core.Services
 
                 using (_profiler.Profile(Logger, null, "SaveArticles"))
                 {
-                    Logger.InfoFormat("Save {0} articles", articles.Count(), className: "SaveArticles");
+                    Logger.InfoFormat("Save {0} articles", articles.Count(), methodName: "SaveArticles");
 
                     RecreateTableWithLock<Article>(_connection);
                     InsertWithLock(_connection, articles);
@@ -284,7 +284,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save articles", ex, className: "SaveArticles");
+                Logger.Error("Failed to save articles", ex, methodName: "SaveArticles");
             }
         }
 
@@ -307,7 +307,7 @@ namespace Evtevel.Core.Services
 
                     using (_profiler.Profile(Logger, null, "UpdateArticleIsViewed"))
                     {
-                        Logger.InfoFormat("Save article , article id : {0}", article.Id, className: "UpdateArticleIsViewed");
+                        Logger.InfoFormat("Save article , article id : {0}", article.Id, methodName: "UpdateArticleIsViewed");
                         lock (connection)
                         {
                             // The flag is written as the text '1'. The Id is bound positionally to
@@ -336,7 +336,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save article", ex, className: "UpdateArticleIsViewed");
+                Logger.Error("Failed to save article", ex, methodName: "UpdateArticleIsViewed");
             }
         }
 
@@ -361,14 +361,14 @@ namespace Evtevel.Core.Services
                 using (_profiler.Profile(Logger, null, "GetArticles"))
                 {
                     var articles = channelId == -1 ? GetTableWithLock<Article>(connection) : GetTableWithLock<Article>(connection, a => a.ChannelId == channelId);
-                    Logger.InfoFormat("Read {0} articles", articles.Count, className: "GetArticles");
+                    Logger.InfoFormat("Read {0} articles", articles.Count, methodName: "GetArticles");
 
                     return articles;
                 }
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get articles", ex, className: "GetArticles");
+                Logger.Error("Failed to get articles", ex, methodName: "GetArticles");
             }
 
             return null;
@@ -393,13 +393,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var articlesDetail = GetTableWithLock<ArticleDetail>(_articleDetailsConnection);
-                Logger.InfoFormat("Read {0} ArticleDetail", articlesDetail.Count, className: "GetArticlesDetails");
+                Logger.InfoFormat("Read {0} ArticleDetail", articlesDetail.Count, methodName: "GetArticlesDetails");
 
                 return articlesDetail;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get articles details", ex, className: "GetArticlesDetails");
+                Logger.Error("Failed to get articles details", ex, methodName: "GetArticlesDetails");
             }
 
             return null;
@@ -420,7 +420,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get articles details", ex, className: "GetArticleDetails");
+                Logger.Error("Failed to get articles details", ex, methodName: "GetArticleDetails");
             }
 
             return null;
@@ -505,12 +505,12 @@ namespace Evtevel.Core.Services
                 // row may never have been written.
                 if (deletedItems > 0)
                 {
-                    Logger.InfoFormat("Deleted ArticleDetails : {0} from local DB", articleId, className: "DeleteBookmarkedArticleDetailWithLock");
+                    Logger.InfoFormat("Deleted ArticleDetails : {0} from local DB", articleId, methodName: "DeleteBookmarkedArticleDetailWithLock");
 
                 }
                 else
                 {
-                    Logger.ErrorFormat("Failed to delete ArticleDetails : {0} from local DB", articleId, className: "DeleteBookmarkedArticleDetailWithLock");
+                    Logger.ErrorFormat("Failed to delete ArticleDetails : {0} from local DB", articleId, methodName: "DeleteBookmarkedArticleDetailWithLock");
                 }
                 //delete links 
                 lock (_bookmarkedArticlesConnection)
@@ -523,7 +523,7 @@ namespace Evtevel.Core.Services
             catch (Exception ex)
             {
 
-                Logger.ErrorFormat("Failed to delete ArticleDetails {0}, Error: {1}", articleId, ex, className: "DeleteBookmarkedArticleDetailWithLock");
+                Logger.ErrorFormat("Failed to delete ArticleDetails {0}, Error: {1}", articleId, ex, methodName: "DeleteBookmarkedArticleDetailWithLock");
             }
         }
 
@@ -560,13 +560,13 @@ namespace Evtevel.Core.Services
                 using (_profiler.Profile(Logger, null, "LoadChannels"))
                 {
                     var channelList = GetTableWithLock<Channel>(_bookmarkedArticlesConnection);
-                    Logger.InfoFormat("Read {0} channels", channelList.Count, className: "LoadChannels");
+                    Logger.InfoFormat("Read {0} channels", channelList.Count, methodName: "LoadChannels");
                     return channelList;
                 }
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get channels", ex, className: "LoadChannels");
+                Logger.Error("Failed to get channels", ex, methodName: "LoadChannels");
             }
             return null;
         }
@@ -580,7 +580,7 @@ namespace Evtevel.Core.Services
             var articleDetail = GetQueryWithLock<ArticleDetail>(_bookmarkedArticlesConnection, o => o.ArticleId == articleId);
             if (articleDetail == null)
             {
-                Logger.ErrorFormat("Failed retrieving ArticleDetail aId : {0}", articleId, className: "LoadBookmarkedArticleDetail");
+                Logger.ErrorFormat("Failed retrieving ArticleDetail aId : {0}", articleId, methodName: "LoadBookmarkedArticleDetail");
             }
 
             return articleDetail;
@@ -597,7 +597,7 @@ namespace Evtevel.Core.Services
             // means no links or no table.
             if (links == null)
             {
-                Logger.Error("Failed retrieving Links", className: "LoadBookmarkedArticleLinks");
+                Logger.Error("Failed retrieving Links", methodName: "LoadBookmarkedArticleLinks");
             }
 
             return links;
@@ -617,11 +617,11 @@ namespace Evtevel.Core.Services
                 using (_profiler.Profile(Logger, null, "BookmarkArticle"))
                 {
                     Logger.InfoFormat("Saving aid : {0} and cid : {1}", article.Id, channel.Id,
-                        className: "BookmarkArticle");
+                        methodName: "BookmarkArticle");
 
                     if (!InsertWithLock(_bookmarkedArticlesConnection, article))
                     {
-                        Logger.ErrorFormat("Failed bookmarking Article aId : {0}", article.Id, className: "BookmarkArticle");
+                        Logger.ErrorFormat("Failed bookmarking Article aId : {0}", article.Id, methodName: "BookmarkArticle");
                     }
 
                     // Stores the channel only once, however many of its articles are bookmarked.
@@ -629,7 +629,7 @@ namespace Evtevel.Core.Services
                     {
                         if (!InsertWithLock(_bookmarkedArticlesConnection, channel))
                         {
-                            Logger.ErrorFormat("Failed bookmarking Article channel cId : {0}", channel.Id, className: "BookmarkArticle");
+                            Logger.ErrorFormat("Failed bookmarking Article channel cId : {0}", channel.Id, methodName: "BookmarkArticle");
                         }
                     }
 
@@ -638,7 +638,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed bookmarking Article aId : {0} {1}", article.Id, ex, className: "BookmarkArticle");
+                Logger.ErrorFormat("Failed bookmarking Article aId : {0} {1}", article.Id, ex, methodName: "BookmarkArticle");
                 return false;
             }
             return true;
@@ -668,7 +668,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to retrieve bookmarked channels : {0}", ex.StackTrace, className: "IsSavedBookmarkChannel");
+                Logger.ErrorFormat("Failed to retrieve bookmarked channels : {0}", ex.StackTrace, methodName: "IsSavedBookmarkChannel");
             }
 
             return false;
@@ -696,7 +696,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to retrieve bookmarked articles : {0}", ex.StackTrace, className: "IsArticleBookmarked");
+                Logger.ErrorFormat("Failed to retrieve bookmarked articles : {0}", ex.StackTrace, methodName: "IsArticleBookmarked");
             }
 
             return false;
@@ -732,14 +732,14 @@ namespace Evtevel.Core.Services
                         Value = entry.Value
                     }).ToList();
 
-                    Logger.InfoFormat("Saving {0} DataPoints", pairsList.Count(), className: "SaveDataPoints");
+                    Logger.InfoFormat("Saving {0} DataPoints", pairsList.Count(), methodName: "SaveDataPoints");
                     RecreateTableWithLock<DataPointsPair>(_connection);
                     InsertWithLock(_connection, pairsList);
                 }
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save DataPoints", ex, className: "SaveDataPoints");
+                Logger.Error("Failed to save DataPoints", ex, methodName: "SaveDataPoints");
             }
         }
 
@@ -758,7 +758,7 @@ namespace Evtevel.Core.Services
             var dataPoints = new Dictionary<string, string>();
             if (pairsList == null)
             {
-                Logger.Error("Failed retrieving DataPoints from local db", className: "LoadLocalDataPoints");
+                Logger.Error("Failed retrieving DataPoints from local db", methodName: "LoadLocalDataPoints");
             }
             else
             {
@@ -860,7 +860,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save ContentChannel", ex, className: "SaveContentChannel");
+                Logger.Error("Failed to save ContentChannel", ex, methodName: "SaveContentChannel");
             }
         }
 
@@ -879,17 +879,17 @@ namespace Evtevel.Core.Services
 
                 using (_profiler.Profile(Logger, null, "BookmarkArticleDetails"))
                 {
-                    Logger.InfoFormat("Saving aid details : {0}", articleDetails.ArticleId, className: "BookmarkArticleDetails");
+                    Logger.InfoFormat("Saving aid details : {0}", articleDetails.ArticleId, methodName: "BookmarkArticleDetails");
 
                     if (!InsertWithLock(_bookmarkedArticlesConnection, articleDetails))
                     {
-                        Logger.ErrorFormat("Failed bookmarking Article aId : {0}", articleDetails.ArticleId, className: "BookmarkArticleDetails");
+                        Logger.ErrorFormat("Failed bookmarking Article aId : {0}", articleDetails.ArticleId, methodName: "BookmarkArticleDetails");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed Bookmarking ArticleDetail aId: {0} {1}", articleDetails.ArticleId, ex, className: "BookmarkArticleDetails");
+                Logger.ErrorFormat("Failed Bookmarking ArticleDetail aId: {0} {1}", articleDetails.ArticleId, ex, methodName: "BookmarkArticleDetails");
                 return false;
             }
             return true;
@@ -915,17 +915,17 @@ namespace Evtevel.Core.Services
 
                 using (_profiler.Profile(Logger, null, "BookmarkLinks"))
                 {
-                    Logger.Info("Saving links", className: "BookmarkLinks");
+                    Logger.Info("Saving links", methodName: "BookmarkLinks");
 
                     if (!InsertWithLock(_bookmarkedArticlesConnection, links))
                     {
-                        Logger.Error("Failed bookmarking links", className: "BookmarkLinks");
+                        Logger.Error("Failed bookmarking links", methodName: "BookmarkLinks");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed Bookmarking links: {0}", ex, className: "BookmarkLinks");
+                Logger.ErrorFormat("Failed Bookmarking links: {0}", ex, methodName: "BookmarkLinks");
                 return false;
             }
 
@@ -966,7 +966,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save articleDetails details", ex, className: "SaveArticleDetails");
+                Logger.Error("Failed to save articleDetails details", ex, methodName: "SaveArticleDetails");
                 return false;
             }
 
@@ -996,7 +996,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to delete articleDetails details", ex, className: "DeleteArticleDetails");
+                Logger.Error("Failed to delete articleDetails details", ex, methodName: "DeleteArticleDetails");
                 return 0;
             }
         }
@@ -1025,7 +1025,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to delete articlesDetails details", ex, className: "DeleteOldArticlesDetails");
+                Logger.Error("Failed to delete articlesDetails details", ex, methodName: "DeleteOldArticlesDetails");
                 return 0;
             }
         }
@@ -1039,13 +1039,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var channelList = GetTableWithLock<Channel>(_connection);
-                Logger.InfoFormat("Read {0} channels", channelList.Count, className: "GetChannels");
+                Logger.InfoFormat("Read {0} channels", channelList.Count, methodName: "GetChannels");
 
                 return channelList;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get channels", ex, className: "GetChannels");
+                Logger.Error("Failed to get channels", ex, methodName: "GetChannels");
             }
 
             return null;
@@ -1064,7 +1064,7 @@ namespace Evtevel.Core.Services
             // Avoids enumerating a lazy sequence twice: once for the count and once for the
             // insert.
             var channelsList = channels as IList<Channel> ?? channels.ToList();
-            Logger.InfoFormat("Save {0} channels", channelsList.Count(), className: "SaveChannels");
+            Logger.InfoFormat("Save {0} channels", channelsList.Count(), methodName: "SaveChannels");
             using (_profiler.Profile(Logger, null, "SaveChannels"))
             {
                 try
@@ -1074,10 +1074,51 @@ namespace Evtevel.Core.Services
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("Failed to save channels", ex, className: "SaveChannels");
+                    Logger.Error("Failed to save channels", ex, methodName: "SaveChannels");
                 }
             }
         }
+        public List<ConfigurationModels.TargetCampaign> GetCampaigns()
+        {
+            if (_connection == null)
+            {
+                return null;
+            }
+            try
+            {
+                return GetTableWithLock<ConfigurationModels.TargetCampaign>(_connection);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Failed to get campaigns", ex, methodName: "GetCampaigns");
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Replaces the whole TargetCampaign table in evtevel.db.
+        /// </summary>
+        public void SaveCampaigns(List<ConfigurationModels.TargetCampaign> campaigns)
+        {
+            if (_connection == null || campaigns == null)
+            {
+                return;
+            }
+            using (_profiler.Profile(Logger, null, "SaveCampaigns"))
+            {
+                try
+                {
+                    RecreateTableWithLock<ConfigurationModels.TargetCampaign>(_connection);
+                    InsertWithLock(_connection, campaigns);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error("Failed to save campaigns", ex, methodName: "SaveCampaigns");
+                }
+            }
+        }
+
         //Subsections info
         public List<SubSectionInfo> GetSectionsInfo()
         {
@@ -1088,13 +1129,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var subSectionInfoList = GetTableWithLock<SubSectionInfo>(_connection);
-                Logger.InfoFormat("Read {0} SubSectionInfo", subSectionInfoList.Count, className: "GetSectionsInfo");
+                Logger.InfoFormat("Read {0} SubSectionInfo", subSectionInfoList.Count, methodName: "GetSectionsInfo");
 
                 return subSectionInfoList;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get sectionsInfo", ex, className: "GetSectionsInfo");
+                Logger.Error("Failed to get sectionsInfo", ex, methodName: "GetSectionsInfo");
             }
 
             return null;
@@ -1107,7 +1148,7 @@ namespace Evtevel.Core.Services
                 return;
             }
             var sectionsList = sections as IList<SubSectionInfo> ?? sections.ToList();
-            Logger.InfoFormat("Save {0} SectionsInfo", sectionsList.Count(), className: "SaveSectionsInfo");
+            Logger.InfoFormat("Save {0} SectionsInfo", sectionsList.Count(), methodName: "SaveSectionsInfo");
             using (_profiler.Profile(Logger, null, "SaveSectionsInfo"))
             {
                 try
@@ -1117,7 +1158,7 @@ namespace Evtevel.Core.Services
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("Failed to save SectionsInfo", ex, className: "SaveSectionsInfo");
+                    Logger.Error("Failed to save SectionsInfo", ex, methodName: "SaveSectionsInfo");
                 }
             }
         }
@@ -1131,13 +1172,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var sectionChannelInfosList = GetTableWithLock<SubSectionChannelInfo>(_connection);
-                Logger.InfoFormat("Read {0} sectionChannelInfos", sectionChannelInfosList.Count, className: "GetSectionChannelInfos");
+                Logger.InfoFormat("Read {0} sectionChannelInfos", sectionChannelInfosList.Count, methodName: "GetSectionChannelInfos");
 
                 return sectionChannelInfosList;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get sectionChannelInfos", ex, className: "GetSectionChannelInfos");
+                Logger.Error("Failed to get sectionChannelInfos", ex, methodName: "GetSectionChannelInfos");
             }
             return null;
         }
@@ -1149,7 +1190,7 @@ namespace Evtevel.Core.Services
                 return;
             }
             var sectionChannelInfosList = sectionsChannelInfos as IList<SubSectionChannelInfo> ?? sectionsChannelInfos.ToList();
-            Logger.InfoFormat("Save {0} sectionsChannelInfos", sectionChannelInfosList.Count(), className: "SaveSectionChannelInfos");
+            Logger.InfoFormat("Save {0} sectionsChannelInfos", sectionChannelInfosList.Count(), methodName: "SaveSectionChannelInfos");
             using (_profiler.Profile(Logger, null, "SaveSectionChannelInfos"))
             {
                 try
@@ -1159,7 +1200,7 @@ namespace Evtevel.Core.Services
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("Failed to save sectionsChannelInfos", ex, className: "SaveSectionChannelInfos");
+                    Logger.Error("Failed to save sectionsChannelInfos", ex, methodName: "SaveSectionChannelInfos");
                 }
             }
         }
@@ -1173,13 +1214,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var marketplaceItemsList = GetTableWithLock<MarketplaceItem>(_connection);
-                Logger.InfoFormat("Read {0} marketPlaceItems", marketplaceItemsList.Count, className: "GetMarketplaceItems");
+                Logger.InfoFormat("Read {0} marketPlaceItems", marketplaceItemsList.Count, methodName: "GetMarketplaceItems");
 
                 return marketplaceItemsList;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get marketPlaceItems", ex, className: "GetMarketplaceItems");
+                Logger.Error("Failed to get marketPlaceItems", ex, methodName: "GetMarketplaceItems");
             }
             return null;
         }
@@ -1194,7 +1235,7 @@ namespace Evtevel.Core.Services
                 return;
             }
             var marketplaceItems = marketplaceItem as IList<MarketplaceItem> ?? marketplaceItem.ToList();
-            Logger.InfoFormat("Save {0} marketPlaceItems", marketplaceItems.Count(), className: "SaveMarketplaceItems");
+            Logger.InfoFormat("Save {0} marketPlaceItems", marketplaceItems.Count(), methodName: "SaveMarketplaceItems");
             try
             {
                 RecreateTableWithLock<MarketplaceItem>(_connection);
@@ -1202,7 +1243,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save marketPlaceItems", ex, className: "SaveMarketplaceItems");
+                Logger.Error("Failed to save marketPlaceItems", ex, methodName: "SaveMarketplaceItems");
             }
         }
 
@@ -1236,10 +1277,10 @@ namespace Evtevel.Core.Services
                         mainViews = LoadMainViews();
                         if (mainViews == null)
                         {
-                            Logger.Error("Failed to load main views", className: "LoadAppAttributes");
+                            Logger.Error("Failed to load main views", methodName: "LoadAppAttributes");
                             return false;
                         }
-                        Logger.InfoFormat("Read {0} grid layouts, {1} items, {2} articleDetails items, {3} separators", mainViews.Count, mainViews.SelectMany(v => v.Items).Count(), mainViews.SelectMany(v => v.ArticleItems).Count(), mainViews.SelectMany(v => v.Separators).Count(), className: "LoadAppAttributes");
+                        Logger.InfoFormat("Read {0} grid layouts, {1} items, {2} articleDetails items, {3} separators", mainViews.Count, mainViews.SelectMany(v => v.Items).Count(), mainViews.SelectMany(v => v.ArticleItems).Count(), mainViews.SelectMany(v => v.Separators).Count(), methodName: "LoadAppAttributes");
                     }
                     else
                     {
@@ -1264,7 +1305,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, className: "LoadAppAttributes");
+                Logger.Error(ex, methodName: "LoadAppAttributes");
             }
 
             return false;
@@ -1283,11 +1324,11 @@ namespace Evtevel.Core.Services
 
             if (appAttributes == null || appAttributes.GridView == null || appAttributes.GridView.Count == 0 || settings == null)
             {
-                Logger.Error("Cannot save app attributes, invalid parameter", className: "SaveAppAttributes");
+                Logger.Error("Cannot save app attributes, invalid parameter", methodName: "SaveAppAttributes");
                 return;
             }
             var gridView = appAttributes.GridView;
-            Logger.InfoFormat("Save {0} grid layouts, {1} items, {2} articleDetails items, {3} separators", gridView.Count, gridView.SelectMany(v => v.Items).Count(), gridView.SelectMany(v => v.ArticleItems).Count(), gridView.SelectMany(v => v.Separators).Count(), className: "SaveAppAttributes");
+            Logger.InfoFormat("Save {0} grid layouts, {1} items, {2} articleDetails items, {3} separators", gridView.Count, gridView.SelectMany(v => v.Items).Count(), gridView.SelectMany(v => v.ArticleItems).Count(), gridView.SelectMany(v => v.Separators).Count(), methodName: "SaveAppAttributes");
 
             SaveAppAttributesToDb(appAttributes);
             SaveSynolorSettings(settings);
@@ -1327,7 +1368,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, className: "SaveAppAttributesToDb");
+                Logger.Error(ex, methodName: "SaveAppAttributesToDb");
             }
         }
 
@@ -1339,7 +1380,7 @@ namespace Evtevel.Core.Services
             }
 
             var units = syndicationUnits.ToList();
-            Logger.InfoFormat("Save syndication units, {0}", units.Count, className: "SaveSyndicationUnits");
+            Logger.InfoFormat("Save syndication units, {0}", units.Count, methodName: "SaveSyndicationUnits");
 
             try
             {
@@ -1348,7 +1389,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save syndication units", ex, className: "SaveSyndicationUnits");
+                Logger.Error("Failed to save syndication units", ex, methodName: "SaveSyndicationUnits");
             }
         }
 
@@ -1362,13 +1403,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var units = GetTableWithLock<SyndicationUnit>(_connection);
-                Logger.InfoFormat("Read {0} syndication units", units.Count, className: "LoadSyndicationUnits");
+                Logger.InfoFormat("Read {0} syndication units", units.Count, methodName: "LoadSyndicationUnits");
 
                 return units;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get syndication units", ex, className: "LoadSyndicationUnits");
+                Logger.Error("Failed to get syndication units", ex, methodName: "LoadSyndicationUnits");
             }
 
             return null;
@@ -1395,13 +1436,13 @@ namespace Evtevel.Core.Services
                 }
 
                 var serverList = _jsonConverter.DeserializeObject<ServersList>(serverListItem.json);
-                Logger.InfoFormat("Read Servers List with {0} items", serverList.Count, className: "LoadServerList");
+                Logger.InfoFormat("Read Servers List with {0} items", serverList.Count, methodName: "LoadServerList");
 
                 return serverList;
             }
             catch (Exception e)
             {
-                Logger.Error(e, className: "LoadServerList");
+                Logger.Error(e, methodName: "LoadServerList");
             }
 
             return null;
@@ -1413,7 +1454,7 @@ namespace Evtevel.Core.Services
             {
                 return;
             }
-            Logger.Info("SaveServerList", className: "SaveServerList");
+            Logger.Info("SaveServerList", methodName: "SaveServerList");
             try
             {
 
@@ -1424,7 +1465,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception e)
             {
-                Logger.Error(e, className: "SaveServerList");
+                Logger.Error(e, methodName: "SaveServerList");
             }
         }
 
@@ -1443,10 +1484,10 @@ namespace Evtevel.Core.Services
                     return null;
                 }
 
-                Logger.Info("Read AppDetails", className: "LoadMyApps");
+                Logger.Info("Read AppDetails", methodName: "LoadMyApps");
 
                 var appStatuses = GetTableWithLock<AppStatus>(_connection);
-                Logger.InfoFormat("Read {0} AppStatus", appStatuses.Count, className: "LoadMyApps");
+                Logger.InfoFormat("Read {0} AppStatus", appStatuses.Count, methodName: "LoadMyApps");
 
                 var myApps = new GetMyApps
                 {
@@ -1458,7 +1499,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get MyApps", ex, className: "LoadMyApps");
+                Logger.Error("Failed to get MyApps", ex, methodName: "LoadMyApps");
             }
 
             return null;
@@ -1474,7 +1515,7 @@ namespace Evtevel.Core.Services
             {
                 return;
             }
-            Logger.Info("Save MyApps", className: "SaveMyApps");
+            Logger.Info("Save MyApps", methodName: "SaveMyApps");
             try
             {
                 RecreateTableWithLock<AppDetails>(_connection);
@@ -1485,7 +1526,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception)
             {
-                Logger.Error("Failed to saveMyApps", className: "SaveMyApps");
+                Logger.Error("Failed to saveMyApps", methodName: "SaveMyApps");
             }
         }
 
@@ -1495,7 +1536,7 @@ namespace Evtevel.Core.Services
             {
                 return;
             }
-            Logger.InfoFormat("Save ads, {0}", adsConfigurations, className: "SaveAdsConfiguration");
+            Logger.InfoFormat("Save ads, {0}", adsConfigurations, methodName: "SaveAdsConfiguration");
             using (_profiler.Profile(Logger, null, "SaveAdsConfiguration"))
             {
                 try
@@ -1505,7 +1546,7 @@ namespace Evtevel.Core.Services
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("Failed to save ads", ex, className: "SaveAdsConfiguration");
+                    Logger.Error("Failed to save ads", ex, methodName: "SaveAdsConfiguration");
                 }
             }
         }
@@ -1522,13 +1563,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var adsList = GetTableWithLock<AdsConfigDb>(_connection);
-                Logger.InfoFormat("Read {0} ads configurations", adsList.Count, className: "LoadAdsConfiguration");
+                Logger.InfoFormat("Read {0} ads configurations", adsList.Count, methodName: "LoadAdsConfiguration");
 
                 return adsList.FirstOrDefault();
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get ads", ex, className: "LoadAdsConfiguration");
+                Logger.Error("Failed to get ads", ex, methodName: "LoadAdsConfiguration");
             }
 
             return null;
@@ -1635,7 +1676,7 @@ namespace Evtevel.Core.Services
             {
                 return;
             }
-            Logger.InfoFormat("Save {0} widgets", widgets.Count(), className: "SaveWidgets");
+            Logger.InfoFormat("Save {0} widgets", widgets.Count(), methodName: "SaveWidgets");
             try
             {
                 RecreateTableWithLock<Widget>(_connection);
@@ -1643,7 +1684,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save widgets", ex, className: "SaveWidgets");
+                Logger.Error("Failed to save widgets", ex, methodName: "SaveWidgets");
             }
         }
 
@@ -1656,13 +1697,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var widgetList = GetTableWithLock<Widget>(_connection);
-                Logger.InfoFormat("Read {0} widgets", widgetList.Count, className: "LoadWidgets");
+                Logger.InfoFormat("Read {0} widgets", widgetList.Count, methodName: "LoadWidgets");
 
                 return widgetList;
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get widgets", ex, className: "LoadWidgets");
+                Logger.Error("Failed to get widgets", ex, methodName: "LoadWidgets");
             }
 
             return null;
@@ -1678,13 +1719,13 @@ namespace Evtevel.Core.Services
             try
             {
                 var userInfoList = GetTableWithLock<UserInfo>(_connection);
-                Logger.InfoFormat("Read {0} user infos", userInfoList.Count, className: "LoadUserInfo");
+                Logger.InfoFormat("Read {0} user infos", userInfoList.Count, methodName: "LoadUserInfo");
 
                 return userInfoList.FirstOrDefault();
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get user infos", ex, className: "LoadUserInfo");
+                Logger.Error("Failed to get user infos", ex, methodName: "LoadUserInfo");
             }
 
             return null;
@@ -1696,7 +1737,7 @@ namespace Evtevel.Core.Services
             {
                 return;
             }
-            Logger.InfoFormat("Save user info, {0}", userInfo, className: "SaveUserInfo");
+            Logger.InfoFormat("Save user info, {0}", userInfo, methodName: "SaveUserInfo");
             try
             {
                 RecreateTableWithLock<UserInfo>(_connection);
@@ -1704,7 +1745,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save user info", ex, className: "SaveUserInfo");
+                Logger.Error("Failed to save user info", ex, methodName: "SaveUserInfo");
             }
         }
 
@@ -1819,7 +1860,7 @@ namespace Evtevel.Core.Services
             InsertWithLock(_connection, attributesRelations);
         }
 
-        private SynolorSettings LoadSynolorSettings()
+        public SynolorSettings LoadSynolorSettings()
         {
             if (_connection == null)
             {
@@ -1836,7 +1877,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, className: "LoadSynolorSettings");
+                Logger.Error(ex, methodName: "LoadSynolorSettings");
             }
 
             return null;
@@ -1880,7 +1921,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, className: "GetImageGalleries");
+                Logger.Error(ex, methodName: "GetImageGalleries");
             }
 
             return null;
@@ -1903,7 +1944,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, className: "GetGallerySingleImages");
+                Logger.Error(ex, methodName: "GetGallerySingleImages");
             }
 
             return null;
@@ -1943,7 +1984,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to get videos", ex, className: "GetVideoGalleries");
+                Logger.Error("Failed to get videos", ex, methodName: "GetVideoGalleries");
             }
 
             return null;
@@ -1959,7 +2000,7 @@ namespace Evtevel.Core.Services
                 return;
             }
 
-            Logger.InfoFormat("Save {0} videoGalleries", videoGalleries.Count(), className: "SaveVideos");
+            Logger.InfoFormat("Save {0} videoGalleries", videoGalleries.Count(), methodName: "SaveVideos");
             try
             {
                 //Clean table 
@@ -1975,7 +2016,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save videos", ex, className: "SaveVideos");
+                Logger.Error("Failed to save videos", ex, methodName: "SaveVideos");
             }
         }
 
@@ -1986,7 +2027,7 @@ namespace Evtevel.Core.Services
                 return;
             }
 
-            Logger.InfoFormat("Save {0} imageGalleries", imageGalleries.Count(), className: "SaveImageGalleries");
+            Logger.InfoFormat("Save {0} imageGalleries", imageGalleries.Count(), methodName: "SaveImageGalleries");
             try
             {
                 //Clean table 
@@ -2002,7 +2043,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error("Failed to save imageGalleries", ex, className: "SaveImageGalleries");
+                Logger.Error("Failed to save imageGalleries", ex, methodName: "SaveImageGalleries");
             }
         }
 
@@ -2096,7 +2137,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, className: "RecreateTableWithLock");
+                Logger.Error(ex, methodName: "RecreateTableWithLock");
             }
         }
 
@@ -2119,7 +2160,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to create {0} table, Error: {1}", typeof(T).Name, ex, className: "EnsureTableExistsWithLock");
+                Logger.ErrorFormat("Failed to create {0} table, Error: {1}", typeof(T).Name, ex, methodName: "EnsureTableExistsWithLock");
             }
         }
 
@@ -2140,7 +2181,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to insert {0}, Error: {1}", item.GetType().Name, ex, className: "InsertWithLock");
+                Logger.ErrorFormat("Failed to insert {0}, Error: {1}", item.GetType().Name, ex, methodName: "InsertWithLock");
             }
 
             return false;
@@ -2161,7 +2202,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to insert {0}, Error: {1}", items.GetType().Name, ex, className: "InsertWithLock");
+                Logger.ErrorFormat("Failed to insert {0}, Error: {1}", items.GetType().Name, ex, methodName: "InsertWithLock");
             }
 
             return false;
@@ -2183,7 +2224,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to update {0}, Error: {1}", item.GetType().Name, ex, className: "UpdateWithLock");
+                Logger.ErrorFormat("Failed to update {0}, Error: {1}", item.GetType().Name, ex, methodName: "UpdateWithLock");
             }
 
             return false;
@@ -2204,7 +2245,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to delete {0}, Error: {1}", primaryKey.GetType().Name, ex, className: "DeleteWithLock");
+                Logger.ErrorFormat("Failed to delete {0}, Error: {1}", primaryKey.GetType().Name, ex, methodName: "DeleteWithLock");
             }
         }
         private void DeleteBookmarkedArticleWithLock(string articleId)
@@ -2220,17 +2261,17 @@ namespace Evtevel.Core.Services
 
                 if (deletedItems > 0)
                 {
-                    Logger.InfoFormat("Deleted Article : {0} from local DB", articleId, className: "DeleteBookmarkedArticleWithLock");
+                    Logger.InfoFormat("Deleted Article : {0} from local DB", articleId, methodName: "DeleteBookmarkedArticleWithLock");
 
                 }
                 else
                 {
-                    Logger.ErrorFormat("Failed to delete Article : {0} from local DB", articleId, className: "DeleteBookmarkedArticleWithLock");
+                    Logger.ErrorFormat("Failed to delete Article : {0} from local DB", articleId, methodName: "DeleteBookmarkedArticleWithLock");
                 }
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to delete Article {0}, Error: {1}", articleId, ex, className: "DeleteBookmarkedArticleWithLock");
+                Logger.ErrorFormat("Failed to delete Article {0}, Error: {1}", articleId, ex, methodName: "DeleteBookmarkedArticleWithLock");
             }
         }
 
@@ -2254,7 +2295,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to get {0} table, Error: {1}", typeof(T).Name, ex, className: "GetTableWithLock");
+                Logger.ErrorFormat("Failed to get {0} table, Error: {1}", typeof(T).Name, ex, methodName: "GetTableWithLock");
             }
 
             return new List<T>();
@@ -2277,7 +2318,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to get {0} table, Error: {1}", typeof(T).Name, ex, className: "GetTableWithLock");
+                Logger.ErrorFormat("Failed to get {0} table, Error: {1}", typeof(T).Name, ex, methodName: "GetTableWithLock");
             }
 
             return new List<T>();
@@ -2302,7 +2343,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to get item of type: {0}, Error: {1}", typeof(T).Name, ex, className: "GetQueryWithLock");
+                Logger.ErrorFormat("Failed to get item of type: {0}, Error: {1}", typeof(T).Name, ex, methodName: "GetQueryWithLock");
             }
 
             return null;
@@ -2324,7 +2365,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Error executing TableExists()", ex, className: "TableExists");
+                Logger.ErrorFormat("Error executing TableExists()", ex, methodName: "TableExists");
             }
             return false;
         }
@@ -2343,7 +2384,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to run ExecuteScalar, query: {0}, Error: {1}", queryString, ex, className: "ExecuteScalarWithLock");
+                Logger.ErrorFormat("Failed to run ExecuteScalar, query: {0}, Error: {1}", queryString, ex, methodName: "ExecuteScalarWithLock");
             }
 
             return default(T);
@@ -2364,7 +2405,7 @@ namespace Evtevel.Core.Services
             }
             catch (Exception ex)
             {
-                Logger.ErrorFormat("Failed to run ExecuteScalar, query: {0}, Error: {1}", queryString, ex, className: "ExecuteWithLock");
+                Logger.ErrorFormat("Failed to run ExecuteScalar, query: {0}, Error: {1}", queryString, ex, methodName: "ExecuteWithLock");
             }
 
             return 0;

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Cirrious.MvvmCross.Plugins.Location;
-using Evtevel.Core.Attributes;
 using Evtevel.Core.Dtos.EventCollection;
 using Evtevel.Core.Events;
 using Evtevel.Core.Helper;
@@ -374,7 +373,7 @@ namespace Evtevel.Core.Services
 			foreach (string currUrl in GetMyIpUrls)
 			{
 				Logger.Info("GetIp: Getting ip from " + currUrl);
-				var response = await _restService.Get(currUrl).ConfigureAwait(false);
+				var response = await _restService.GetStringAsync(new Uri(currUrl)).ConfigureAwait(false);
 				Logger.Info("GetIp: response: " + response);
 
 				// Each octet must have 2 or 3 digits, so an address containing a one-digit octet
@@ -959,7 +958,7 @@ namespace Evtevel.Core.Services
 					}
 					closeEvent.Parameters.Add("Duration", seleledTime + string.Empty);
 
-					if (_deviceInfo.DeviceOs == DeviceOS.iOs)
+					if (_deviceInfo.DeviceOs == DeviceOS.iOS)
 					{
 						//The idea is that the session should stop only if the app is in background - for more than MAX_ACTIVITY_TRANSITION_TIME_MS
 						//For iOs we will send the session stop event here as the file is saved before being sent to the background

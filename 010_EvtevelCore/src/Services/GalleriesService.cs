@@ -17,7 +17,7 @@ using Evtevel.Plugin.Logger;
 using Evtevel.Core.Utils;
 using Evtevel.Utils.RestClient;
 using Evtevel.Plugin.Social;
-using Evtevel.Core.DependencyResolver;
+using HTMLDecoder = System.Net.WebUtility;
 
 namespace Evtevel.Core.Services
 {
@@ -184,8 +184,8 @@ namespace Evtevel.Core.Services
 			{
                 GalleriesResponseDto galleriesDto = null;
                     
-                var serverDTO = _serverService.GetCurrentServer();
-                var result = await _restService.ExecuteGetAsync<GalleriesResponseDto>(serverDTO.Server + serverDTO.GalleriesURLPath).ConfigureAwait(false);
+                var galleriesUri = _serverService.GalleriesUri;
+                var result = await _restService.GetAsyncJsonP<GalleriesResponseDto>(galleriesUri).ConfigureAwait(false);
 
                 if (result != null)
                 {
@@ -196,7 +196,7 @@ namespace Evtevel.Core.Services
                     int i = 0;
                     // The index grows for every channel, even one that yields no galleries, so the
                     // id blocks follow the channel order in the response.
-                    foreach (var galleriesChannel in galleriesDto)
+                    foreach (var galleriesChannel in galleriesDto.data)
                     {
 
                         var extractedImageGalleries = ExtractImageGalleries(galleriesChannel, i);
@@ -209,11 +209,8 @@ namespace Evtevel.Core.Services
 
                     // Storage receives the new lists, and whatever it returns replaces the
                     // in-memory lists.
-                    _imageGalleries = _dataService.SaveImageGalleries(galleries);
-                    _videoGalleries = _dataService.SaveVideoGalleries(videoGalleries);
-					// Save serial
-                    serverDTO.ETagGalleriesUrl = result.ETag;
-					await _serverService.UpdateCurrentServerAsync(serverDTO);
+                    _dataService.SaveImageGalleries(galleries); _imageGalleries = galleries;
+                    _dataService.SaveVideos(videoGalleries); _videoGalleries = videoGalleries;
 				}
 			}
 

@@ -55,6 +55,7 @@ namespace Evtevel.Core.Services
 		/// </summary>
 		bool LoadAppAttributes (bool isPhone, out AppAttributes appAttributes, out SynolorSettings settings);
 		void SaveAppAttributes (AppAttributes appAttributes, SynolorSettings settings);
+		SynolorSettings LoadSynolorSettings();
 		void SaveWidgets(List<Models.Widget> widgets);
 		List<Models.Widget> LoadWidgets();
 		UserInfo LoadUserInfo();

@@ -74,7 +74,7 @@ namespace Evtevel.Core.Services
 							string openMethod,
 							Article article,
 							Channel channel,
-							string failReason);
+							string failReason = null);
 
 		void LogPushLoadFailed(EventNames eventName, string reason);
 

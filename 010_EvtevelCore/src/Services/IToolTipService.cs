@@ -46,7 +46,15 @@ namespace Evtevel.Core.Services
 		HowToBookMark,
 		HowToReadBookMarked,
 		HowToReadPushNotification,
-		HowToSwipeBookmarkChannel
+		HowToSwipeBookmarkChannel,
+
+		// The tips the Android views place by name.
+		ReadingPane,
+		BookmarkToolTip,
+		BOOKMARKS,
+		NOTIFICATIONS_CENTER,
+		SHOW_CHANNELS,
+		EXIT_BOOKMARKS
 	}
 
 	/// <summary>

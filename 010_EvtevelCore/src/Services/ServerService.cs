@@ -10,13 +10,14 @@ using Synolor.Content.DomainElements;
 using Evtevel.Core.Dtos;
 using Evtevel.Core.Messages;
 using Evtevel.Core.Models;
-using Evtevel.Core.Models.Settings;
 using Evtevel.Plugin;
 using Evtevel.Plugin.Device;
 using Evtevel.Plugin.Logger;
 using Evtevel.Utils.Helpers;
 using Evtevel.Utils.RestClient;
 using Evtevel.Core.Dtos.Server3Dtos;
+using Channel = Synolor.Content.DomainElements.Channel;
+using Article = Synolor.Content.DomainElements.Article;
 
 
 namespace Evtevel.Core.Services
@@ -147,6 +148,11 @@ namespace Evtevel.Core.Services
 
         private const string SERVERS_LIST_URL_PROD = @"http://config.example/servip/server_addresses.json";
         private const string SERVERS_LIST_URL_DEV = @"http://config.dev.example/servip/server_addresses.json";
+        /// <summary>
+        /// Setting that points the production server list elsewhere (the start and the tests set it to
+        /// the local content server); without it the fixed production address is used.
+        /// </summary>
+        public const string SERVERS_LIST_URL_SETTING = "ServersListUrl";
 
         public GetMyApps GetMyApps
         {
@@ -431,7 +437,7 @@ namespace Evtevel.Core.Services
             {
                 var uri = SyndicationBaseUri;
 
-                if (_deviceInfo.DeviceOs == DeviceOS.Droid)
+                if (_deviceInfo.DeviceOs == DeviceOS.Android)
                 {
                     if (_deviceInfo.DeviceType == DeviceType.Phone)
                     {
@@ -691,7 +697,7 @@ namespace Evtevel.Core.Services
 
         private async Task<ServersList> LoadServersList(bool save)
         {
-            string SERVERS_LIST_URL = _appSettings.UseDevServer ? SERVERS_LIST_URL_DEV : SERVERS_LIST_URL_PROD;
+            string SERVERS_LIST_URL = _appSettings.UseDevServer ? SERVERS_LIST_URL_DEV : _settings.GetValue(SERVERS_LIST_URL_SETTING, SERVERS_LIST_URL_PROD);
 
             var result =
                 await _restService.GetAsync<ServersList>(new Uri(SERVERS_LIST_URL)).ConfigureAwait(false);
@@ -841,8 +847,8 @@ namespace Evtevel.Core.Services
                 {"devicetype", _deviceInfo.DeviceType.ToString()},
                 {"deviceos", _deviceInfo.DeviceOs.ToString()},
                 {"deviceslots", _deviceInfo.DeviceSlots.ToString()},
-                {"deviceresx", _deviceInfo.DeviceResx.ToString()},
-                {"deviceresy", _deviceInfo.DeviceResy.ToString()},
+                {"deviceresx", _deviceInfo.DeviceWidth.ToString()},
+                {"deviceresy", _deviceInfo.DeviceHeight.ToString()},
                 {"deviceosver", _deviceInfo.DeviceOsVer}
             };
 
@@ -931,7 +937,7 @@ namespace Evtevel.Core.Services
 
             switch (_deviceInfo.DeviceOs)
             {
-                case DeviceOS.Ios:
+                case DeviceOS.iOS:
                     if (_deviceInfo.DeviceType.Equals(DeviceType.Phone))
                     {
                         deviceType = "1";

@@ -118,11 +118,11 @@ namespace Evtevel.Core.Services
                 // after the last paragraph or line break.
                 if (synolorItems.Count == index)
                 {
-                    synolorItems.Add(new SynolorSyndication(string.Empty));
+                    synolorItems.Add(new SynolorSyndication(string.Empty, null));
                 }
                 else
                 {
-                    synolorItems.Insert(index + 1, new SynolorSyndication(string.Empty));
+                    synolorItems.Insert(index + 1, new SynolorSyndication(string.Empty, null));
                 }
             }
         }

@@ -16,18 +16,15 @@ using Synolor.Core.WebProtocol;
 using Evtevel.Plugin;
 using Evtevel.Plugin.Device;
 using Evtevel.Plugin.Logger;
-using Evtevel.Plugin.Logger.interfaces;
 using Evtevel.Utils.RestClient;
 using ArticleContent = Synolor.Content.DomainElements.Article;
-using MDevice = Evtevel.Core.Models.Device;
 using Synolor.Core.Attributes;
 using Synolor.Content.BasicElements;
-using Synolor.Core.Libraries;
 using Synolor.Core.SynolorItems;
 using AppConstants = Synolor.Core.Attributes.AttributesStrings;
 using ContentType = Synolor.Content.BasicElements.ContentType;
 using MobileLayoutData = Synolor.Core.Models.MobileLayoutData;
-using ReflectionUtils = Synolor.Core.Utils.ReflectionUtils;
+using ReflectionUtils = Evtevel.Utils.ReflectionUtils;
 
 namespace Evtevel.Core.Services
 {
@@ -82,7 +79,7 @@ namespace Evtevel.Core.Services
             UserInfo userInfo = _serverService.UserInfo;
             AppAttributes appAttributes = LoadLocalAppAttributes();
             
-            if (appAttributes == null && _connectivity.IsNetworkConnected)
+            if (appAttributes == null && _connectivity.IsConnected)
             {
                 try
                 {
@@ -309,7 +306,7 @@ namespace Evtevel.Core.Services
         {
             AppAttributes attributes;
             IStopWatcher sw = _profiler.StartNew("retrieveRemote");
-            var result = await _restService.GetAsync<ResponseGetAppAttributes>(_serverService.SynolorProviderUri).ConfigureAwait(false);
+            var result = await _restService.GetAsync<ResponseGetAppAttributes>(_serverService.GetSynolorAttributesUri()).ConfigureAwait(false);
             sw.Stop();
 
             UserInfo userInfo = _serverService.UserInfo;
@@ -440,27 +437,27 @@ namespace Evtevel.Core.Services
             switch (type)
             {
                 case -1:
-                    return GridGenerator.CreateBluegoGrid1();
+                    return GridGenerator.CreateGalrinexGrid1();
                 case 0:
-                    return GridGenerator.CreateSimpleGrid(8, 8, 4, false);
+                    return GridGenerator.CreateSimpleGrid(8, 8, 4, false, ItemsTemplateType.ARTICLE);
                 case 1:
                     return GridGenerator.CreateCurrentGrid();
                 case 2:
                     return GridGenerator.CreateWindowsGrid();
                 case 3:
-                    return GridGenerator.CreateSimpleGrid(8, 8, 2, false);
+                    return GridGenerator.CreateSimpleGrid(8, 8, 2, false, ItemsTemplateType.ARTICLE);
                 case 4:
                     return GridGenerator.CreateXGrid(8, 8, 2);
 
                 //bluego layouts
                 case 10:
-                    return GridGenerator.CreateBluegoGrid1();
+                    return GridGenerator.CreateGalrinexGrid1();
                 case 11:
-                    return GridGenerator.CreateBluegoGrid2();
+                    return GridGenerator.CreateGalrinexGrid2();
                 case 12:
-                    return GridGenerator.CreateBluegoGrid3();
+                    return GridGenerator.CreateGalrinexGrid3();
                 case 13:
-                    return GridGenerator.CreateBluegoGrid4();
+                    return GridGenerator.CreateGalrinexGrid4();
             }
 
             return null;

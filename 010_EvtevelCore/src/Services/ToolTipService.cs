@@ -13,7 +13,6 @@ using Evtevel.Core.Messages;
 using Evtevel.Core.Services;
 using Evtevel.Plugin;
 using Evtevel.Plugin.Logger;
-using Synolor.Core.Messages;
 using Synolor.Core.Attributes;
 
 #endregion

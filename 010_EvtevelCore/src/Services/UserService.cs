@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Synolor.Core.Services;
 using Evtevel.Core.ViewModels;
 using System.Threading.Tasks;
 using Evtevel.Core.Models;

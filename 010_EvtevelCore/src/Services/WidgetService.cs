@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Evtevel.Core.Dtos;
-using Evtevel.Core.IServices;
 using Evtevel.Core.Messages;
 using Evtevel.Core.Models;
 using Evtevel.Core.Services;
 using Evtevel.Core.Utils;
 using Evtevel.Core.ViewModels;
-using Evtevel.Plugin.Analytics;
 using Evtevel.Plugin.Device;
 using Evtevel.Plugin.Logger;
-using Evtevel.Utils.DependencyInjection;
 using Evtevel.Utils.RestClient;
 using Cirrious.CrossCore;
-using Evtevel.Core.MvxUtils;
 using Cirrious.MvvmCross.Plugins.Messenger;
 
 namespace Evtevel.Core.Services
@@ -109,8 +105,8 @@ namespace Evtevel.Core.Services
                     new RepeatedBackgroundTask(WidgetManagementCheckerCallback,
                         5 * 1000,
                         _serverService.WidgetManagmentFrequency,
-                        delayBetweenExecutions: false,
-                        token: "PostInit");
+                        false,
+                        "PostInit");
             }
         }
 
@@ -177,13 +173,13 @@ namespace Evtevel.Core.Services
                 return false;
             }
 
-            if (_deviceInfo.IsTablet && _deviceInfo.DeviceOs == DeviceOS.Ios)
+            if (_deviceInfo.IsTablet && _deviceInfo.DeviceOs == DeviceOS.iOS)
             {
                 // PlatformStatus is tested with Contains, so a token only has to appear somewhere
                 // in the value.
                 return widget.PlatformStatus.Contains("appleIpad");
             }
-            else if (!_deviceInfo.IsTablet && _deviceInfo.DeviceOs == DeviceOS.Ios)
+            else if (!_deviceInfo.IsTablet && _deviceInfo.DeviceOs == DeviceOS.iOS)
             {
                 return widget.PlatformStatus.Contains("appleIphone");
             }

@@ -2,9 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using Cirrious.MvvmCross.ViewModels;
-using Evtevel.Core.Commands;
 using Evtevel.Core.Events;
-using Evtevel.Core.Exceptions;
 using Evtevel.Core.Infratsructure;
 using Evtevel.Core.Models;
 

@@ -20,6 +20,33 @@ namespace Evtevel.Core.ViewModels
 	/// </summary>
 	public class BrowserViewModel : MvxViewModel
 	{
+		/// <summary>
+		/// The navigation parameters of the browser; the property names are Init's parameter
+		/// names.
+		/// </summary>
+		public class BrowserParams
+		{
+			public BrowserParams(string url)
+			{
+				this.url = url;
+			}
+
+			public BrowserParams(string url, string currentSection, EventNames senderEvent)
+			{
+				this.url = url;
+				this.currentSection = currentSection;
+				this.senderEvent = senderEvent;
+			}
+
+			public string url { get; set; }
+
+			public string jsCommand { get; set; }
+
+			public string currentSection { get; set; }
+
+			public EventNames senderEvent { get; set; }
+		}
+
 		private static readonly ILog Logger = LogManager.GetLogger("BrowserViewModel");
 		private MvxTrackingCommand _goBackCommand;
 		private MvxCommand<string> _urlChangedCommand;

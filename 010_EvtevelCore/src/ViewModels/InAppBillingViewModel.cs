@@ -6,7 +6,6 @@ using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.MvvmCross.ViewModels;
 using Evtevel.Core.Dtos;
 using Evtevel.Core.Events;
-using Evtevel.Core.Extensions;
 using Evtevel.Core.Messages;
 using Evtevel.Core.Services;
 using Evtevel.Plugin.Logger;
@@ -19,6 +18,23 @@ namespace Evtevel.Core.ViewModels
     /// </summary>
     public class InAppBillingViewModel : MvxViewModel
     {
+        /// <summary>
+        /// The navigation parameters of the purchase screen; the property names are Init's
+        /// parameter names.
+        /// </summary>
+        public class InAppBillingHelper
+        {
+            public InAppBillingHelper(int itemId, bool isMarketplaceItem)
+            {
+                this.itemId = itemId.ToString();
+                this.isMarketplaceItem = isMarketplaceItem;
+            }
+
+            public string itemId { get; set; }
+
+            public bool isMarketplaceItem { get; set; }
+        }
+
         private static readonly ILog Logger = LogManager.GetLogger("INAPP-BILLING-VIEW-MODEL");
 
         bool _serverReceivedReceipt;
@@ -232,7 +248,7 @@ namespace Evtevel.Core.ViewModels
             {
                 ShowViewModel<ReadingPaneViewModel>(new
                 {
-                    id = _itemId,
+                    articleId = _itemId,
                     origin = ArticleOrigin.MainCanvas,
                 });
             }

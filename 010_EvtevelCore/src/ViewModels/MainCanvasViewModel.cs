@@ -22,15 +22,14 @@ using Evtevel.Core.Helper;
 using Evtevel.Core.Infratsructure;
 using Evtevel.Core.Messages;
 using Evtevel.Core.Models;
-using Evtevel.Core.PortableHelpers;
 using Evtevel.Core.Services;
 using Evtevel.Plugin;
 using Evtevel.Plugin.Device;
 using Evtevel.Plugin.Logger;
-using Evtevel.Utils.Extensions;
 using Synolor.Core.Attributes;
 using Synolor.Core.Templates;
 using Xamarin;
+using Banner = Evtevel.Core.Models.Banner;
 
 #endregion
 
@@ -2122,8 +2121,8 @@ namespace Evtevel.Core.ViewModels
                     ShowViewModel<ReadingPaneViewModel>(new
                     {
                         articleId = id,
-                        isBookmarksChannel = MenuViewModel.BookmarksChannel.Chosen,
-                        isBreakingNews = true,
+                        isBookmarksReadingPane = MenuViewModel.BookmarksChannel.Chosen,
+                        isBreakingNewsReadingPane = true,
                         origin = articleOrigin
                     });
                     return;
@@ -2133,7 +2132,7 @@ namespace Evtevel.Core.ViewModels
                 // from it means the canvas is stale, so it is rebuilt.
                 if (_factoryService.ContentService.GetArticle(id) != null)
                 {
-                    ShowViewModel<ReadingPaneViewModel>(new { articleId = id, isBookmarksChannel = MenuViewModel.BookmarksChannel.Chosen, origin = ArticleOrigin.MainCanvas });
+                    ShowViewModel<ReadingPaneViewModel>(new { articleId = id, isBookmarksReadingPane = MenuViewModel.BookmarksChannel.Chosen, origin = ArticleOrigin.MainCanvas });
                 }
                 else
                 {
@@ -2150,11 +2149,11 @@ namespace Evtevel.Core.ViewModels
             // Premium articles without access go to the purchase screen instead.
             if (foundArticle.HasAccess())
             {
-                ShowViewModel<ReadingPaneViewModel>(new { articleId = id, isBookmarksChannel = MenuViewModel.BookmarksChannel.Chosen, origin = ArticleOrigin.MainCanvas });
+                ShowViewModel<ReadingPaneViewModel>(new { articleId = id, isBookmarksReadingPane = MenuViewModel.BookmarksChannel.Chosen, origin = ArticleOrigin.MainCanvas });
             }
             else
             {
-                ShowViewModel<InAppBillingViewModel>(new { articleId = id });
+                ShowViewModel<InAppBillingViewModel>(new { itemId = id });
             }
         }
 
@@ -2219,7 +2218,7 @@ namespace Evtevel.Core.ViewModels
         /// </param>
         private void OpenBrowser(string param)
         {
-            ShowViewModel<BrowserViewModel>(new { brwoserUrl = param });
+            ShowViewModel<BrowserViewModel>(new { url = param });
         }
 
         /// <summary>
@@ -2235,7 +2234,7 @@ namespace Evtevel.Core.ViewModels
                 return;
             }
 
-            ShowViewModel<PhotoGalleryViewModel>(new { articleId = gallery.Info.Id.ToString() });
+            ShowViewModel<PhotoGalleryViewModel>(new { galleryId = gallery.Info.Id.ToString() });
         }
 
         /// <summary>
@@ -2259,7 +2258,7 @@ namespace Evtevel.Core.ViewModels
                 return;
             }
 
-            ShowViewModel<VideoViewModel>(new { articleId = video.Info.Id.ToString() });
+            ShowViewModel<VideoViewModel>(new { videoId = video.Info.Id.ToString() });
         }
 
         /// <summary>
@@ -2281,7 +2280,7 @@ namespace Evtevel.Core.ViewModels
             // Android shows widgets on the canvas; other platforms open a separate widget screen.
             if (Services.DeviceInfo.DeviceOs != DeviceOS.Android)
             {
-                ShowViewModel<WidgetViewModel>(new { widgetName = widget.Title });
+                ShowViewModel<WidgetViewModel>(new { widgetId = widget.Title });
             }
         }
 
@@ -2483,7 +2482,7 @@ namespace Evtevel.Core.ViewModels
             BusyIndicatorMessageString = AttributesStrings.ITEMS_LOADED;
             // The first load, and every update on Windows 8.1, replaces the items at once instead
             // of showing the new articles prompt.
-            bool initItems = _isFirstArticlesLoading || Services.DeviceInfo.DeviceOs == DeviceOS.Windows81;
+            bool initItems = _isFirstArticlesLoading || Services.DeviceInfo.DeviceOs == DeviceOS.Windows8;
 
             if (initItems)
             {
@@ -2540,7 +2539,7 @@ namespace Evtevel.Core.ViewModels
         {
             if (IsInitComplete)
             {
-                ShowViewModel<InAppMessageViewModel>(new {name = inappMessage.Name});
+                ShowViewModel<InAppMessageViewModel>(new {message = inappMessage.Name});
             }
             else
             {
@@ -3297,7 +3296,7 @@ namespace Evtevel.Core.ViewModels
             var templateItemsSupplier = new MainCanvasTemplateItemsSupplier(chosenChannelItems.ToList(), _widgets,
                 Services.AdsService, OpenBanner);
             // Templates are limited to MAX_PAGES (10) pages for the current orientation.
-            ItemsTemplateProvider templateItems = Services.SynolorService.GetTemplatedItems(templateItemsSupplier, MAX_PAGES, Services.DeviceInfo.IsPortrait, MenuViewModel.IsBookmarksChannelChosen ? ItemsType.Bookmarks : ItemsType.None, MenuViewModel.IsBookmarksChannelChosen);
+            ItemsTemplateProvider templateItems = Services.SynolorService.GetTemplatedItems(templateItemsSupplier, MAX_PAGES, Services.DeviceInfo.IsPortrait, MenuViewModel.IsBookmarksChannelChosen ? ItemsType.BOOKMARKS : ItemsType.OTHER, MenuViewModel.IsBookmarksChannelChosen);
             TemplateItems = templateItems;
         }
 

@@ -14,7 +14,6 @@ using Evtevel.Core.Services;
 using Synolor.Core.Attributes;
 using Synolor.Core.Helpers;
 using Synolor.Core.Templates;
-using Evtevel.Plugin.Analytics.Events;
 using Evtevel.Plugin.Logger;
 using Channel = Evtevel.Core.Models.Channel;
 

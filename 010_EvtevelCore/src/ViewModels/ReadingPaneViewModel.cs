@@ -8,14 +8,12 @@ using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Plugins.Email;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Evtevel.Ads.Core;
-using Evtevel.Core.Constants.Translations;
 using Evtevel.Core.Events;
 using Evtevel.Core.Helper;
 using Evtevel.Core.Messages;
 using Evtevel.Core.Models;
 using Evtevel.Core.Services;
 using Cirrious.MvvmCross.ViewModels;
-using Evtevel.Core.Strings;
 using Evtevel.Plugin;
 using Evtevel.Plugin.CrashReports.RayGun;
 using Evtevel.Plugin.Logger;
@@ -408,7 +406,7 @@ namespace Evtevel.Core.ViewModels
                 
                 _articles = articles.Select(article =>
                     { var aa = new ActiveArticle(Services, article, IsBookmarksReadingPane);
-                        aa.OpenCommentsCommand = new MvxTrackingCommand(EventNames.CommentsOpened, aa, AppSocialNetworks.Comments, () => ShowViewModel<CommentsViewModel>(new { Aid = article.Id }));
+                        aa.OpenCommentsCommand = new MvxTrackingCommand(EventNames.CommentsOpened, aa, AppSocialNetworks.Comments, () => ShowViewModel<CommentsViewModel>(new { articleId = article.Id }));
                         // Breaking-news articles are given a synthetic channel built from the
                         // breaking-news category.
                         if (IsBreakingNewsReadingPane)
@@ -437,7 +435,7 @@ namespace Evtevel.Core.ViewModels
 
                 foreach (var art in _articles)
                 {
-                    art.OpenCommentsCommand = new MvxTrackingCommand(EventNames.CommentsOpened, art, AppSocialNetworks.Comments, () => ShowViewModel<CommentsViewModel>(new { Aid = art.TheItem.Id }));
+                    art.OpenCommentsCommand = new MvxTrackingCommand(EventNames.CommentsOpened, art, AppSocialNetworks.Comments, () => ShowViewModel<CommentsViewModel>(new { articleId = art.TheItem.Id }));
                 }
 
                 InitArticleIndex(initalArticleId);
@@ -861,7 +859,7 @@ namespace Evtevel.Core.ViewModels
             if (articles.Any())
             {
                 ShowViewModel<ReadingPaneViewModel>(
-                    new { id = articles.First().Id, origin = ArticleOrigin.ReadingPane });
+                    new { articleId = articles.First().Id, origin = ArticleOrigin.ReadingPane });
             }
             else
             {
@@ -871,14 +869,14 @@ namespace Evtevel.Core.ViewModels
                 if (items.Any())
                 {
                     ShowViewModel<ReadingPaneViewModel>(
-                        new { id = items.First().Id, origin = ArticleOrigin.ReadingPane });
+                        new { articleId = items.First().Id, origin = ArticleOrigin.ReadingPane });
                 }
                 else
                 {
                     // This reads the current article's channel name without a null check, unlike
                     // GoBackCommand.
                     ShowViewModel<BrowserViewModel>(
-                        new { url = uri, eventName = EventNames.BrowserOpened, channelId = _currentArticle.Channel.Name });
+                        new { url = uri, senderEvent = EventNames.BrowserOpened, currentSection = _currentArticle.Channel.Name });
                 }
             }
         }

@@ -33,7 +33,16 @@ namespace Evtevel.Core.ViewModels
 		Privacy,
 		Terms,
 		Version,
-		Notification
+		Notification,
+
+		// The names the Android settings list uses for the same rows, and its rows of its own.
+		TEXT_SIZE = TextSise,
+		ANALYTICS = DataCollection,
+		APPVERSION = Version,
+		PUSHNOTIFICATION = Notification,
+		ABOUT = 7,
+		RATEAPP = 8,
+		TELLAFRIEND = 9
 	}
 
 	/// <summary>
@@ -42,6 +51,7 @@ namespace Evtevel.Core.ViewModels
 	public enum SettingsRowType
 	{
 		Standart,
-		Checkable
+		Checkable,
+		CHECKABLE = Checkable
 	}
 }

@@ -16,6 +16,20 @@ namespace Evtevel.Core.ViewModels
 /// </summary>
 public class WidgetViewModel : MvxViewModel
 {
+    /// <summary>
+    /// The navigation parameters of the widget screen; the property name is Init's parameter
+    /// name.
+    /// </summary>
+    public class WidgetParams
+    {
+        public WidgetParams(string widgetId)
+        {
+            this.widgetId = widgetId;
+        }
+
+        public string widgetId { get; set; }
+    }
+
     private IWidgetService _widgetService;
     private ActiveWidget _activeWidget;
     private MvxTrackingCommand _goBackCommand;

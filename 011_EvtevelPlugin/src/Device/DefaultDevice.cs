@@ -14,7 +14,8 @@ namespace Evtevel.Plugin.Device
 	{
 		Phone = 0,
 		Tablet,
-		Unknown
+		Unknown,
+		Desktop
 	}
 
 	/// <summary>
@@ -26,7 +27,9 @@ namespace Evtevel.Plugin.Device
 		iOS = 0, 
 		Android, 
 		Windows8,
-		Web
+		Web,
+		Mac = 4,
+		None_or_OS_X_ = 5
 	}
 
 	public interface IDeviceInfo
@@ -43,6 +46,12 @@ namespace Evtevel.Plugin.Device
 		string DeviceModel { get; set; }
 		int DeviceWidth { get; set; }
 		int DeviceHeight { get; set; }
+
+		/// <summary>
+		/// The number of content slots the device reports to the identification service; 0 when
+		/// the device does not tell.
+		/// </summary>
+		int DeviceSlots { get { return 0; } }
 		string DeviceOsVer { get; set; }
 		string ADID { get; set; }
 		bool IsLimitAdTrackingEnabled { get; set; }

@@ -51,5 +51,19 @@ namespace Evtevel.Plugins.Ads.Proxy
         string GetProviderName(AdsSdkProviders provider);
 
         IAdViewHolder CreateAdViewHolder();
+
+        /// <summary>
+        /// Reports a measured ads step (category, action, optional label, value) to the ads
+        /// log.
+        /// </summary>
+        void SendAnalyticsEvent(string category, string action, long value)
+        {
+            SendAnalyticsEvent(category, action, null, value);
+        }
+
+        void SendAnalyticsEvent(string category, string action, string label, long value)
+        {
+            Evtevel.Plugin.Logger.LogManager.GetLogger("AdsSdkProxy").InfoFormat("{0}/{1} {2}: {3}", category, action, label, value, "SendAnalyticsEvent");
+        }
     }
 }

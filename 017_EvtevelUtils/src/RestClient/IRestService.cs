@@ -24,7 +24,7 @@ namespace Evtevel.Utils.RestClient
         /// <param name="cancellationToken">Cancellation Token</param>
         /// <typeparam name="T">Type to map result to</typeparam>
         /// <returns><see cref="Task{T}"/>Serialized Response</returns>
-        Task<T> GetAsync<T>(Uri url, CancellationToken cancellationToken) where T : new();
+        Task<T> GetAsync<T>(Uri url, CancellationToken cancellationToken = default(CancellationToken)) where T : new();
 
         /// <summary>
         /// Send a Get Request to a given URL and maps the result to a given type using a converter method. Uses Global HTTP client with cookies
@@ -34,7 +34,7 @@ namespace Evtevel.Utils.RestClient
         /// <param name="cancellationToken">Cancellation Token</param>
         /// <typeparam name="T">Type to map result to</typeparam>
         /// <returns><see cref="Task{T}"/>Serialized Response</returns>
-        Task<T> GetAsync<T>(Uri url, Func<string,T> converter, CancellationToken cancellationToken) where T : new();
+        Task<T> GetAsync<T>(Uri url, Func<string,T> converter, CancellationToken cancellationToken = default(CancellationToken)) where T : new();
 
          /// <summary>
         /// Send a Get Request to a given URL and maps the result to a given type. Uses Default HTTP client with NO cookies
@@ -53,7 +53,7 @@ namespace Evtevel.Utils.RestClient
         /// <param name="cancellationToken">Cancellation Token</param>
         /// <typeparam name="T">Type to map result to</typeparam>
         /// <returns><see cref="Task{T}"/>Serialized Response</returns>
-        Task<T> GetAsyncJsonP<T> (Uri url, CancellationToken cancellationToken) where T : new();
+        Task<T> GetAsyncJsonP<T> (Uri url, CancellationToken cancellationToken = default(CancellationToken)) where T : new();
 
 		/// <summary>
         /// Performs a get request that returns the raw json string and is not aware of authentication or cookies.
@@ -111,7 +111,7 @@ namespace Evtevel.Utils.RestClient
         /// Form-encoded post variant taking a string dictionary, mapped to T like the other post
         /// methods.
         /// </summary>
-        Task<T> PostHeadersAsync<T>(Uri url, IDictionary<string, string> content, CancellationToken cancellationToken) where T: new ();
+        Task<T> PostHeadersAsync<T>(Uri url, IDictionary<string, string> content, CancellationToken cancellationToken = default(CancellationToken)) where T: new ();
         /// <summary>
         /// Returns the raw response body as a string instead of mapping it to a type.
         /// </summary>
@@ -129,11 +129,11 @@ namespace Evtevel.Utils.RestClient
 		/// <summary>
 		/// Returns only the status code; the response body is not exposed to the caller.
 		/// </summary>
-		Task<HttpStatusCode> PutAsync(string url, string content, CancellationToken cancellationToken);
+		Task<HttpStatusCode> PutAsync(string url, string content, CancellationToken cancellationToken = default(CancellationToken));
 
         Task<HttpStatusCode> DeleteAsync(string url);
 
-		Task<string> PostAsync(string url, string content, CancellationToken cancellationToken);
+		Task<string> PostAsync(string url, string content, CancellationToken cancellationToken = default(CancellationToken));
         /// <summary>
         /// Returns the whole response message, so the caller owns and must dispose it.
         /// </summary>

@@ -16,5 +16,7 @@ namespace Synolor.Content.BasicElements
         PhotoGallery,
         [XmlEnum("VideoGallery")]
         VideoGallery,
+        [XmlEnum("Video")]
+        Video,
     }
 }

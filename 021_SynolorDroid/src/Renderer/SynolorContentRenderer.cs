@@ -115,7 +115,7 @@ namespace Synolor.Droid.Renderer
                     this.InsertSpan(span.SType, ((SynolorText)span.First()).Text, view);
                 }
             }
-            else if (span.SType == SpanType.Quote)
+            else if (span.SType == SpanType.Blockquote)
             {
                 HandleBlockQuote(span, view);
 
@@ -139,7 +139,7 @@ namespace Synolor.Droid.Renderer
 
                     typeStyle = new StyleSpan(TypefaceStyle.Italic);
                     break;
-                case SpanType.Quote:
+                case SpanType.Blockquote:
                     // Quote text keeps the normal typeface; any other span type leaves typeStyle
                     // null when SetSpan is reached.
                     typeStyle = new StyleSpan(TypefaceStyle.Normal);
