@@ -180,6 +180,20 @@ namespace SynoRen.Android
 					} finally {
 					}
 				}
+				[Register ("setSpeechKit", "(Lcom/synoren/android/NVASpeechKit;)V", "GetSetSpeechKit_Lcom_synoren_android_NVASpeechKit_Handler")]
+				set {
+					if (id_setSpeechKit_Lcom_synoren_android_NVASpeechKit_ == IntPtr.Zero)
+						id_setSpeechKit_Lcom_synoren_android_NVASpeechKit_ = JNIEnv.GetMethodID (class_ref, "setSpeechKit", "(Lcom/synoren/android/NVASpeechKit;)V");
+					try {
+						JValue[] __args = new JValue [1];
+						__args [0] = new JValue (value);
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod  (Handle, id_setSpeechKit_Lcom_synoren_android_NVASpeechKit_, __args);
+						else
+							JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSpeechKit", "(Lcom/synoren/android/NVASpeechKit;)V"), __args);
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_release;
@@ -234,6 +248,39 @@ namespace SynoRen.Android
 				get { return typeof (BridgeMMSpeechkit.SpeechKitHolder); }
 			}
 
+		}
+
+
+		[Register ("onCompletion", "(Landroid/media/MediaPlayer;)V", "GetOnCompletion_Landroid_media_MediaPlayer_Handler")]
+		public virtual unsafe void OnCompletion (global::Android.Media.MediaPlayer p0)
+		{
+			if (id_onCompletion_Landroid_media_MediaPlayer_ == IntPtr.Zero)
+				id_onCompletion_Landroid_media_MediaPlayer_ = JNIEnv.GetMethodID (class_ref, "onCompletion", "(Landroid/media/MediaPlayer;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onCompletion_Landroid_media_MediaPlayer_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onCompletion", "(Landroid/media/MediaPlayer;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("onUpdate", "(I)V", "GetOnUpdate_IHandler")]
+		public virtual unsafe void OnUpdate (int p0)
+		{
+			if (id_onUpdate_I == IntPtr.Zero)
+				id_onUpdate_I = JNIEnv.GetMethodID (class_ref, "onUpdate", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onUpdate_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onUpdate", "(I)V"), __args);
+			} finally {
+			}
 		}
 	}
 }

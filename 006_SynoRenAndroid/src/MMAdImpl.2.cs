@@ -164,6 +164,22 @@ namespace SynoRen.Android
                 {
                 }
             }
+            [Register ("setApid", "(Ljava/lang/String;)V", "GetSetApid_Ljava_lang_String_Handler")]
+            set {
+                if (id_setApid_Ljava_lang_String_ == IntPtr.Zero)
+                    id_setApid_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setApid", "(Ljava/lang/String;)V");
+                IntPtr native_value = JNIEnv.NewString (value);
+                try {
+                    JValue[] __args = new JValue [1];
+                    __args [0] = new JValue (native_value);
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (Handle, id_setApid_Ljava_lang_String_, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setApid", "(Ljava/lang/String;)V"), __args);
+                } finally {
+                    JNIEnv.DeleteLocalRef (native_value);
+                }
+            }
         }
 
         static Delegate GetHasCachedVideoSupportHandler()
@@ -241,6 +257,20 @@ namespace SynoRen.Android
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setIgnoresDensityScaling", "(Z)V", "GetSetIgnoresDensityScaling_ZHandler")]
+            set {
+                if (id_setIgnoresDensityScaling_Z == IntPtr.Zero)
+                    id_setIgnoresDensityScaling_Z = JNIEnv.GetMethodID (class_ref, "setIgnoresDensityScaling", "(Z)V");
+                try {
+                    JValue[] __args = new JValue [1];
+                    __args [0] = new JValue (value);
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (Handle, id_setIgnoresDensityScaling_Z, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIgnoresDensityScaling", "(Z)V"), __args);
+                } finally {
                 }
             }
         }
@@ -327,6 +357,20 @@ namespace SynoRen.Android
                 {
                 }
             }
+            [Register ("setListener", "(Lcom/synoren/android/RequestListener;)V", "GetSetListener_Lcom_synoren_android_RequestListener_Handler")]
+            set {
+                if (id_setListener_Lcom_synoren_android_RequestListener_ == IntPtr.Zero)
+                    id_setListener_Lcom_synoren_android_RequestListener_ = JNIEnv.GetMethodID (class_ref, "setListener", "(Lcom/synoren/android/RequestListener;)V");
+                try {
+                    JValue[] __args = new JValue [1];
+                    __args [0] = new JValue (value);
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (Handle, id_setListener_Lcom_synoren_android_RequestListener_, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setListener", "(Lcom/synoren/android/RequestListener;)V"), __args);
+                } finally {
+                }
+            }
         }
 
         static Delegate GetGetMMRequestHandler()
@@ -372,6 +416,20 @@ namespace SynoRen.Android
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setMMRequest", "(Lcom/synoren/android/MMRequest;)V", "GetSetMMRequest_Lcom_synoren_android_MMRequest_Handler")]
+            set {
+                if (id_setMMRequest_Lcom_synoren_android_MMRequest_ == IntPtr.Zero)
+                    id_setMMRequest_Lcom_synoren_android_MMRequest_ = JNIEnv.GetMethodID (class_ref, "setMMRequest", "(Lcom/synoren/android/MMRequest;)V");
+                try {
+                    JValue[] __args = new JValue [1];
+                    __args [0] = new JValue (value);
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (Handle, id_setMMRequest_Lcom_synoren_android_MMRequest_, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMMRequest", "(Lcom/synoren/android/MMRequest;)V"), __args);
+                } finally {
                 }
             }
         }

@@ -56,6 +56,19 @@ namespace SynoRen.Android
 				} finally {
 				}
 			}
+			[Register ("setApid", "(Ljava/lang/String;)V", "")]
+			set {
+				if (id_setApid_Ljava_lang_String_ == IntPtr.Zero)
+					id_setApid_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setApid", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					JNIEnv.CallVoidMethod  (Handle, id_setApid_Ljava_lang_String_, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static IntPtr id_setApid_Ljava_lang_String_;
@@ -69,6 +82,17 @@ namespace SynoRen.Android
 					id_getIgnoresDensityScaling = JNIEnv.GetMethodID (class_ref, "getIgnoresDensityScaling", "()Z");
 				try {
 					return JNIEnv.CallBooleanMethod  (Handle, id_getIgnoresDensityScaling);
+				} finally {
+				}
+			}
+			[Register ("setIgnoresDensityScaling", "(Z)V", "")]
+			set {
+				if (id_setIgnoresDensityScaling_Z == IntPtr.Zero)
+					id_setIgnoresDensityScaling_Z = JNIEnv.GetMethodID (class_ref, "setIgnoresDensityScaling", "(Z)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setIgnoresDensityScaling_Z, __args);
 				} finally {
 				}
 			}
@@ -105,6 +129,17 @@ namespace SynoRen.Android
 				} finally {
 				}
 			}
+			[Register ("setListener", "(Lcom/synoren/android/RequestListener;)V", "")]
+			set {
+				if (id_setListener_Lcom_synoren_android_RequestListener_ == IntPtr.Zero)
+					id_setListener_Lcom_synoren_android_RequestListener_ = JNIEnv.GetMethodID (class_ref, "setListener", "(Lcom/synoren/android/RequestListener;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setListener_Lcom_synoren_android_RequestListener_, __args);
+				} finally {
+				}
+			}
 		}
 
 		private IRequestListenerImplementor __CreateIRequestListenerImplementor ()
@@ -123,6 +158,17 @@ namespace SynoRen.Android
 					id_getMMRequest = JNIEnv.GetMethodID (class_ref, "getMMRequest", "()Lcom/synoren/android/MMRequest;");
 				try {
 					return global::Java.Lang.Object.GetObject<global::SynoRen.Android.MMRequest> (JNIEnv.CallObjectMethod (Handle, id_getMMRequest), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setMMRequest", "(Lcom/synoren/android/MMRequest;)V", "")]
+			set {
+				if (id_setMMRequest_Lcom_synoren_android_MMRequest_ == IntPtr.Zero)
+					id_setMMRequest_Lcom_synoren_android_MMRequest_ = JNIEnv.GetMethodID (class_ref, "setMMRequest", "(Lcom/synoren/android/MMRequest;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setMMRequest_Lcom_synoren_android_MMRequest_, __args);
 				} finally {
 				}
 			}

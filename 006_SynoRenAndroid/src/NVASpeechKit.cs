@@ -653,6 +653,23 @@ namespace SynoRen.Android
 #pragma warning restore 0169
 
 			static IntPtr id_update_D;
+
+
+			[Register ("update", "(D)Z", "GetUpdate_DHandler")]
+			public virtual unsafe bool Update (double p0)
+			{
+				if (id_update_D == IntPtr.Zero)
+					id_update_D = JNIEnv.GetMethodID (class_ref, "update", "(D)Z");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					if (GetType () == ThresholdType)
+						return JNIEnv.CallBooleanMethod  (Handle, id_update_D, __args);
+					else
+						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "update", "(D)Z"), __args);
+				} finally {
+				}
+			}
 		}
 
 
@@ -995,6 +1012,45 @@ namespace SynoRen.Android
 			IntPtr id_onStateChange_Lcom_synoren_android_NVASpeechKit_State_;
 #pragma warning restore 0169
 
+
+			[Register ("onAudioLevelUpdate", "(D)V", "")]
+			public unsafe void OnAudioLevelUpdate (double p0)
+			{
+				if (id_onAudioLevelUpdate_D == IntPtr.Zero)
+					id_onAudioLevelUpdate_D = JNIEnv.GetMethodID (class_ref, "onAudioLevelUpdate", "(D)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					JNIEnv.CallVoidMethod  (Handle, id_onAudioLevelUpdate_D, __args);
+				} finally {
+				}
+			}
+
+			[Register ("onAudioSampleUpdate", "(D)V", "")]
+			public unsafe void OnAudioSampleUpdate (double p0)
+			{
+				if (id_onAudioSampleUpdate_D == IntPtr.Zero)
+					id_onAudioSampleUpdate_D = JNIEnv.GetMethodID (class_ref, "onAudioSampleUpdate", "(D)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					JNIEnv.CallVoidMethod  (Handle, id_onAudioSampleUpdate_D, __args);
+				} finally {
+				}
+			}
+
+			[Register ("onStateChange", "(Lcom/synoren/android/NVASpeechKit$State;)V", "")]
+			public unsafe void OnStateChange (global::SynoRen.Android.NVASpeechKit.State p0)
+			{
+				if (id_onStateChange_Lcom_synoren_android_NVASpeechKit_State_ == IntPtr.Zero)
+					id_onStateChange_Lcom_synoren_android_NVASpeechKit_State_ = JNIEnv.GetMethodID (class_ref, "onStateChange", "(Lcom/synoren/android/NVASpeechKit$State;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					JNIEnv.CallVoidMethod  (Handle, id_onStateChange_Lcom_synoren_android_NVASpeechKit_State_, __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -1486,6 +1542,81 @@ namespace SynoRen.Android
 				}
 			}
 
+		}
+
+
+		[Register ("setSpeechKitListener", "(Lcom/synoren/android/NVASpeechKit$Listener;)V", "GetSetSpeechKitListener_Lcom_synoren_android_NVASpeechKit_Listener_Handler")]
+		public virtual unsafe void SetSpeechKitListener (global::SynoRen.Android.NVASpeechKit.IListener p0)
+		{
+			if (id_setSpeechKitListener_Lcom_synoren_android_NVASpeechKit_Listener_ == IntPtr.Zero)
+				id_setSpeechKitListener_Lcom_synoren_android_NVASpeechKit_Listener_ = JNIEnv.GetMethodID (class_ref, "setSpeechKitListener", "(Lcom/synoren/android/NVASpeechKit$Listener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setSpeechKitListener_Lcom_synoren_android_NVASpeechKit_Listener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSpeechKitListener", "(Lcom/synoren/android/NVASpeechKit$Listener;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("startRecording", "(Ljava/lang/String;)Z", "GetStartRecording_Ljava_lang_String_Handler")]
+		public virtual unsafe bool StartRecording (string p0)
+		{
+			if (id_startRecording_Ljava_lang_String_ == IntPtr.Zero)
+				id_startRecording_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startRecording", "(Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_startRecording_Ljava_lang_String_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startRecording", "(Ljava/lang/String;)Z"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("textToSpeech", "(Ljava/lang/String;Ljava/lang/String;)Z", "GetTextToSpeech_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe bool TextToSpeech (string p0, string p1)
+		{
+			if (id_textToSpeech_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_textToSpeech_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "textToSpeech", "(Ljava/lang/String;Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_textToSpeech_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "textToSpeech", "(Ljava/lang/String;Ljava/lang/String;)Z"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("updateCustomWords", "(Lcom/synoren/android/NVASpeechKit$CustomWordsOp;[Ljava/lang/String;)V", "GetUpdateCustomWords_Lcom_synoren_android_NVASpeechKit_CustomWordsOp_arrayLjava_lang_String_Handler")]
+		public virtual unsafe void UpdateCustomWords (global::SynoRen.Android.NVASpeechKit.CustomWordsOp p0, string[] p1)
+		{
+			if (id_updateCustomWords_Lcom_synoren_android_NVASpeechKit_CustomWordsOp_arrayLjava_lang_String_ == IntPtr.Zero)
+				id_updateCustomWords_Lcom_synoren_android_NVASpeechKit_CustomWordsOp_arrayLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateCustomWords", "(Lcom/synoren/android/NVASpeechKit$CustomWordsOp;[Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewArray (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_updateCustomWords_Lcom_synoren_android_NVASpeechKit_CustomWordsOp_arrayLjava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateCustomWords", "(Lcom/synoren/android/NVASpeechKit$CustomWordsOp;[Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
 		}
 	}
 }

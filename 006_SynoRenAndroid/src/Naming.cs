@@ -128,6 +128,19 @@ namespace SynoRen.Android
 				// once the string has been copied.
 				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getApid), JniHandleOwnership.TransferLocalRef);
 			}
+			[Register ("setApid", "(Ljava/lang/String;)V", "")]
+			set {
+				if (id_setApid_Ljava_lang_String_ == IntPtr.Zero)
+					id_setApid_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setApid", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					JNIEnv.CallVoidMethod  (Handle, id_setApid_Ljava_lang_String_, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetIgnoresDensityScalingHandler ()
@@ -163,6 +176,17 @@ namespace SynoRen.Android
 				// The getter's signature "()Z" returns a JNI boolean, which marshals directly to a
 				// managed bool.
 				return JNIEnv.CallBooleanMethod (Handle, id_getIgnoresDensityScaling);
+			}
+			[Register ("setIgnoresDensityScaling", "(Z)V", "")]
+			set {
+				if (id_setIgnoresDensityScaling_Z == IntPtr.Zero)
+					id_setIgnoresDensityScaling_Z = JNIEnv.GetMethodID (class_ref, "setIgnoresDensityScaling", "(Z)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setIgnoresDensityScaling_Z, __args);
+				} finally {
+				}
 			}
 		}
 
@@ -202,6 +226,17 @@ namespace SynoRen.Android
 				// Java side returns null, the result is a null listener.
 				return Java.Lang.Object.GetObject<IRequestListener> (JNIEnv.CallObjectMethod (Handle, id_getListener), JniHandleOwnership.TransferLocalRef);
 			}
+			[Register ("setListener", "(Lcom/synoren/android/RequestListener;)V", "")]
+			set {
+				if (id_setListener_Lcom_synoren_android_RequestListener_ == IntPtr.Zero)
+					id_setListener_Lcom_synoren_android_RequestListener_ = JNIEnv.GetMethodID (class_ref, "setListener", "(Lcom/synoren/android/RequestListener;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setListener_Lcom_synoren_android_RequestListener_, __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate GetGetMMRequestHandler ()
@@ -236,6 +271,17 @@ namespace SynoRen.Android
 				if (id_getMMRequest == IntPtr.Zero)
 					id_getMMRequest = JNIEnv.GetMethodID (class_ref, "getMMRequest", "()Lcom/synoren/android/MMRequest;");
 				return Java.Lang.Object.GetObject<MMRequest> (JNIEnv.CallObjectMethod (Handle, id_getMMRequest), JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setMMRequest", "(Lcom/synoren/android/MMRequest;)V", "")]
+			set {
+				if (id_setMMRequest_Lcom_synoren_android_MMRequest_ == IntPtr.Zero)
+					id_setMMRequest_Lcom_synoren_android_MMRequest_ = JNIEnv.GetMethodID (class_ref, "setMMRequest", "(Lcom/synoren/android/MMRequest;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setMMRequest_Lcom_synoren_android_MMRequest_, __args);
+				} finally {
+				}
 			}
 		}
 
@@ -401,6 +447,104 @@ namespace SynoRen.Android
 			// arrives as a wrapped MMException alongside the ad.
 			MMException p1 = Java.Lang.Object.GetObject<MMException> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.RequestFailed (p0, p1);
+		}
+
+
+		[Register ("MMAdOverlayClosed", "(Lcom/synoren/android/MMAd;)V", "GetMMAdOverlayClosed_Lcom_synoren_android_MMAd_Handler")]
+		public virtual unsafe void MMAdOverlayClosed (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_MMAdOverlayClosed_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_MMAdOverlayClosed_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "MMAdOverlayClosed", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_MMAdOverlayClosed_Lcom_synoren_android_MMAd_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "MMAdOverlayClosed", "(Lcom/synoren/android/MMAd;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("MMAdOverlayLaunched", "(Lcom/synoren/android/MMAd;)V", "GetMMAdOverlayLaunched_Lcom_synoren_android_MMAd_Handler")]
+		public virtual unsafe void MMAdOverlayLaunched (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_MMAdOverlayLaunched_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_MMAdOverlayLaunched_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "MMAdOverlayLaunched", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_MMAdOverlayLaunched_Lcom_synoren_android_MMAd_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "MMAdOverlayLaunched", "(Lcom/synoren/android/MMAd;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("MMAdRequestIsCaching", "(Lcom/synoren/android/MMAd;)V", "GetMMAdRequestIsCaching_Lcom_synoren_android_MMAd_Handler")]
+		public virtual unsafe void MMAdRequestIsCaching (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_MMAdRequestIsCaching_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_MMAdRequestIsCaching_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "MMAdRequestIsCaching", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_MMAdRequestIsCaching_Lcom_synoren_android_MMAd_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "MMAdRequestIsCaching", "(Lcom/synoren/android/MMAd;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("onSingleTap", "(Lcom/synoren/android/MMAd;)V", "GetOnSingleTap_Lcom_synoren_android_MMAd_Handler")]
+		public virtual unsafe void OnSingleTap (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_onSingleTap_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_onSingleTap_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "onSingleTap", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSingleTap_Lcom_synoren_android_MMAd_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSingleTap", "(Lcom/synoren/android/MMAd;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("requestCompleted", "(Lcom/synoren/android/MMAd;)V", "GetRequestCompleted_Lcom_synoren_android_MMAd_Handler")]
+		public virtual unsafe void RequestCompleted (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_requestCompleted_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_requestCompleted_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "requestCompleted", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_requestCompleted_Lcom_synoren_android_MMAd_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "requestCompleted", "(Lcom/synoren/android/MMAd;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("requestFailed", "(Lcom/synoren/android/MMAd;Lcom/synoren/android/MMException;)V", "GetRequestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_Handler")]
+		public virtual unsafe void RequestFailed (global::SynoRen.Android.IMMAd p0, global::SynoRen.Android.MMException p1)
+		{
+			if (id_requestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_ == IntPtr.Zero)
+				id_requestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_ = JNIEnv.GetMethodID (class_ref, "requestFailed", "(Lcom/synoren/android/MMAd;Lcom/synoren/android/MMException;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_requestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "requestFailed", "(Lcom/synoren/android/MMAd;Lcom/synoren/android/MMException;)V"), __args);
+			} finally {
+			}
 		}
 	}
 }

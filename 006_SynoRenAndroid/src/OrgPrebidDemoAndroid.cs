@@ -373,6 +373,203 @@ namespace SynoRen.Android
 #pragma warning restore 0169
         static IntPtr id_overlayTap_Lcom_synoren_android_MMAd_;
         static Delegate cb_overlayTap_Lcom_synoren_android_MMAd_;
+
+
+        [global::Android.Runtime.Register ("displayStarted", "(Lcom/synoren/android/MMAd;)V", "GetDisplayStarted_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void DisplayStarted (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_displayStarted_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_displayStarted_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "displayStarted", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_displayStarted_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "displayStarted", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("fetchFailure", "(Lcom/synoren/android/MMAd;)V", "GetFetchFailure_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void FetchFailure (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_fetchFailure_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_fetchFailure_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "fetchFailure", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_fetchFailure_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "fetchFailure", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("fetchFinishedCaching", "(Lcom/synoren/android/MMAd;)V", "GetFetchFinishedCaching_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void FetchFinishedCaching (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_fetchFinishedCaching_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_fetchFinishedCaching_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "fetchFinishedCaching", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_fetchFinishedCaching_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "fetchFinishedCaching", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("fetchStartedCaching", "(Lcom/synoren/android/MMAd;)V", "GetFetchStartedCaching_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void FetchStartedCaching (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_fetchStartedCaching_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_fetchStartedCaching_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "fetchStartedCaching", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_fetchStartedCaching_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "fetchStartedCaching", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("getAdFailure", "(Lcom/synoren/android/MMAd;)V", "GetGetAdFailure_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void GetAdFailure (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_getAdFailure_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_getAdFailure_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "getAdFailure", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_getAdFailure_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAdFailure", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("getAdSuccess", "(Lcom/synoren/android/MMAd;)V", "GetGetAdSuccess_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void GetAdSuccess (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_getAdSuccess_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_getAdSuccess_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "getAdSuccess", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_getAdSuccess_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAdSuccess", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("intentStarted", "(Lcom/synoren/android/MMAd;Ljava/lang/String;)V", "GetIntentStarted_Lcom_synoren_android_MMAd_Ljava_lang_String_Handler")]
+        public virtual unsafe void IntentStarted (global::SynoRen.Android.IMMAd p0, string p1)
+        {
+            if (id_intentStarted_Lcom_synoren_android_MMAd_Ljava_lang_String_ == IntPtr.Zero)
+                id_intentStarted_Lcom_synoren_android_MMAd_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "intentStarted", "(Lcom/synoren/android/MMAd;Ljava/lang/String;)V");
+            IntPtr native_p1 = JNIEnv.NewString (p1);
+            try {
+                JValue* __args = stackalloc JValue [2];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (native_p1);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_intentStarted_Lcom_synoren_android_MMAd_Ljava_lang_String_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "intentStarted", "(Lcom/synoren/android/MMAd;Ljava/lang/String;)V"), __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p1);
+            }
+        }
+
+        [global::Android.Runtime.Register ("onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V", "GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler")]
+        public override unsafe void OnReceive (global::Android.Content.Context p0, global::Android.Content.Intent p1)
+        {
+            if (id_onReceive_Landroid_content_Context_Landroid_content_Intent_ == IntPtr.Zero)
+                id_onReceive_Landroid_content_Context_Landroid_content_Intent_ = JNIEnv.GetMethodID (class_ref, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V");
+            try {
+                JValue* __args = stackalloc JValue [2];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (p1);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_onReceive_Landroid_content_Context_Landroid_content_Intent_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onReceive", "(Landroid/content/Context;Landroid/content/Intent;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("onSingleTap", "(Lcom/synoren/android/MMAd;)V", "GetOnSingleTap_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void OnSingleTap (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_onSingleTap_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_onSingleTap_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "onSingleTap", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_onSingleTap_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSingleTap", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("overlayClosed", "(Lcom/synoren/android/MMAd;)V", "GetOverlayClosed_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void OverlayClosed (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_overlayClosed_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_overlayClosed_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "overlayClosed", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_overlayClosed_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "overlayClosed", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("overlayOpened", "(Lcom/synoren/android/MMAd;)V", "GetOverlayOpened_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void OverlayOpened (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_overlayOpened_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_overlayOpened_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "overlayOpened", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_overlayOpened_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "overlayOpened", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
+
+        [global::Android.Runtime.Register ("overlayTap", "(Lcom/synoren/android/MMAd;)V", "GetOverlayTap_Lcom_synoren_android_MMAd_Handler")]
+        public virtual unsafe void OverlayTap (global::SynoRen.Android.IMMAd p0)
+        {
+            if (id_overlayTap_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+                id_overlayTap_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "overlayTap", "(Lcom/synoren/android/MMAd;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_overlayTap_Lcom_synoren_android_MMAd_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "overlayTap", "(Lcom/synoren/android/MMAd;)V"), __args);
+            } finally {
+            }
+        }
     }
 
     /// <summary>

@@ -177,6 +177,86 @@ namespace SynoRen.Android {
 		/// handle against it.
 		/// </summary>
 		static IntPtr java_class_ref = JNIEnv.FindClass ("com/synoren/android/RequestListener");
+
+
+		[Register ("MMAdOverlayClosed", "(Lcom/synoren/android/MMAd;)V", "")]
+		public unsafe void MMAdOverlayClosed (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_MMAdOverlayClosed_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_MMAdOverlayClosed_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "MMAdOverlayClosed", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_MMAdOverlayClosed_Lcom_synoren_android_MMAd_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("MMAdOverlayLaunched", "(Lcom/synoren/android/MMAd;)V", "")]
+		public unsafe void MMAdOverlayLaunched (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_MMAdOverlayLaunched_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_MMAdOverlayLaunched_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "MMAdOverlayLaunched", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_MMAdOverlayLaunched_Lcom_synoren_android_MMAd_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("MMAdRequestIsCaching", "(Lcom/synoren/android/MMAd;)V", "")]
+		public unsafe void MMAdRequestIsCaching (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_MMAdRequestIsCaching_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_MMAdRequestIsCaching_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "MMAdRequestIsCaching", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_MMAdRequestIsCaching_Lcom_synoren_android_MMAd_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("onSingleTap", "(Lcom/synoren/android/MMAd;)V", "")]
+		public unsafe void OnSingleTap (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_onSingleTap_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_onSingleTap_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "onSingleTap", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_onSingleTap_Lcom_synoren_android_MMAd_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("requestCompleted", "(Lcom/synoren/android/MMAd;)V", "")]
+		public unsafe void RequestCompleted (global::SynoRen.Android.IMMAd p0)
+		{
+			if (id_requestCompleted_Lcom_synoren_android_MMAd_ == IntPtr.Zero)
+				id_requestCompleted_Lcom_synoren_android_MMAd_ = JNIEnv.GetMethodID (class_ref, "requestCompleted", "(Lcom/synoren/android/MMAd;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_requestCompleted_Lcom_synoren_android_MMAd_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("requestFailed", "(Lcom/synoren/android/MMAd;Lcom/synoren/android/MMException;)V", "")]
+		public unsafe void RequestFailed (global::SynoRen.Android.IMMAd p0, global::SynoRen.Android.MMException p1)
+		{
+			if (id_requestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_ == IntPtr.Zero)
+				id_requestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_ = JNIEnv.GetMethodID (class_ref, "requestFailed", "(Lcom/synoren/android/MMAd;Lcom/synoren/android/MMException;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod  (Handle, id_requestFailed_Lcom_synoren_android_MMAd_Lcom_synoren_android_MMException_, __args);
+			} finally {
+			}
+		}
 	}
 
 	public class MMAdOverlayClosedEventArgs : global::System.EventArgs {

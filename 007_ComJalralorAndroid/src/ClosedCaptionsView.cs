@@ -134,6 +134,20 @@ namespace Com.Jalralor.Android {
 				} finally {
 				}
 			}
+			[global::Android.Runtime.Register ("setCaption", "(Lcom/jalralor/android/item/Caption;)V", "GetSetCaption_Lcom_jalralor_android_item_Caption_Handler")]
+			set {
+				if (id_setCaption_Lcom_jalralor_android_item_Caption_ == IntPtr.Zero)
+					id_setCaption_Lcom_jalralor_android_item_Caption_ = JNIEnv.GetMethodID (class_ref, "setCaption", "(Lcom/jalralor/android/item/Caption;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCaption_Lcom_jalralor_android_item_Caption_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCaption", "(Lcom/jalralor/android/item/Caption;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate GetGetSplitTextAndUpdateFrame_Ljava_lang_String_Handler ()
@@ -306,6 +320,91 @@ namespace Com.Jalralor.Android {
 					JNIEnv.CallVoidMethod  (Handle, id_updateEdgeStyle);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateEdgeStyle", "()V"));
+			} finally {
+			}
+		}
+
+
+		[global::Android.Runtime.Register ("getSplitTextAndUpdateFrame", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetSplitTextAndUpdateFrame_Ljava_lang_String_Handler")]
+		public virtual unsafe string GetSplitTextAndUpdateFrame (string p0)
+		{
+			if (id_getSplitTextAndUpdateFrame_Ljava_lang_String_ == IntPtr.Zero)
+				id_getSplitTextAndUpdateFrame_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getSplitTextAndUpdateFrame", "(Ljava/lang/String;)Ljava/lang/String;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getSplitTextAndUpdateFrame_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSplitTextAndUpdateFrame", "(Ljava/lang/String;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[global::Android.Runtime.Register ("onDraw", "(Landroid/graphics/Canvas;)V", "GetOnDraw_Landroid_graphics_Canvas_Handler")]
+		protected override unsafe void OnDraw (global::Android.Graphics.Canvas p0)
+		{
+			if (id_onDraw_Landroid_graphics_Canvas_ == IntPtr.Zero)
+				id_onDraw_Landroid_graphics_Canvas_ = JNIEnv.GetMethodID (class_ref, "onDraw", "(Landroid/graphics/Canvas;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onDraw_Landroid_graphics_Canvas_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onDraw", "(Landroid/graphics/Canvas;)V"), __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.Register ("paintOn", "(Ljava/lang/CharSequence;)V", "GetPaintOn_Ljava_lang_CharSequence_Handler")]
+		public virtual unsafe void PaintOn (global::Java.Lang.ICharSequence p0)
+		{
+			if (id_paintOn_Ljava_lang_CharSequence_ == IntPtr.Zero)
+				id_paintOn_Ljava_lang_CharSequence_ = JNIEnv.GetMethodID (class_ref, "paintOn", "(Ljava/lang/CharSequence;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_paintOn_Ljava_lang_CharSequence_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "paintOn", "(Ljava/lang/CharSequence;)V"), __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.Register ("setCaptionText", "(Ljava/lang/String;)V", "GetSetCaptionText_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetCaptionText (string p0)
+		{
+			if (id_setCaptionText_Ljava_lang_String_ == IntPtr.Zero)
+				id_setCaptionText_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCaptionText", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setCaptionText_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCaptionText", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[global::Android.Runtime.Register ("setStyle", "(Lcom/jalralor/android/ClosedCaptionsStyle;)V", "GetSetStyle_Lcom_jalralor_android_ClosedCaptionsStyle_Handler")]
+		public virtual unsafe void SetStyle (global::Com.Jalralor.Android.ClosedCaptionsStyle p0)
+		{
+			if (id_setStyle_Lcom_jalralor_android_ClosedCaptionsStyle_ == IntPtr.Zero)
+				id_setStyle_Lcom_jalralor_android_ClosedCaptionsStyle_ = JNIEnv.GetMethodID (class_ref, "setStyle", "(Lcom/jalralor/android/ClosedCaptionsStyle;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setStyle_Lcom_jalralor_android_ClosedCaptionsStyle_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStyle", "(Lcom/jalralor/android/ClosedCaptionsStyle;)V"), __args);
 			} finally {
 			}
 		}

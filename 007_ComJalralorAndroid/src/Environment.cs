@@ -31,7 +31,7 @@ namespace Com.Jalralor.Android {
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, AUTHORIZE_HOST_jfieldId);
 				// TransferLocalRef hands the local reference to GetString, which releases it after
 				// copying the characters; a null Java field comes back as a null string.
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			// Writing here changes the static field of the Java class for the whole process, so
 			// every later reader on the Java side sees the new host.
@@ -59,7 +59,7 @@ namespace Com.Jalralor.Android {
 				if (BACKLOT_HOST_jfieldId == IntPtr.Zero)
 					BACKLOT_HOST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BACKLOT_HOST", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, BACKLOT_HOST_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (BACKLOT_HOST_jfieldId == IntPtr.Zero)
@@ -80,7 +80,7 @@ namespace Com.Jalralor.Android {
 				if (CONTENT_TREE_HOST_jfieldId == IntPtr.Zero)
 					CONTENT_TREE_HOST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CONTENT_TREE_HOST", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, CONTENT_TREE_HOST_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (CONTENT_TREE_HOST_jfieldId == IntPtr.Zero)
@@ -101,7 +101,7 @@ namespace Com.Jalralor.Android {
 				if (DRM_HOST_jfieldId == IntPtr.Zero)
 					DRM_HOST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "DRM_HOST", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, DRM_HOST_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (DRM_HOST_jfieldId == IntPtr.Zero)
@@ -122,7 +122,7 @@ namespace Com.Jalralor.Android {
 				if (JS_ANALYTICS_HOST_jfieldId == IntPtr.Zero)
 					JS_ANALYTICS_HOST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JS_ANALYTICS_HOST", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, JS_ANALYTICS_HOST_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (JS_ANALYTICS_HOST_jfieldId == IntPtr.Zero)
@@ -143,7 +143,7 @@ namespace Com.Jalralor.Android {
 				if (METADATA_HOST_jfieldId == IntPtr.Zero)
 					METADATA_HOST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "METADATA_HOST", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, METADATA_HOST_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (METADATA_HOST_jfieldId == IntPtr.Zero)
@@ -275,7 +275,7 @@ namespace Com.Jalralor.Android {
 
 		static IntPtr id_ctor;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.jalralor.android']/class[@name='Environment']/constructor[@name='Environment' and count(parameter)=0]"
-		[Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
+		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
 		public  Environment () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already set when the runtime builds this peer for an existing Java

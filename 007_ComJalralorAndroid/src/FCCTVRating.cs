@@ -41,7 +41,7 @@ namespace Com.Jalralor.Android {
 				// Reads from this instance's Handle, so it needs a live Java object behind the
 				// wrapper.
 				IntPtr __ret = JNIEnv.GetObjectField (Handle, ageRestriction_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (ageRestriction_jfieldId == IntPtr.Zero)
@@ -64,7 +64,7 @@ namespace Com.Jalralor.Android {
 				if (clickthrough_jfieldId == IntPtr.Zero)
 					clickthrough_jfieldId = JNIEnv.GetFieldID (class_ref, "clickthrough", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetObjectField (Handle, clickthrough_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (clickthrough_jfieldId == IntPtr.Zero)
@@ -85,7 +85,7 @@ namespace Com.Jalralor.Android {
 				if (labels_jfieldId == IntPtr.Zero)
 					labels_jfieldId = JNIEnv.GetFieldID (class_ref, "labels", "Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetObjectField (Handle, labels_jfieldId);
-				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (labels_jfieldId == IntPtr.Zero)

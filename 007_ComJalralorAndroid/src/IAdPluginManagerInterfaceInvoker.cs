@@ -177,6 +177,59 @@ namespace Com.Jalralor.Android {
 		}
 
 		IntPtr id_requestAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_;
+
+
+		[Register ("deregisterPlugin", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z", "")]
+		public unsafe bool DeregisterPlugin (global::Com.Jalralor.Android.Plugin.IAdPluginInterface p0)
+		{
+			if (id_deregisterPlugin_Lcom_ooyala_android_plugin_AdPluginInterface_ == IntPtr.Zero)
+				id_deregisterPlugin_Lcom_ooyala_android_plugin_AdPluginInterface_ = JNIEnv.GetMethodID (class_ref, "deregisterPlugin", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallBooleanMethod  (Handle, id_deregisterPlugin_Lcom_ooyala_android_plugin_AdPluginInterface_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("exitAdMode", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z", "")]
+		public unsafe bool ExitAdMode (global::Com.Jalralor.Android.Plugin.IAdPluginInterface p0)
+		{
+			if (id_exitAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_ == IntPtr.Zero)
+				id_exitAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_ = JNIEnv.GetMethodID (class_ref, "exitAdMode", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallBooleanMethod  (Handle, id_exitAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("registerPlugin", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z", "")]
+		public unsafe bool RegisterPlugin (global::Com.Jalralor.Android.Plugin.IAdPluginInterface p0)
+		{
+			if (id_registerPlugin_Lcom_ooyala_android_plugin_AdPluginInterface_ == IntPtr.Zero)
+				id_registerPlugin_Lcom_ooyala_android_plugin_AdPluginInterface_ = JNIEnv.GetMethodID (class_ref, "registerPlugin", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallBooleanMethod  (Handle, id_registerPlugin_Lcom_ooyala_android_plugin_AdPluginInterface_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("requestAdMode", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z", "")]
+		public unsafe bool RequestAdMode (global::Com.Jalralor.Android.Plugin.IAdPluginInterface p0)
+		{
+			if (id_requestAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_ == IntPtr.Zero)
+				id_requestAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_ = JNIEnv.GetMethodID (class_ref, "requestAdMode", "(Lcom/jalralor/android/plugin/AdPluginInterface;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallBooleanMethod  (Handle, id_requestAdMode_Lcom_ooyala_android_plugin_AdPluginInterface_, __args);
+			} finally {
+			}
+		}
 	}
 
 }

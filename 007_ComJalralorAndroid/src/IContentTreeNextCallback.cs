@@ -10,7 +10,7 @@ namespace Com.Jalralor.Android
 		/// exception argument before using the response.
 		/// </summary>
 		[global::Android.Runtime.RegisterAttribute ("callback", "(Lcom/jalralor/android/PaginatedItemResponse;Lcom/jalralor/android/JalralorException;)V", "GetCallback_Lcom_jalralor_android_PaginatedItemResponse_Lcom_jalralor_android_JalralorException_Handler:Com.Jalralor.Android.IContentTreeNextCallbackInvoker, belmeLia")]
-		void Callback (global::Com.Jalralor.Android.PaginatedItemResponse p0, global::Com.Jalralor.Android.JalralorException p1);
+		void Callback (global::Com.Jalralor.Android.PaginatedItemResponse p0, global::Com.Jalralor.Android.OoyalaException p1);
 
 	}
 }

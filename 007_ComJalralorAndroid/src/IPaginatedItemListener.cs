@@ -10,7 +10,7 @@ namespace Com.Jalralor.Android
 		/// as defined by the Java library.
 		/// </summary>
 		[global::Android.Runtime.RegisterAttribute ("onItemsFetched", "(IILcom/jalralor/android/JalralorException;)V", "GetOnItemsFetched_IILcom_jalralor_android_JalralorException_Handler:Com.Jalralor.Android.IPaginatedItemListenerInvoker, belmeLia")]
-		void OnItemsFetched (int p0, int p1, global::Com.Jalralor.Android.JalralorException p2);
+		void OnItemsFetched (int p0, int p1, global::Com.Jalralor.Android.OoyalaException p2);
 
 	}
 }

@@ -105,6 +105,20 @@ namespace Com.Jalralor.Android {
 				} finally {
 				}
 			}
+			[global::Android.Runtime.Register ("setState", "(Lcom/ooyala/android/OoyalaPlayer$State;)V", "GetSetState_Lcom_ooyala_android_OoyalaPlayer_State_Handler")]
+			set {
+				if (id_setState_Lcom_ooyala_android_OoyalaPlayer_State_ == IntPtr.Zero)
+					id_setState_Lcom_ooyala_android_OoyalaPlayer_State_ = JNIEnv.GetMethodID (class_ref, "setState", "(Lcom/ooyala/android/OoyalaPlayer$State;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setState_Lcom_ooyala_android_OoyalaPlayer_State_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setState", "(Lcom/ooyala/android/OoyalaPlayer$State;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_addListener_Lcom_ooyala_android_StateNotifierListener_;
@@ -257,6 +271,39 @@ namespace Com.Jalralor.Android {
 #pragma warning disable 0618
 			return new IStateNotifierListenerImplementor (this);
 #pragma warning restore 0618
+		}
+
+
+		[global::Android.Runtime.Register ("addListener", "(Lcom/ooyala/android/StateNotifierListener;)V", "GetAddListener_Lcom_ooyala_android_StateNotifierListener_Handler")]
+		public virtual unsafe void AddListener (global::Com.Jalralor.Android.IStateNotifierListener p0)
+		{
+			if (id_addListener_Lcom_ooyala_android_StateNotifierListener_ == IntPtr.Zero)
+				id_addListener_Lcom_ooyala_android_StateNotifierListener_ = JNIEnv.GetMethodID (class_ref, "addListener", "(Lcom/ooyala/android/StateNotifierListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addListener_Lcom_ooyala_android_StateNotifierListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addListener", "(Lcom/ooyala/android/StateNotifierListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.Register ("removeListener", "(Lcom/ooyala/android/StateNotifierListener;)V", "GetRemoveListener_Lcom_ooyala_android_StateNotifierListener_Handler")]
+		public virtual unsafe void RemoveListener (global::Com.Jalralor.Android.IStateNotifierListener p0)
+		{
+			if (id_removeListener_Lcom_ooyala_android_StateNotifierListener_ == IntPtr.Zero)
+				id_removeListener_Lcom_ooyala_android_StateNotifierListener_ = JNIEnv.GetMethodID (class_ref, "removeListener", "(Lcom/ooyala/android/StateNotifierListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeListener_Lcom_ooyala_android_StateNotifierListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeListener", "(Lcom/ooyala/android/StateNotifierListener;)V"), __args);
+			} finally {
+			}
 		}
 	}
 }

@@ -268,5 +268,20 @@ namespace Com.Jalralor.Android {
 				return value.Handler == null;
 			}
 		}
+
+
+		[Register ("update", "(Ljava/util/Observable;Ljava/lang/Object;)V", "")]
+		public unsafe void Update (global::Java.Util.Observable p0, global::Java.Lang.Object p1)
+		{
+			if (id_update_Ljava_util_Observable_Ljava_lang_Object_ == IntPtr.Zero)
+				id_update_Ljava_util_Observable_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod  (Handle, id_update_Ljava_util_Observable_Ljava_lang_Object_, __args);
+			} finally {
+			}
+		}
 	}
 }

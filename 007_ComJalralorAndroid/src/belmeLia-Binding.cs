@@ -103,6 +103,19 @@ namespace Com.Jalralor.Android {
 			get { return typeof (IMatchObjectPredicateInvoker); }
 		}
 
+
+		[Register ("matches", "(Ljava/lang/Object;)Z", "")]
+		public unsafe bool Matches (global::Java.Lang.Object p0)
+		{
+			if (id_matches_Ljava_lang_Object_ == IntPtr.Zero)
+				id_matches_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "matches", "(Ljava/lang/Object;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallBooleanMethod  (Handle, id_matches_Ljava_lang_Object_, __args);
+			} finally {
+			}
+		}
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalralor.android']/interface[@name='MetadataFetchedCallback']"
@@ -128,7 +141,7 @@ namespace Com.Jalralor.Android {
 		static void n_Callback_ZLcom_jalralor_android_JalralorException_ (IntPtr jnienv, IntPtr native__this, bool p0, IntPtr native_p1)
 		{
 			global::Com.Jalralor.Android.IMetadataFetchedCallback __this = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.IMetadataFetchedCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalralor.Android.JalralorException p1 = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.JalralorException> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalralor.Android.OoyalaException p1 = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.OoyalaException> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.Callback (p0, p1);
 		}
 #pragma warning restore 0169
@@ -175,6 +188,20 @@ namespace Com.Jalralor.Android {
 			get { return typeof (IMetadataFetchedCallbackInvoker); }
 		}
 
+
+		[Register ("callback", "(ZLcom/jalralor/android/JalralorException;)V", "")]
+		public unsafe void Callback (bool p0, global::Com.Jalralor.Android.OoyalaException p1)
+		{
+			if (id_callback_ZLcom_jalralor_android_JalralorException_ == IntPtr.Zero)
+				id_callback_ZLcom_jalralor_android_JalralorException_ = JNIEnv.GetMethodID (class_ref, "callback", "(ZLcom/jalralor/android/JalralorException;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				JNIEnv.CallVoidMethod  (Handle, id_callback_ZLcom_jalralor_android_JalralorException_, __args);
+			} finally {
+			}
+		}
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalralor.android']/interface[@name='ObjectFromBacklotAPICallback']"
@@ -247,6 +274,19 @@ namespace Com.Jalralor.Android {
 			get { return typeof (IObjectFromBacklotAPICallbackInvoker); }
 		}
 
+
+		[Register ("callback", "(Lorg/json/JSONObject;)V", "")]
+		public unsafe void Callback (global::Org.Json.JSONObject p0)
+		{
+			if (id_callback_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_callback_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "callback", "(Lorg/json/JSONObject;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_callback_Lorg_json_JSONObject_, __args);
+			} finally {
+			}
+		}
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalralor.android']/interface[@name='OrderedMapValue']"
@@ -358,7 +398,7 @@ namespace Com.Jalralor.Android {
 		static void n_OnItemsFetched_IILcom_jalralor_android_JalralorException_ (IntPtr jnienv, IntPtr native__this, int p0, int p1, IntPtr native_p2)
 		{
 			global::Com.Jalralor.Android.IPaginatedItemListener __this = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.IPaginatedItemListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalralor.Android.JalralorException p2 = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.JalralorException> (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalralor.Android.OoyalaException p2 = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.OoyalaException> (native_p2, JniHandleOwnership.DoNotTransfer);
 			__this.OnItemsFetched (p0, p1, p2);
 		}
 #pragma warning restore 0169
@@ -405,6 +445,21 @@ namespace Com.Jalralor.Android {
 			get { return typeof (IPaginatedItemListenerInvoker); }
 		}
 
+
+		[Register ("onItemsFetched", "(IILcom/jalralor/android/JalralorException;)V", "")]
+		public unsafe void OnItemsFetched (int p0, int p1, global::Com.Jalralor.Android.OoyalaException p2)
+		{
+			if (id_onItemsFetched_IILcom_jalralor_android_JalralorException_ == IntPtr.Zero)
+				id_onItemsFetched_IILcom_jalralor_android_JalralorException_ = JNIEnv.GetMethodID (class_ref, "onItemsFetched", "(IILcom/jalralor/android/JalralorException;)V");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				JNIEnv.CallVoidMethod  (Handle, id_onItemsFetched_IILcom_jalralor_android_JalralorException_, __args);
+			} finally {
+			}
+		}
 	}
 
 	/// <summary>
@@ -413,7 +468,7 @@ namespace Com.Jalralor.Android {
 	/// </summary>
 	public class PaginatedItemEventArgs : global::System.EventArgs {
 
-		public PaginatedItemEventArgs (int p0, int p1, global::Com.Jalralor.Android.JalralorException p2)
+		public PaginatedItemEventArgs (int p0, int p1, global::Com.Jalralor.Android.OoyalaException p2)
 		{
 			this.p0 = p0;
 			this.p1 = p1;
@@ -430,8 +485,8 @@ namespace Com.Jalralor.Android {
 			get { return p1; }
 		}
 
-		global::Com.Jalralor.Android.JalralorException p2;
-		public global::Com.Jalralor.Android.JalralorException P2 {
+		global::Com.Jalralor.Android.OoyalaException p2;
+		public global::Com.Jalralor.Android.OoyalaException P2 {
 			get { return p2; }
 		}
 	}
@@ -466,7 +521,7 @@ namespace Com.Jalralor.Android {
 		/// null check and the call cannot leave a null delegate to invoke. With no subscriber the
 		/// notification is dropped.
 		/// </summary>
-		public void OnItemsFetched (int p0, int p1, global::Com.Jalralor.Android.JalralorException p2)
+		public void OnItemsFetched (int p0, int p1, global::Com.Jalralor.Android.OoyalaException p2)
 		{
 			var __h = Handler;
 			if (__h != null)

@@ -47,5 +47,60 @@ namespace Com.Ixdevia.Android {
 			}
 		}
 
+		[global::Android.Runtime.RegisterAttribute ("tickError", "(Ljava/lang/String;Ljava/lang/String;Lcom/ixdevia/android/IxdeViaException;)V", "GetTickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_Handler")]
+		public override unsafe void TickError (string p0, string p1, IxdeViaException p2)
+		{
+			if (id_tickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_ == IntPtr.Zero)
+				id_tickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_ = JNIEnv.GetMethodID (class_ref, "tickError", "(Ljava/lang/String;Ljava/lang/String;Lcom/ixdevia/android/IxdeViaException;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (p2);
+				JNIEnv.CallVoidMethod  (Handle, id_tickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("tickFailed", "(Ljava/lang/String;Ljava/lang/String;)V", "GetTickFailed_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public override unsafe void TickFailed (string p0, string p1)
+		{
+			if (id_tickFailed_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_tickFailed_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "tickFailed", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_tickFailed_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("tickSucceeded", "(Ljava/lang/String;Ljava/lang/String;)V", "GetTickSucceeded_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public override unsafe void TickSucceeded (string p0, string p1)
+		{
+			if (id_tickSucceeded_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_tickSucceeded_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "tickSucceeded", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_tickSucceeded_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 	}
 }

@@ -366,5 +366,76 @@ namespace Com.Ixdevia.Android {
 				id_willPresentLightbox = JNIEnv.GetMethodID (class_ref, "willPresentLightbox", "()V");
 			JNIEnv.CallVoidMethod (Handle, id_willPresentLightbox);
 		}
+
+
+		[Register ("tickError", "(Ljava/lang/String;Ljava/lang/String;Lcom/ixdevia/android/IxdeViaException;)V", "")]
+		public unsafe void TickError (string p0, string p1, global::Com.Ixdevia.Android.IxdeViaException p2)
+		{
+			if (id_tickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_ == IntPtr.Zero)
+				id_tickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_ = JNIEnv.GetMethodID (class_ref, "tickError", "(Ljava/lang/String;Ljava/lang/String;Lcom/ixdevia/android/IxdeViaException;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (p2);
+				JNIEnv.CallVoidMethod  (Handle, id_tickError_Ljava_lang_String_Ljava_lang_String_Lcom_ixdevia_android_IxdeViaException_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("tickFailed", "(Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public unsafe void TickFailed (string p0, string p1)
+		{
+			if (id_tickFailed_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_tickFailed_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "tickFailed", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_tickFailed_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("tickPreCheck", "(Ljava/lang/String;)Z", "")]
+		public unsafe bool TickPreCheck (string p0)
+		{
+			if (id_tickPreCheck_Ljava_lang_String_ == IntPtr.Zero)
+				id_tickPreCheck_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "tickPreCheck", "(Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				return JNIEnv.CallBooleanMethod  (Handle, id_tickPreCheck_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("tickSucceeded", "(Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public unsafe void TickSucceeded (string p0, string p1)
+		{
+			if (id_tickSucceeded_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_tickSucceeded_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "tickSucceeded", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_tickSucceeded_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 	}
 }

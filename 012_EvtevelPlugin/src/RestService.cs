@@ -129,11 +129,11 @@ namespace Evtevel.Plugin
                 {
                     try
                     {
-                        _tracer.Trace(MvxTraceLevel.Diagnostic, "Do HttpRequestMessage..");
+                        _tracer.Trace(MvxTraceLevel.Diagnostic, "RestService", "Do HttpRequestMessage..");
 
                         var httpResponseMessage = await httpClient.GetAsync(url, cancellationToken).ConfigureAwait(false);
 
-                        _tracer.Trace(MvxTraceLevel.Diagnostic, "HttpRequestMessage success.");
+                        _tracer.Trace(MvxTraceLevel.Diagnostic, "RestService", "HttpRequestMessage success.");
 
                         result = await httpResponseMessage.Content.ReadAsStringAsync().ConfigureAwait(false);
                         break;
@@ -141,7 +141,7 @@ namespace Evtevel.Plugin
                     catch
                     {
                         count++;
-                        _threadSleep.Sleep(1000);
+                        _threadSleep.Sleep(TimeSpan.FromMilliseconds(1000));
                     }
                 }
 
@@ -174,11 +174,11 @@ namespace Evtevel.Plugin
                 {
                     try
                     {
-                        _tracer.Trace(MvxTraceLevel.Diagnostic, "Do HttpRequestMessage..");
+                        _tracer.Trace(MvxTraceLevel.Diagnostic, "RestService", "Do HttpRequestMessage..");
 
                         var httpResponseMessage = await httpClient.GetAsync(url).ConfigureAwait(false);
 
-                        _tracer.Trace(MvxTraceLevel.Diagnostic, "HttpRequestMessage success.");
+                        _tracer.Trace(MvxTraceLevel.Diagnostic, "RestService", "HttpRequestMessage success.");
 
                         result = await httpResponseMessage.Content.ReadAsStringAsync().ConfigureAwait(false);
                         break;
@@ -186,7 +186,7 @@ namespace Evtevel.Plugin
                     catch
                     {
                         count++;
-                        _threadSleep.Sleep(1000);
+                        _threadSleep.Sleep(TimeSpan.FromMilliseconds(1000));
                     }
                 }
 

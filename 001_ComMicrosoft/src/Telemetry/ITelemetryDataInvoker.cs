@@ -84,5 +84,19 @@ namespace Com.Microsoft.Telemetry {
 			global::Java.IO.Writer p0 = global::Java.Lang.Object.GetObject<Java.IO.Writer> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Serialize (p0);
 		}
+
+
+		[Register ("serialize", "(Ljava/io/Writer;)V", "")]
+		public unsafe void Serialize (global::Java.IO.Writer p0)
+		{
+			if (id_serialize_Ljava_io_Writer_ == IntPtr.Zero)
+				id_serialize_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serialize", "(Ljava/io/Writer;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_serialize_Ljava_io_Writer_, __args);
+			} finally {
+			}
+		}
 	}
 }

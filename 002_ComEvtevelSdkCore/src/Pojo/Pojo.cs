@@ -11,7 +11,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// The setter's JNI method ID is cached per process on first use; a zero value means not
 		/// yet looked up, and the getter's ID is kept in its own field.
 		/// </summary>
-		static IntPtr id_setTwitterCallbackurl_Ljava_lang_String_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getTwitterCallbackurl' and count(parameter)=0]"
 		public virtual string TwitterCallbackurl {
@@ -108,7 +107,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// This is cached the same way as the other setter IDs: zero means not looked up yet, and
 		/// it is filled on first use only.
 		/// </summary>
-		static IntPtr id_setTwitterKey_Ljava_lang_String_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getTwitterKey' and count(parameter)=0]"
 		public virtual string TwitterKey {
@@ -181,7 +179,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// <summary>
 		/// This is the setter method ID, cached lazily and shared by all instances of the class.
 		/// </summary>
-		static IntPtr id_setTwitterSecretkey_Ljava_lang_String_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getTwitterSecretkey' and count(parameter)=0]"
 		public virtual string TwitterSecretkey {
@@ -254,7 +251,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// The Boolean properties use boxed java.lang.Boolean rather than a primitive, so a Java
 		/// null can pass through in both directions.
 		/// </summary>
-		static IntPtr id_setTwitteron_Ljava_lang_Boolean_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getTwitteron' and count(parameter)=0]"
 		public virtual global::Java.Lang.Boolean Twitteron {
@@ -331,7 +327,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// This is the cached setter ID for the smart-banner flag; like the other IDs, it is
 		/// resolved against class_ref on first use.
 		/// </summary>
-		static IntPtr id_setWebAppSmartBannerOn_Ljava_lang_Boolean_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getWebAppSmartBannerOn' and count(parameter)=0]"
 		public virtual global::Java.Lang.Boolean WebAppSmartBannerOn {
@@ -401,7 +396,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// <summary>
 		/// This setter ID follows the same zero-means-unresolved rule as the others in this class.
 		/// </summary>
-		static IntPtr id_setXamarininsightskey_Ljava_lang_String_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getXamarininsightskey' and count(parameter)=0]"
 		public virtual string Xamarininsightskey {
@@ -471,7 +465,6 @@ namespace Com.Evtevel.Sdk.Core.Pojo
 		/// <summary>
 		/// This is the cached setter ID for the boxed-Boolean flag.
 		/// </summary>
-		static IntPtr id_setXamarininsightson_Ljava_lang_Boolean_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.pojo']/class[@name='AccountInfoManagementData']/method[@name='getXamarininsightson' and count(parameter)=0]"
 		public virtual global::Java.Lang.Boolean Xamarininsightson {

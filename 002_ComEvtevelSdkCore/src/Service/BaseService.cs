@@ -212,6 +212,22 @@ namespace Com.Evtevel.Sdk.Core.Service {
 #pragma warning restore 0169
 
 		static IntPtr id_postServiceMessage_Lcom_evtevel_sdk_core_messages_BaseMessage_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.core.service']/class[@name='BaseService']/method[@name='postServiceMessage' and count(parameter)=1 and parameter[1][@type='com.evtevel.sdk.core.messages.BaseMessage']]"
+		[Register ("postServiceMessage", "(Lcom/evtevel/sdk/core/messages/BaseMessage;)V", "GetPostServiceMessage_Lcom_evtevel_sdk_core_messages_BaseMessage_Handler")]
+		protected virtual unsafe void PostServiceMessage (global::Com.Evtevel.Sdk.Core.Messages.BaseMessage p0)
+		{
+			if (id_postServiceMessage_Lcom_evtevel_sdk_core_messages_BaseMessage_ == IntPtr.Zero)
+				id_postServiceMessage_Lcom_evtevel_sdk_core_messages_BaseMessage_ = JNIEnv.GetMethodID (class_ref, "postServiceMessage", "(Lcom/evtevel/sdk/core/messages/BaseMessage;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_postServiceMessage_Lcom_evtevel_sdk_core_messages_BaseMessage_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "postServiceMessage", "(Lcom/evtevel/sdk/core/messages/BaseMessage;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_restoreInstanceState;
 #pragma warning disable 0169

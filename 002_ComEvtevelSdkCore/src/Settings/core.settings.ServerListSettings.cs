@@ -116,5 +116,21 @@ namespace Com.Evtevel.Sdk.Core.Settings
             } finally {
             }
         }
+
+
+        [Register ("saveToPrefs", "(Ljava/lang/String;)V", "")]
+        public unsafe void SaveToPrefs (string p0)
+        {
+            if (id_saveToPrefs_Ljava_lang_String_ == IntPtr.Zero)
+                id_saveToPrefs_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "saveToPrefs", "(Ljava/lang/String;)V");
+            IntPtr native_p0 = JNIEnv.NewString (p0);
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (native_p0);
+                JNIEnv.CallVoidMethod  (Handle, id_saveToPrefs_Ljava_lang_String_, __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p0);
+            }
+        }
     }
 }

@@ -349,5 +349,19 @@ namespace Com.Jalralor.Android.Item
 			return __ret;
 		}
 #pragma warning restore 0169
+
+
+		[Register ("update", "(Lorg/json/JSONObject;)Lcom/jalralor/android/item/JSONUpdatableItem$ReturnState;", "")]
+		public unsafe global::Com.Jalralor.Android.Item.JSONUpdatableItemReturnState Update (global::Org.Json.JSONObject p0)
+		{
+			if (id_update_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_update_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "update", "(Lorg/json/JSONObject;)Lcom/jalralor/android/item/JSONUpdatableItem$ReturnState;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.Item.JSONUpdatableItemReturnState> (JNIEnv.CallObjectMethod  (Handle, id_update_Lorg_json_JSONObject_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 	}
 }

@@ -369,5 +369,61 @@ namespace Com.Jalralor.Android.Item
 			return __ret;
 		}
 #pragma warning restore 0169
+
+
+		[Register ("closedCaptionsForLanguage", "(Ljava/lang/String;)Ljava/util/List;", "GetClosedCaptionsForLanguage_Ljava_lang_String_Handler")]
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Jalralor.Android.Item.Caption> ClosedCaptionsForLanguage (string p0)
+		{
+			if (id_closedCaptionsForLanguage_Ljava_lang_String_ == IntPtr.Zero)
+				id_closedCaptionsForLanguage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "closedCaptionsForLanguage", "(Ljava/lang/String;)Ljava/util/List;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					return global::Android.Runtime.JavaList<global::Com.Jalralor.Android.Item.Caption>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_closedCaptionsForLanguage_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Android.Runtime.JavaList<global::Com.Jalralor.Android.Item.Caption>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "closedCaptionsForLanguage", "(Ljava/lang/String;)Ljava/util/List;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("getCaption", "(Ljava/lang/String;D)Lcom/jalralor/android/item/Caption;", "GetGetCaption_Ljava_lang_String_DHandler")]
+		public virtual unsafe global::Com.Jalralor.Android.Item.Caption GetCaption (string p0, double p1)
+		{
+			if (id_getCaption_Ljava_lang_String_D == IntPtr.Zero)
+				id_getCaption_Ljava_lang_String_D = JNIEnv.GetMethodID (class_ref, "getCaption", "(Ljava/lang/String;D)Lcom/jalralor/android/item/Caption;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.Item.Caption> (JNIEnv.CallObjectMethod  (Handle, id_getCaption_Ljava_lang_String_D, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.Item.Caption> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCaption", "(Ljava/lang/String;D)Lcom/jalralor/android/item/Caption;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+
+		static IntPtr id_update_Lorg_json_JSONObject_;
+		[Register ("update", "(Lorg/json/JSONObject;)Lcom/jalralor/android/item/JSONUpdatableItem$ReturnState;", "")]
+		public virtual unsafe global::Com.Jalralor.Android.Item.JSONUpdatableItemReturnState Update (global::Org.Json.JSONObject p0)
+		{
+			if (id_update_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_update_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "update", "(Lorg/json/JSONObject;)Lcom/jalralor/android/item/JSONUpdatableItem$ReturnState;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.Item.JSONUpdatableItemReturnState> (JNIEnv.CallObjectMethod  (Handle, id_update_Lorg_json_JSONObject_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.Item.JSONUpdatableItemReturnState> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "update", "(Lorg/json/JSONObject;)Lcom/jalralor/android/item/JSONUpdatableItem$ReturnState;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 	}
 }

@@ -5,7 +5,7 @@ namespace Com.Jalralor.Android.Player
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.ooyala.android.player']/class[@name='AdMoviePlayer']"
 	[global::Android.Runtime.Register ("com/ooyala/android/player/AdMoviePlayer", DoNotGenerateAcw=true)]
-	public abstract partial class AdMoviePlayer : global::Com.Jalralor.Android.Player.MoviePlayer, global::Com.Jalralor.Android.Player.IAdsLearnMoreInterface {
+	public abstract partial class AdMoviePlayer : global::Com.Jalralor.Android.Player.MoviePlayer, global::Com.Jalralor.Android.IAdsLearnMoreInterface {
 		internal static IntPtr java_class_handle;
 		/// <summary>
 		/// Looked up on first use and cached in java_class_handle; AdMoviePlayerInvoker inherits
@@ -199,5 +199,41 @@ namespace Com.Jalralor.Android.Player
 		static IntPtr id_updateLearnMoreButton_Landroid_widget_FrameLayout_I;
 
 		static IntPtr id_getNotifier;
+
+
+		[Register ("init", "(Lcom/ooyala/android/OoyalaPlayer;Lcom/ooyala/android/item/AdSpot;Lcom/ooyala/android/StateNotifier;)V", "GetInit_Lcom_ooyala_android_OoyalaPlayer_Lcom_ooyala_android_item_AdSpot_Lcom_ooyala_android_StateNotifier_Handler")]
+		public virtual unsafe void Init (global::Com.Jalralor.Android.OoyalaPlayer p0, global::Com.Jalralor.Android.Item.AdSpot p1, global::Com.Jalralor.Android.StateNotifier p2)
+		{
+			if (id_init_Lcom_ooyala_android_OoyalaPlayer_Lcom_ooyala_android_item_AdSpot_Lcom_ooyala_android_StateNotifier_ == IntPtr.Zero)
+				id_init_Lcom_ooyala_android_OoyalaPlayer_Lcom_ooyala_android_item_AdSpot_Lcom_ooyala_android_StateNotifier_ = JNIEnv.GetMethodID (class_ref, "init", "(Lcom/ooyala/android/OoyalaPlayer;Lcom/ooyala/android/item/AdSpot;Lcom/ooyala/android/StateNotifier;)V");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_init_Lcom_ooyala_android_OoyalaPlayer_Lcom_ooyala_android_item_AdSpot_Lcom_ooyala_android_StateNotifier_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "init", "(Lcom/ooyala/android/OoyalaPlayer;Lcom/ooyala/android/item/AdSpot;Lcom/ooyala/android/StateNotifier;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("updateLearnMoreButton", "(Landroid/widget/FrameLayout;I)V", "GetUpdateLearnMoreButton_Landroid_widget_FrameLayout_IHandler")]
+		public virtual unsafe void UpdateLearnMoreButton (global::Android.Widget.FrameLayout p0, int p1)
+		{
+			if (id_updateLearnMoreButton_Landroid_widget_FrameLayout_I == IntPtr.Zero)
+				id_updateLearnMoreButton_Landroid_widget_FrameLayout_I = JNIEnv.GetMethodID (class_ref, "updateLearnMoreButton", "(Landroid/widget/FrameLayout;I)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_updateLearnMoreButton_Landroid_widget_FrameLayout_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateLearnMoreButton", "(Landroid/widget/FrameLayout;I)V"), __args);
+			} finally {
+			}
+		}
 	}
 }

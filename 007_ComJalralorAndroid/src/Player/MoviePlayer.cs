@@ -158,6 +158,20 @@ namespace Com.Jalralor.Android.Player {
 				} finally {
 				}
 			}
+			[Register ("setBasePlayer", "(Lcom/jalralor/android/player/StreamPlayer;)V", "GetSetBasePlayer_Lcom_jalralor_android_player_StreamPlayer_Handler")]
+			set {
+				if (id_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_ == IntPtr.Zero)
+					id_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_ = JNIEnv.GetMethodID (class_ref, "setBasePlayer", "(Lcom/jalralor/android/player/StreamPlayer;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBasePlayer", "(Lcom/jalralor/android/player/StreamPlayer;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_Ljava_util_Set_;
@@ -227,7 +241,7 @@ namespace Com.Jalralor.Android.Player {
 		static void n_Suspend_ILcom_jalralor_android_JalralorPlayer_State_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
 		{
 			global::Com.Jalralor.Android.Player.MoviePlayer __this = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.Player.MoviePlayer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalralor.Android.JalralorPlayer.State p1 = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.JalralorPlayer.State> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalralor.Android.OoyalaPlayer.State p1 = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.OoyalaPlayer.State> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.Suspend (p0, p1);
 		}
 #pragma warning restore 0169
@@ -289,6 +303,92 @@ namespace Com.Jalralor.Android.Player {
 		}
 #pragma warning restore 0169
 		static IntPtr id_update_Ljava_util_Observable_Ljava_lang_Object_;
+
+
+		[Register ("setBasePlayer", "(Lcom/jalralor/android/player/StreamPlayer;Ljava/util/Set;)V", "GetSetBasePlayer_Lcom_jalralor_android_player_StreamPlayer_Ljava_util_Set_Handler")]
+		public virtual unsafe void SetBasePlayer (global::Com.Jalralor.Android.Player.StreamPlayer p0, global::System.Collections.Generic.ICollection<global::Com.Jalralor.Android.Item.Stream> p1)
+		{
+			if (id_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_Ljava_util_Set_ == IntPtr.Zero)
+				id_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_Ljava_util_Set_ = JNIEnv.GetMethodID (class_ref, "setBasePlayer", "(Lcom/jalralor/android/player/StreamPlayer;Ljava/util/Set;)V");
+			IntPtr native_p1 = global::Android.Runtime.JavaSet<global::Com.Jalralor.Android.Item.Stream>.ToLocalJniHandle (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setBasePlayer_Lcom_jalralor_android_player_StreamPlayer_Ljava_util_Set_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBasePlayer", "(Lcom/jalralor/android/player/StreamPlayer;Ljava/util/Set;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("setLive", "(Z)V", "GetSetLive_ZHandler")]
+		protected virtual unsafe void SetLive (bool p0)
+		{
+			if (id_setLive_Z == IntPtr.Zero)
+				id_setLive_Z = JNIEnv.GetMethodID (class_ref, "setLive", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setLive_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLive", "(Z)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setSeekable", "(Z)V", "GetSetSeekable_ZHandler")]
+		protected virtual unsafe void SetSeekable (bool p0)
+		{
+			if (id_setSeekable_Z == IntPtr.Zero)
+				id_setSeekable_Z = JNIEnv.GetMethodID (class_ref, "setSeekable", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setSeekable_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSeekable", "(Z)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("suspend", "(ILcom/jalralor/android/JalralorPlayer$State;)V", "GetSuspend_ILcom_jalralor_android_JalralorPlayer_State_Handler")]
+		public virtual unsafe void Suspend (int p0, global::Com.Jalralor.Android.OoyalaPlayer.State p1)
+		{
+			if (id_suspend_ILcom_jalralor_android_JalralorPlayer_State_ == IntPtr.Zero)
+				id_suspend_ILcom_jalralor_android_JalralorPlayer_State_ = JNIEnv.GetMethodID (class_ref, "suspend", "(ILcom/jalralor/android/JalralorPlayer$State;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_suspend_ILcom_jalralor_android_JalralorPlayer_State_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "suspend", "(ILcom/jalralor/android/JalralorPlayer$State;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("update", "(Ljava/util/Observable;Ljava/lang/Object;)V", "GetUpdate_Ljava_util_Observable_Ljava_lang_Object_Handler")]
+		public virtual unsafe void Update (global::Java.Util.Observable p0, global::Java.Lang.Object p1)
+		{
+			if (id_update_Ljava_util_Observable_Ljava_lang_Object_ == IntPtr.Zero)
+				id_update_Ljava_util_Observable_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_update_Ljava_util_Observable_Ljava_lang_Object_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V"), __args);
+			} finally {
+			}
+		}
 	}
 }
 #pragma warning restore 0169

@@ -11,7 +11,7 @@ namespace Com.Jalralor.Android.Player {
 		/// Returns the nested Java enum JalralorPlayer$State; the dollar sign in the JNI signature
 		/// marks the nested type.
 		/// </summary>
-		JalralorPlayer.State State {
+		OoyalaPlayer.State State {
 			
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.player']/interface[@name='PlayerInterface']/method[@name='getState' and count(parameter)=0]"
 			[Register ("getState", "()Lcom/jalralor/android/JalralorPlayer$State;", "GetGetStateHandler:Com.Jalralor.Android.Player.IPlayerInterfaceInvoker, belmeLia")] get;

@@ -86,7 +86,7 @@ namespace Com.Jalralor.Android.Plugin {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.plugin']/interface[@name='LifeCycleInterface']/method[@name='resume' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='com.jalralor.android.JalralorPlayer.State']]"
 		[Register ("resume", "(ILcom/jalralor/android/JalralorPlayer$State;)V", "GetResume_ILcom_jalralor_android_JalralorPlayer_State_Handler:Com.Jalralor.Android.Plugin.ILifeCycleInterfaceInvoker, belmeLia")]
-		void Resume (int p0, JalralorPlayer.State p1);
+		void Resume (int p0, OoyalaPlayer.State p1);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.plugin']/interface[@name='LifeCycleInterface']/method[@name='suspend' and count(parameter)=0]"
 		[Register ("suspend", "()V", "GetSuspendHandler:Com.Jalralor.Android.Plugin.ILifeCycleInterfaceInvoker, belmeLia")]

@@ -5,6 +5,51 @@ namespace Com.Jalralor.Android.Plugin
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']"
 	[global::Android.Runtime.Register ("com/ooyala/android/plugin/ManagedAdsPlugin", DoNotGenerateAcw=true)]
+	public abstract class ManagedAdsPlugin : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ooyala/android/plugin/ManagedAdsPlugin", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (ManagedAdsPlugin); }
+		}
+
+		protected ManagedAdsPlugin (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']/method[@name='getPlayerInterface' and count(parameter)=0]"
+		public abstract unsafe global::Com.Jalralor.Android.Player.IPlayerInterface PlayerInterface {
+			[Register ("getPlayerInterface", "()Lcom/ooyala/android/player/PlayerInterface;", "")]
+			get;
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']/method[@name='destroy' and count(parameter)=0]"
+		[Register ("destroy", "()V", "")]
+		public abstract void Destroy ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']/method[@name='reset' and count(parameter)=0]"
+		[Register ("reset", "()V", "")]
+		public abstract void Reset ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']/method[@name='resume' and count(parameter)=0]"
+		[Register ("resume", "()V", "")]
+		public abstract void Resume ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']/method[@name='suspend' and count(parameter)=0]"
+		[Register ("suspend", "()V", "")]
+		public abstract void Suspend ();
+
+	}
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ooyala.android.plugin']/class[@name='ManagedAdsPlugin']"
+	[global::Android.Runtime.Register ("com/ooyala/android/plugin/ManagedAdsPlugin", DoNotGenerateAcw=true)]
 	internal class ManagedAdsPluginInvoker : global::Com.Jalralor.Android.Plugin.ManagedAdsPlugin {
 
 		/// <summary>

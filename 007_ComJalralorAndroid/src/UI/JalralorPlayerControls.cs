@@ -32,11 +32,11 @@ namespace Com.Jalralor.Android.UI {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.ui']/interface[@name='JalralorPlayerControls']/method[@name='setJalralorPlayer' and count(parameter)=1 and parameter[1][@type='com.jalralor.android.JalralorPlayer']]"
 		[Register ("setJalralorPlayer", "(Lcom/jalralor/android/JalralorPlayer;)V", "GetSetJalralorPlayer_Lcom_jalralor_android_JalralorPlayer_Handler:Com.Jalralor.Android.UI.IJalralorPlayerControlsInvoker, belmeLia")]
-		void SetJalralorPlayer (JalralorPlayer p0);
+		void SetJalralorPlayer (OoyalaPlayer p0);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.ui']/interface[@name='JalralorPlayerControls']/method[@name='setParentLayout' and count(parameter)=1 and parameter[1][@type='com.jalralor.android.JalralorPlayerLayout']]"
 		[Register ("setParentLayout", "(Lcom/jalralor/android/JalralorPlayerLayout;)V", "GetSetParentLayout_Lcom_jalralor_android_JalralorPlayerLayout_Handler:Com.Jalralor.Android.UI.IJalralorPlayerControlsInvoker, belmeLia")]
-		void SetParentLayout (JalralorPlayerLayout p0);
+		void SetParentLayout (OoyalaPlayerLayout p0);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.ui']/interface[@name='JalralorPlayerControls']/method[@name='setVisible' and count(parameter)=1 and parameter[1][@type='boolean']]"
 		[Register ("setVisible", "(Z)V", "GetSetVisible_ZHandler:Com.Jalralor.Android.UI.IJalralorPlayerControlsInvoker, belmeLia")]

@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Jalralor.Android.UI {
 	[global::Android.Runtime.RegisterAttribute ("com/jalralor/android/ui/JalralorPlayerLayoutController", DoNotGenerateAcw=true)]
-	public partial class JalralorPlayerLayoutController : global::Com.Jalralor.Android.UI.AbstractJalralorPlayerLayoutController {
+	public partial class OoyalaPlayerLayoutController : global::Com.Jalralor.Android.UI.AbstractOoyalaPlayerLayoutController {
 		/// <summary>
 		/// Cached JNI class handle, filled on first use by FindClass through the ref argument so
 		/// later lookups skip the class search; "new" hides the base class's handle so each level
@@ -25,14 +25,14 @@ namespace Com.Jalralor.Android.UI {
 		}
 
 		protected override global::System.Type ThresholdType {
-			get { return typeof (JalralorPlayerLayoutController); }
+			get { return typeof (OoyalaPlayerLayoutController); }
 		}
 
 		/// <summary>
 		/// Used by the runtime to wrap an existing Java object; transfer says whether this wrapper
 		/// takes over the JNI reference.
 		/// </summary>
-		protected JalralorPlayerLayoutController (IntPtr javaReference, JniHandleOwnership transfer)
+		protected OoyalaPlayerLayoutController (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{
 		}
@@ -67,11 +67,39 @@ namespace Com.Jalralor.Android.UI {
 		{
 			// DoNotTransfer because the Java caller still owns native__this; the wrapper must not
 			// release it.
-			global::Com.Jalralor.Android.UI.JalralorPlayerLayoutController __this = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.UI.JalralorPlayerLayoutController> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalralor.Android.UI.OoyalaPlayerLayoutController __this = global::Java.Lang.Object.GetObject<global::Com.Jalralor.Android.UI.OoyalaPlayerLayoutController> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.DoFullscreenChange (p0);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_doFullscreenChange_Z;
+
+
+		[global::Android.Runtime.RegisterAttribute (".ctor", "(Lcom/jalralor/android/JalralorPlayerLayout;Ljava/lang/String;Lcom/jalralor/android/PlayerDomain;)V", "")]
+		public unsafe OoyalaPlayerLayoutController (global::Com.Jalralor.Android.OoyalaPlayerLayout p0, string p1, global::Com.Jalralor.Android.PlayerDomain p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (p2);
+				if (GetType () != typeof (OoyalaPlayerLayoutController)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lcom/jalralor/android/JalralorPlayerLayout;Ljava/lang/String;Lcom/jalralor/android/PlayerDomain;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/jalralor/android/JalralorPlayerLayout;Ljava/lang/String;Lcom/jalralor/android/PlayerDomain;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_ == IntPtr.Zero)
+					id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/jalralor/android/JalralorPlayerLayout;Ljava/lang/String;Lcom/jalralor/android/PlayerDomain;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_jalralor_android_JalralorPlayerLayout_Ljava_lang_String_Lcom_jalralor_android_PlayerDomain_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 	}
 }

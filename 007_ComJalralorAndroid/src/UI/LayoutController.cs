@@ -38,7 +38,7 @@ namespace Com.Jalralor.Android.UI {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.ui']/interface[@name='LayoutController']/method[@name='onTouchEvent' and count(parameter)=2 and parameter[1][@type='android.view.MotionEvent'] and parameter[2][@type='com.jalralor.android.JalralorPlayerLayout']]"
 		[Register ("onTouchEvent", "(Landroid/view/MotionEvent;Lcom/jalralor/android/JalralorPlayerLayout;)Z", "GetOnTouchEvent_Landroid_view_MotionEvent_Lcom_jalralor_android_JalralorPlayerLayout_Handler:Com.Jalralor.Android.UI.ILayoutControllerInvoker, belmeLia")]
-		bool OnTouchEvent (global::Android.Views.MotionEvent p0, JalralorPlayerLayout p1);
+		bool OnTouchEvent (global::Android.Views.MotionEvent p0, OoyalaPlayerLayout p1);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalralor.android.ui']/interface[@name='LayoutController']/method[@name='removeVideoView' and count(parameter)=0]"
 		[Register ("removeVideoView", "()V", "GetRemoveVideoViewHandler:Com.Jalralor.Android.UI.ILayoutControllerInvoker, belmeLia")]

@@ -248,6 +248,23 @@ namespace Com.Ixdevia.Android.Model
 			return JavaList<global::Com.Ixdevia.Android.Model.Product>.ToLocalJniHandle (__this.Products);
 		}
 
+		[Register ("getProductWithID", "(Ljava/lang/String;)Lcom/ixdevia/android/model/Product;", "GetGetProductWithID_Ljava_lang_String_Handler")]
+		public virtual unsafe global::Com.Ixdevia.Android.Model.Product GetProductWithID (string p0)
+		{
+			if (id_getProductWithID_Ljava_lang_String_ == IntPtr.Zero)
+				id_getProductWithID_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getProductWithID", "(Ljava/lang/String;)Lcom/ixdevia/android/model/Product;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Ixdevia.Android.Model.Product> (JNIEnv.CallObjectMethod (Handle, id_getProductWithID_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Ixdevia.Android.Model.Product> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProductWithID", "(Ljava/lang/String;)Lcom/ixdevia/android/model/Product;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		static Delegate GetGetProductWithID_Ljava_lang_String_Handler ()
 		{
 			if (cb_getProductWithID_Ljava_lang_String_ == null)
@@ -276,6 +293,39 @@ namespace Com.Ixdevia.Android.Model
 			Com.Ixdevia.Android.Model.Border __this = global::Java.Lang.Object.GetObject<Com.Ixdevia.Android.Model.Border> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetProductsFrom (p0);
+		}
+
+		[Register ("getProductsFrom", "(Ljava/lang/String;)V", "GetGetProductsFrom_Ljava_lang_String_Handler")]
+		public virtual unsafe void GetProductsFrom (string p0)
+		{
+			if (id_getProductsFrom_Ljava_lang_String_ == IntPtr.Zero)
+				id_getProductsFrom_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getProductsFrom", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_getProductsFrom_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProductsFrom", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("GetSecurityQuestionsFrom", "(Ljava/lang/String;)[Ljava/lang/String;", "")]
+		public static unsafe string[] GetSecurityQuestionsFrom (string p0)
+		{
+			if (id_GetSecurityQuestionsFrom_Ljava_lang_String_ == IntPtr.Zero)
+				id_GetSecurityQuestionsFrom_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "GetSecurityQuestionsFrom", "(Ljava/lang/String;)[Ljava/lang/String;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				return (string[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod (class_ref, id_GetSecurityQuestionsFrom_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef, typeof (string));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		[Register ("getSecurityQuestions", "()[Ljava/lang/String;", "GetGetSecurityQuestionsHandler")]

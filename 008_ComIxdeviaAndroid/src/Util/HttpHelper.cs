@@ -308,6 +308,30 @@ namespace Com.Ixdevia.Android.Util
 		/// </summary>
 		static Delegate cb_doHttpGet_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_;
 		static IntPtr id_doHttpGet_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ixdevia.android.util']/class[@name='HttpHelper']/method[@name='doHttpGet' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.util.ArrayList'] and parameter[3][@type='java.util.ArrayList']]"
+		[Register ("doHttpGet", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;", "GetDoHttpGet_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_Handler")]
+		public virtual unsafe string DoHttpGet (string p0, global::System.Collections.Generic.IList<global::Org.Apache.Http.Message.BasicNameValuePair> p1, global::System.Collections.Generic.IList<global::Org.Apache.Http.Message.BasicNameValuePair> p2)
+		{
+			if (id_doHttpGet_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_ == IntPtr.Zero)
+				id_doHttpGet_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "doHttpGet", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = global::Android.Runtime.JavaList<global::Org.Apache.Http.Message.BasicNameValuePair>.ToLocalJniHandle (p1);
+			IntPtr native_p2 = global::Android.Runtime.JavaList<global::Org.Apache.Http.Message.BasicNameValuePair>.ToLocalJniHandle (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_doHttpGet_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doHttpGet", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
 
 		/// <summary>
 		/// Builds the callback delegate once and returns the same one on every later call.
@@ -341,6 +365,30 @@ namespace Com.Ixdevia.Android.Util
 		/// </summary>
 		static Delegate cb_doHttpPost_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_;
 		static IntPtr id_doHttpPost_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ixdevia.android.util']/class[@name='HttpHelper']/method[@name='doHttpPost' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.util.ArrayList'] and parameter[3][@type='java.util.ArrayList']]"
+		[Register ("doHttpPost", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;", "GetDoHttpPost_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_Handler")]
+		public virtual unsafe string DoHttpPost (string p0, global::System.Collections.Generic.IList<global::Org.Apache.Http.Message.BasicNameValuePair> p1, global::System.Collections.Generic.IList<global::Org.Apache.Http.Message.BasicNameValuePair> p2)
+		{
+			if (id_doHttpPost_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_ == IntPtr.Zero)
+				id_doHttpPost_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "doHttpPost", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = global::Android.Runtime.JavaList<global::Org.Apache.Http.Message.BasicNameValuePair>.ToLocalJniHandle (p1);
+			IntPtr native_p2 = global::Android.Runtime.JavaList<global::Org.Apache.Http.Message.BasicNameValuePair>.ToLocalJniHandle (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_doHttpPost_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doHttpPost", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
 
 		/// <summary>
 		/// Builds the callback delegate once and returns the same one on every later call.
@@ -370,6 +418,30 @@ namespace Com.Ixdevia.Android.Util
 		/// </summary>
 		static Delegate cb_doHttpPut_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_;
 		static IntPtr id_doHttpPut_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.ixdevia.android.util']/class[@name='HttpHelper']/method[@name='doHttpPut' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.util.ArrayList'] and parameter[3][@type='java.util.ArrayList']]"
+		[Register ("doHttpPut", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;", "GetDoHttpPut_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_Handler")]
+		public virtual unsafe string DoHttpPut (string p0, global::System.Collections.Generic.IList<global::Org.Apache.Http.Message.BasicNameValuePair> p1, global::System.Collections.Generic.IList<global::Org.Apache.Http.Message.BasicNameValuePair> p2)
+		{
+			if (id_doHttpPut_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_ == IntPtr.Zero)
+				id_doHttpPut_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "doHttpPut", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = global::Android.Runtime.JavaList<global::Org.Apache.Http.Message.BasicNameValuePair>.ToLocalJniHandle (p1);
+			IntPtr native_p2 = global::Android.Runtime.JavaList<global::Org.Apache.Http.Message.BasicNameValuePair>.ToLocalJniHandle (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_doHttpPut_Ljava_lang_String_Ljava_util_ArrayList_Ljava_util_ArrayList_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doHttpPut", "(Ljava/lang/String;Ljava/util/ArrayList;Ljava/util/ArrayList;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
 
 		/// <summary>
 		/// Builds the callback delegate once and returns the same one on every later call.

@@ -38,27 +38,27 @@ namespace Evtevel.Plugin.Droid
 			{
 			// The method name is used as the logcat tag.
 			case Evtevel.Plugin.Logger.DebugLevel.Debug:
-				Log.Debug(methodName, msg);
+				Android.Util.Log.Debug(methodName, msg);
 				break;
 			case Evtevel.Plugin.Logger.DebugLevel.Error:
-				Log.Error(methodName, msg);
+				Android.Util.Log.Error(methodName, msg);
 				break;
 			case Evtevel.Plugin.Logger.DebugLevel.Info:
-				Log.Info(methodName, msg);
+				Android.Util.Log.Info(methodName, msg);
 				break;
 			case Evtevel.Plugin.Logger.DebugLevel.Warn:
-				Log.Warn(methodName, msg);
+				Android.Util.Log.Warn(methodName, msg);
 				break;
-			case Evtevel.Plugin.Logger.DebugLevel.Trace:
-				Log.Verbose (methodName, msg);
+			case Evtevel.Plugin.Logger.DebugLevel.Verbose:
+				Android.Util.Log.Verbose (methodName, msg);
 				break;
-			case Evtevel.Plugin.Logger.DebugLevel.Wtf:
-				Log.Wtf (methodName, msg);
+			case Evtevel.Plugin.Logger.DebugLevel.Fatal:
+				Android.Util.Log.Wtf (methodName, msg);
 				break;
 			// Profile entries go out at debug level with a "[Profile]" suffix on the tag, so they
 			// can be filtered apart from plain debug lines.
 			case Evtevel.Plugin.Logger.DebugLevel.Profile:
-				Log.Debug(methodName + "[Profile]", msg);
+				Android.Util.Log.Debug(methodName + "[Profile]", msg);
 				break;
 			}
 		}

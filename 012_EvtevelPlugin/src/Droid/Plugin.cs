@@ -37,7 +37,7 @@ namespace Evtevel.Plugin.Droid
 		/// The cache is built from the default download-cache configuration; change that
 		/// configuration to tune the cache, not this line.
 		/// </summary>
-		static Func<IMvxImageCache<MvxImageInfo>> imageCacheCreator = () => DownloadCacheHelper.CreateCache (DownloadCache.MvxDownloadCacheConfiguration.Default);
+		static Func<IMvxImageCache<MvxImageInfo>> imageCacheCreator = () => DownloadCacheHelper.CreateCache (Cirrious.MvvmCross.Plugins.DownloadCache.MvxDownloadCacheConfiguration.Default);
 		static Func<IMvxLocalFileImageLoader<MvxImageInfo>> localFileLoaderCreator = () => new MvxAndroidLocalFileByteImageLoader ();
 		static Func<IPressPlusSDK> paywallCreator = () => new PressPlusSDK ();
 		static Func<IProfiler> profilerCreator = () => new Profiler ();

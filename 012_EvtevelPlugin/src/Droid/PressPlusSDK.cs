@@ -17,7 +17,7 @@ namespace Evtevel.Plugin.Droid
 	public class PressPlusSDK :
         Java.Lang.Object,
         Evtevel.Plugin.Paywall.IPressPlusSDK,
-        Com.Ixdevia.Android.IPressPlusDelegate
+        Com.Ixdevia.Android.IIxdeViaDelegate
 	{
 		/// <summary>
 		/// Contains the Id of the paywall to track.
@@ -216,7 +216,7 @@ namespace Evtevel.Plugin.Droid
 		/// <param name="contentID">Content I.</param>
 		/// <param name="zoneID">Zone I.</param>
 		/// <param name="e">PressPlus Exception.</param>
-		public void TickError (string contentID, string zoneID, PressPlusException e)
+		public void TickError (string contentID, string zoneID, IxdeViaException e)
 		{
             Logger.Error ("with content id: " + contentID + " and zone id: " + zoneID + "there is exception: " + e,"TickError");
 		}

@@ -10,7 +10,6 @@ using Evtevel.Plugins.Ads.Attributes;
 using Evtevel.Plugins.Ads.Models;
 using Evtevel.Plugins.Ads.Proxy;
 using Evtevel.Plugin.Logger;
-using Size = Evtevel.Plugins.Ads.Models.Size;
 using System.Threading;
 
 namespace Evtevel.Plugins.Ads.Models
@@ -128,8 +127,8 @@ namespace Evtevel.Plugins.Ads.Models
 
                 if ((_adView != null) && (AdFailed != null))
                 {
-                    AdFailed(this, new AdFailedEventArgs(_adView.AdRequest, RecieveAdFailedCode.NETWORK_TIMEOUT,
-                                                         RecieveAdFailedCode.NETWORK_TIMEOUT.ToString()));
+                    AdFailed(this, new AdFailedEventArgs(_adView.AdRequest, RecieveAdFailedCode.Timeout,
+                                                         RecieveAdFailedCode.Timeout.ToString()));
                 }
 
                 if ((_adView != null) && (AdTimeout != null))

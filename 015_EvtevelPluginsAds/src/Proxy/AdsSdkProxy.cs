@@ -135,7 +135,7 @@ namespace Evtevel.Plugins.Ads.Proxy
             {
                 case AdsSdkProviders.MoPub:
                     return "MoPub";
-                case AdsSdkProviders.SmartAd:
+                case AdsSdkProviders.SAS:
                     return "SmartAd";
                 case AdsSdkProviders.Leadbolt:
                     return "Leadbolt";

@@ -413,6 +413,95 @@ namespace Com.Evtevel.Sdk.Analytics.Events
 
 			static IntPtr id_name_Ljava_lang_String_;
 
+
+			[Register ("addAdRequestAttributes", "(Lcom/evtevel/sdk/core/interfaces/IAdRequest;Lcom/evtevel/sdk/core/interfaces/IArticle;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;", "GetAddAdRequestAttributes_Lcom_evtevel_sdk_core_interfaces_IAdRequest_Lcom_evtevel_sdk_core_interfaces_IArticle_Handler")]
+			public virtual unsafe global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder AddAdRequestAttributes (global::Com.Evtevel.Sdk.Core.Interfaces.IAdRequest p0, global::Com.Evtevel.Sdk.Core.Interfaces.IArticle p1)
+			{
+				if (id_addAdRequestAttributes_Lcom_evtevel_sdk_core_interfaces_IAdRequest_Lcom_evtevel_sdk_core_interfaces_IArticle_ == IntPtr.Zero)
+					id_addAdRequestAttributes_Lcom_evtevel_sdk_core_interfaces_IAdRequest_Lcom_evtevel_sdk_core_interfaces_IArticle_ = JNIEnv.GetMethodID (class_ref, "addAdRequestAttributes", "(Lcom/evtevel/sdk/core/interfaces/IAdRequest;Lcom/evtevel/sdk/core/interfaces/IArticle;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallObjectMethod  (Handle, id_addAdRequestAttributes_Lcom_evtevel_sdk_core_interfaces_IAdRequest_Lcom_evtevel_sdk_core_interfaces_IArticle_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addAdRequestAttributes", "(Lcom/evtevel/sdk/core/interfaces/IAdRequest;Lcom/evtevel/sdk/core/interfaces/IArticle;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("addEngagementAttributes", "(Lcom/evtevel/sdk/core/interfaces/IArticle;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;", "GetAddEngagementAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_Handler")]
+			public virtual unsafe global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder AddEngagementAttributes (global::Com.Evtevel.Sdk.Core.Interfaces.IArticle p0)
+			{
+				if (id_addEngagementAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_ == IntPtr.Zero)
+					id_addEngagementAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_ = JNIEnv.GetMethodID (class_ref, "addEngagementAttributes", "(Lcom/evtevel/sdk/core/interfaces/IArticle;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallObjectMethod  (Handle, id_addEngagementAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addEngagementAttributes", "(Lcom/evtevel/sdk/core/interfaces/IArticle;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("addSocialAttributes", "(Lcom/evtevel/sdk/core/interfaces/IArticle;Lcom/evtevel/sdk/analytics/common/AppSocialNetworks;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;", "GetAddSocialAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_Lcom_evtevel_sdk_analytics_common_AppSocialNetworks_Handler")]
+			public virtual unsafe global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder AddSocialAttributes (global::Com.Evtevel.Sdk.Core.Interfaces.IArticle p0, global::Com.Evtevel.Sdk.Analytics.Common.AppSocialNetworks p1)
+			{
+				if (id_addSocialAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_Lcom_evtevel_sdk_analytics_common_AppSocialNetworks_ == IntPtr.Zero)
+					id_addSocialAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_Lcom_evtevel_sdk_analytics_common_AppSocialNetworks_ = JNIEnv.GetMethodID (class_ref, "addSocialAttributes", "(Lcom/evtevel/sdk/core/interfaces/IArticle;Lcom/evtevel/sdk/analytics/common/AppSocialNetworks;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallObjectMethod  (Handle, id_addSocialAttributes_Lcom_evtevel_sdk_core_interfaces_IArticle_Lcom_evtevel_sdk_analytics_common_AppSocialNetworks_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addSocialAttributes", "(Lcom/evtevel/sdk/core/interfaces/IArticle;Lcom/evtevel/sdk/analytics/common/AppSocialNetworks;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("attribute", "(Ljava/lang/String;Ljava/lang/String;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;", "GetAttribute_Ljava_lang_String_Ljava_lang_String_Handler")]
+			public virtual unsafe global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder Attribute (string p0, string p1)
+			{
+				if (id_attribute_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+					id_attribute_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "attribute", "(Ljava/lang/String;Ljava/lang/String;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;");
+				IntPtr native_p0 = JNIEnv.NewString (p0);
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (native_p0);
+					__args [1] = new JValue (native_p1);
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallObjectMethod  (Handle, id_attribute_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "attribute", "(Ljava/lang/String;Ljava/lang/String;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+					JNIEnv.DeleteLocalRef (native_p1);
+				}
+			}
+
+			[Register ("name", "(Ljava/lang/String;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;", "GetName_Ljava_lang_String_Handler")]
+			public virtual unsafe global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder Name (string p0)
+			{
+				if (id_name_Ljava_lang_String_ == IntPtr.Zero)
+					id_name_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "name", "(Ljava/lang/String;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;");
+				IntPtr native_p0 = JNIEnv.NewString (p0);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_p0);
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallObjectMethod  (Handle, id_name_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "name", "(Ljava/lang/String;)Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
 		}
 
 	}

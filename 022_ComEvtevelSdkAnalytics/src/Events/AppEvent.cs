@@ -187,6 +187,23 @@ namespace Com.Evtevel.Sdk.Analytics.Events
 			} finally {
 			}
 		}
+
+
+		[Register ("AddAttributesToTrackEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)V", "GetAddAttributesToTrackEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_Handler")]
+		protected virtual unsafe void AddAttributesToTrackEvent (global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent p0)
+		{
+			if (id_AddAttributesToTrackEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_ == IntPtr.Zero)
+				id_AddAttributesToTrackEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_ = JNIEnv.GetMethodID (class_ref, "AddAttributesToTrackEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_AddAttributesToTrackEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "AddAttributesToTrackEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)V"), __args);
+			} finally {
+			}
+		}
 	}
 
 	/// <summary>

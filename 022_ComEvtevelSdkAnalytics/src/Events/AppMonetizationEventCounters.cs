@@ -136,5 +136,24 @@ namespace Com.Evtevel.Sdk.Analytics.Events
 		protected override global::System.Type ThresholdType {
 			get { return typeof (AppMonetizationEventCounters); }
 		}
+
+
+		[Register ("increaseCounter", "(Ljava/lang/String;)V", "GetIncreaseCounter_Ljava_lang_String_Handler")]
+		public virtual unsafe void IncreaseCounter (string p0)
+		{
+			if (id_increaseCounter_Ljava_lang_String_ == IntPtr.Zero)
+				id_increaseCounter_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "increaseCounter", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_increaseCounter_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "increaseCounter", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 }

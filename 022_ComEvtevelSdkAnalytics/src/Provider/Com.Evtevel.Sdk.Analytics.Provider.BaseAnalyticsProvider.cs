@@ -764,5 +764,94 @@ namespace Com.Evtevel.Sdk.Analytics.Provider
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evtevel.sdk.analytics.provider']/class[@name='BaseAnalyticsProvider']/method[@name='onStop' and count(parameter)=0]"
 		[Register ("onStop", "()V", "GetOnStopHandler")]
 		public abstract void OnStop ();
+
+
+		[Register ("init", "(Ljava/util/Map;Ljava/lang/String;Z)Z", "GetInit_Ljava_util_Map_Ljava_lang_String_ZHandler")]
+		public virtual unsafe bool Init (global::System.Collections.Generic.IDictionary<global::Com.Evtevel.Sdk.Analytics.Provider.AnalyticsProviderType, global::System.Collections.Generic.IList<string>> p0, string p1, bool p2)
+		{
+			if (id_init_Ljava_util_Map_Ljava_lang_String_Z == IntPtr.Zero)
+				id_init_Ljava_util_Map_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "init", "(Ljava/util/Map;Ljava/lang/String;Z)Z");
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<global::Com.Evtevel.Sdk.Analytics.Provider.AnalyticsProviderType, global::System.Collections.Generic.IList<string>>.ToLocalJniHandle (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (p2);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_init_Ljava_util_Map_Ljava_lang_String_Z, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "init", "(Ljava/util/Map;Ljava/lang/String;Z)Z"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("isScreenEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)Z", "GetIsScreenEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_Handler")]
+		protected virtual unsafe bool IsScreenEvent (global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent p0)
+		{
+			if (id_isScreenEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_ == IntPtr.Zero)
+				id_isScreenEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_ = JNIEnv.GetMethodID (class_ref, "isScreenEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_isScreenEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isScreenEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)Z"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setAppParams", "(Ljava/util/Map;)V", "GetSetAppParams_Ljava_util_Map_Handler")]
+		public virtual unsafe void SetAppParams (global::System.Collections.Generic.IDictionary<string, string> p0)
+		{
+			if (id_setAppParams_Ljava_util_Map_ == IntPtr.Zero)
+				id_setAppParams_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setAppParams", "(Ljava/util/Map;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setAppParams_Ljava_util_Map_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppParams", "(Ljava/util/Map;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("setIsInit", "(Z)V", "GetSetIsInit_ZHandler")]
+		protected virtual unsafe void SetIsInit (bool p0)
+		{
+			if (id_setIsInit_Z == IntPtr.Zero)
+				id_setIsInit_Z = JNIEnv.GetMethodID (class_ref, "setIsInit", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setIsInit_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsInit", "(Z)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setSessionTimeoutInSec", "(I)V", "GetSetSessionTimeoutInSec_IHandler")]
+		public virtual unsafe void SetSessionTimeoutInSec (int p0)
+		{
+			if (id_setSessionTimeoutInSec_I == IntPtr.Zero)
+				id_setSessionTimeoutInSec_I = JNIEnv.GetMethodID (class_ref, "setSessionTimeoutInSec", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setSessionTimeoutInSec_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSessionTimeoutInSec", "(I)V"), __args);
+			} finally {
+			}
+		}
 	}
 }

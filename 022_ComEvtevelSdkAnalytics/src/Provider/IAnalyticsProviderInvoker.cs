@@ -97,6 +97,17 @@ namespace Com.Evtevel.Sdk.Analytics.Provider {
 					id_getOptOut = JNIEnv.GetMethodID (class_ref, "getOptOut", "()Z");
 				return JNIEnv.CallBooleanMethod  (Handle, id_getOptOut);
 			}
+			[Register ("setOptOut", "(Z)V", "")]
+			set {
+				if (id_setOptOut_Z == IntPtr.Zero)
+					id_setOptOut_Z = JNIEnv.GetMethodID (class_ref, "setOptOut", "(Z)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setOptOut_Z, __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_addEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_;
@@ -357,6 +368,72 @@ namespace Com.Evtevel.Sdk.Analytics.Provider {
 
 		protected override global::System.Type ThresholdType {
 			get { return typeof (IAnalyticsProviderInvoker); }
+		}
+
+
+		[Register ("addStickyParams", "(Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public unsafe void AddStickyParams (string p0, string p1)
+		{
+			if (id_addStickyParams_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_addStickyParams_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "addStickyParams", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_addStickyParams_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("init", "(Ljava/util/Map;Ljava/lang/String;Z)Z", "")]
+		public unsafe bool Init (global::System.Collections.Generic.IDictionary<global::Com.Evtevel.Sdk.Analytics.Provider.AnalyticsProviderType, global::System.Collections.Generic.IList<string>> p0, string p1, bool p2)
+		{
+			if (id_init_Ljava_util_Map_Ljava_lang_String_Z == IntPtr.Zero)
+				id_init_Ljava_util_Map_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "init", "(Ljava/util/Map;Ljava/lang/String;Z)Z");
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<global::Com.Evtevel.Sdk.Analytics.Provider.AnalyticsProviderType, global::System.Collections.Generic.IList<string>>.ToLocalJniHandle (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (p2);
+				return JNIEnv.CallBooleanMethod  (Handle, id_init_Ljava_util_Map_Ljava_lang_String_Z, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("setAppParams", "(Ljava/util/Map;)V", "")]
+		public unsafe void SetAppParams (global::System.Collections.Generic.IDictionary<string, string> p0)
+		{
+			if (id_setAppParams_Ljava_util_Map_ == IntPtr.Zero)
+				id_setAppParams_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setAppParams", "(Ljava/util/Map;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallVoidMethod  (Handle, id_setAppParams_Ljava_util_Map_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("setSessionTimeoutInSec", "(I)V", "")]
+		public unsafe void SetSessionTimeoutInSec (int p0)
+		{
+			if (id_setSessionTimeoutInSec_I == IntPtr.Zero)
+				id_setSessionTimeoutInSec_I = JNIEnv.GetMethodID (class_ref, "setSessionTimeoutInSec", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_setSessionTimeoutInSec_I, __args);
+			} finally {
+			}
 		}
 	}
 }

@@ -275,5 +275,37 @@ namespace Com.Evtevel.Sdk.Analytics.Provider {
 			}
 		}
 
+
+		[Register ("addEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)Z", "GetAddEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_Handler")]
+		public override unsafe bool AddEvent (global::Com.Evtevel.Sdk.Analytics.Events.AnalyticTrackingEvent p0)
+		{
+			if (id_addEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_ == IntPtr.Zero)
+				id_addEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_ = JNIEnv.GetMethodID (class_ref, "addEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_addEvent_Lcom_evtevel_sdk_analytics_events_AnalyticTrackingEvent_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addEvent", "(Lcom/evtevel/sdk/analytics/events/AnalyticTrackingEvent;)Z"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("onEvent", "(Lcom/evtevel/sdk/core/messages/AppContextIsSet;)V", "GetOnEvent_Lcom_evtevel_sdk_core_messages_AppContextIsSet_Handler")]
+		public virtual unsafe void OnEvent (global::Com.Evtevel.Sdk.Core.Messages.AppContextIsSet p0)
+		{
+			if (id_onEvent_Lcom_evtevel_sdk_core_messages_AppContextIsSet_ == IntPtr.Zero)
+				id_onEvent_Lcom_evtevel_sdk_core_messages_AppContextIsSet_ = JNIEnv.GetMethodID (class_ref, "onEvent", "(Lcom/evtevel/sdk/core/messages/AppContextIsSet;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onEvent_Lcom_evtevel_sdk_core_messages_AppContextIsSet_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onEvent", "(Lcom/evtevel/sdk/core/messages/AppContextIsSet;)V"), __args);
+			} finally {
+			}
+		}
 	}
 }

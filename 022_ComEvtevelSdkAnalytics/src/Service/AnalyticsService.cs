@@ -321,6 +321,22 @@ namespace Com.Evtevel.Sdk.Analytics.Service {
 #pragma warning restore 0169
 
 			IntPtr id_onADIDReceived_Ljava_lang_String_;
+
+
+			[Register ("onADIDReceived", "(Ljava/lang/String;)V", "")]
+			public unsafe void OnADIDReceived (string p0)
+			{
+				if (id_onADIDReceived_Ljava_lang_String_ == IntPtr.Zero)
+					id_onADIDReceived_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onADIDReceived", "(Ljava/lang/String;)V");
+				IntPtr native_p0 = JNIEnv.NewString (p0);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_p0);
+					JNIEnv.CallVoidMethod  (Handle, id_onADIDReceived_Ljava_lang_String_, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
 		}
 
 		public class ADIDEventArgs : global::System.EventArgs {
@@ -473,6 +489,20 @@ namespace Com.Evtevel.Sdk.Analytics.Service {
 #pragma warning restore 0169
 
 			IntPtr id_onUncaughtException_Ljava_lang_Throwable_;
+
+
+			[Register ("onUncaughtException", "(Ljava/lang/Throwable;)V", "")]
+			public unsafe void OnUncaughtException (global::Java.Lang.Throwable p0)
+			{
+				if (id_onUncaughtException_Ljava_lang_Throwable_ == IntPtr.Zero)
+					id_onUncaughtException_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onUncaughtException", "(Ljava/lang/Throwable;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					JNIEnv.CallVoidMethod  (Handle, id_onUncaughtException_Ljava_lang_Throwable_, __args);
+				} finally {
+				}
+			}
 		}
 
 		public class UncaughtExceptionEventArgs : global::System.EventArgs {
@@ -519,6 +549,33 @@ namespace Com.Evtevel.Sdk.Analytics.Service {
 		public interface IUncaughtExceptionListener : IJavaObject {
 			[global::Android.Runtime.Register ("onUncaughtException", "(Ljava/lang/Throwable;)V", "GetOnUncaughtException_Ljava_lang_Throwable_Handler:Com.Evtevel.Sdk.Analytics.Service.AnalyticsService/IUncaughtExceptionListenerInvoker, SDK.Analytics.Droid")]
 			void OnUncaughtException (global::Java.Lang.Throwable p0);
+		}
+
+
+		[Register ("setOnADIDListener", "(Lcom/evtevel/sdk/analytics/service/AnalyticsService$ADIDListener;)V", "")]
+		public unsafe void SetOnADIDListener (global::Com.Evtevel.Sdk.Analytics.Service.AnalyticsService.IADIDListener p0)
+		{
+			if (id_setOnADIDListener_Lcom_evtevel_sdk_analytics_service_AnalyticsService_ADIDListener_ == IntPtr.Zero)
+				id_setOnADIDListener_Lcom_evtevel_sdk_analytics_service_AnalyticsService_ADIDListener_ = JNIEnv.GetMethodID (class_ref, "setOnADIDListener", "(Lcom/evtevel/sdk/analytics/service/AnalyticsService$ADIDListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_setOnADIDListener_Lcom_evtevel_sdk_analytics_service_AnalyticsService_ADIDListener_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setUncaughtExceptionListener", "(Lcom/evtevel/sdk/analytics/service/AnalyticsService$UncaughtExceptionListener;)V", "")]
+		public unsafe void SetUncaughtExceptionListener (global::Com.Evtevel.Sdk.Analytics.Service.AnalyticsService.IUncaughtExceptionListener p0)
+		{
+			if (id_setUncaughtExceptionListener_Lcom_evtevel_sdk_analytics_service_AnalyticsService_UncaughtExceptionListener_ == IntPtr.Zero)
+				id_setUncaughtExceptionListener_Lcom_evtevel_sdk_analytics_service_AnalyticsService_UncaughtExceptionListener_ = JNIEnv.GetMethodID (class_ref, "setUncaughtExceptionListener", "(Lcom/evtevel/sdk/analytics/service/AnalyticsService$UncaughtExceptionListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_setUncaughtExceptionListener_Lcom_evtevel_sdk_analytics_service_AnalyticsService_UncaughtExceptionListener_, __args);
+			} finally {
+			}
 		}
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Views.Animations, Android.Animation): no Android device or Java VM here; animations run to their end on the main loop, nothing is drawn.
+// Stand-in for Mono.Android (Android.Views.Animations, Android.Animation): no Android device or Java VM here.
+// Animations run to their end on the main loop, nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.App.Activity, ActionBar): no Android device or Java VM here; the lifecycle is driven by ActivityHost.
+// Stand-in for Mono.Android (Android.App.Activity, ActionBar): no Android device or Java VM here.
+// The lifecycle is driven by ActivityHost.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (the Android system's activity manager): no Android device or Java VM here; a simple back stack on the main loop.
+// Stand-in for Mono.Android (the Android system's activity manager): no Android device or Java VM here.
+// A simple back stack on the main loop.
 using System;
 using System.Collections.Generic;
 using System.Linq;

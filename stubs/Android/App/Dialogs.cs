@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.App.Dialog, AlertDialog, ProgressDialog): no Android device or Java VM here; a shown dialog's views are live and recorded.
+// Stand-in for Mono.Android (Android.App.Dialog, AlertDialog, ProgressDialog): no Android device or Java VM here.
+// A shown dialog's views are live and recorded.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.App.Fragment, FragmentManager, FragmentTransaction): no Android device or Java VM here; fragments follow their activity's lifecycle.
+// Stand-in for Mono.Android (Android.App.Fragment, FragmentManager, FragmentTransaction): no Android device or Java VM here.
+// Fragments follow their activity's lifecycle.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Content.PM): no Android device or Java VM here; the app's own package comes from its manifest.
+// Stand-in for Mono.Android (Android.Content.PM): no Android device or Java VM here.
+// The app's own package comes from its manifest.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

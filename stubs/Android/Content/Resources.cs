@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Content.Res): no Android device or Java VM here; values come from the app's resource files.
+// Stand-in for Mono.Android (Android.Content.Res): no Android device or Java VM here.
+// Values come from the app's resource files.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Content.ISharedPreferences): no Android device or Java VM here; kept in JSON files under the data folder.
+// Stand-in for Mono.Android (Android.Content.ISharedPreferences): no Android device or Java VM here.
+// Kept in JSON files under the data folder.
 using System;
 using System.Collections.Generic;
 using System.IO;

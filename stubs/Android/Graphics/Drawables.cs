@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Graphics.Drawables): no Android device or Java VM here; drawables are values.
+// Stand-in for Mono.Android (Android.Graphics.Drawables): no Android device or Java VM here.
+// Drawables are values.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Graphics): no Android device or Java VM here; nothing is drawn.
+// Stand-in for Mono.Android (Android.Graphics): no Android device or Java VM here.
+// Nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Hardware, Android.Telephony, Android.Net, Android.Net.Wifi, Android.Locations, Android.Media, Android.Provider): no Android device or Java VM here; a simulated phone on a working network.
+// Stand-in for Mono.Android (Android.Hardware, Android.Telephony, Android.Net, Android.Net.Wifi, Android.Locations, Android.Media, Android.Provider): no Android device or Java VM here.
+// A simulated phone on a working network.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -112,6 +112,13 @@ namespace Android.Runtime
             lock (sync)
             {
                 peers[handle] = new WeakReference(peer);
+                if (peers.Count % 20000 == 0)
+                {
+                    foreach (var dead in peers.Where(p => !p.Value.IsAlive).Select(p => p.Key).ToList())
+                    {
+                        peers.Remove(dead);
+                    }
+                }
             }
         }
 

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Text, Android.Text.Style, Android.Text.Method): no Android device or Java VM here; text keeps its spans, nothing is laid out.
+// Stand-in for Mono.Android (Android.Text, Android.Text.Style, Android.Text.Method): no Android device or Java VM here.
+// Text keeps its spans, nothing is laid out.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -507,6 +508,34 @@ namespace Android.Text
         public int GetLineForVertical(int vertical)
         {
             return Math.Max(0, Math.Min(LineCount - 1, (int)(vertical / Math.Max(1, LineHeight))));
+        }
+
+        public float GetLineLeft(int line)
+        {
+            return 0;
+        }
+
+        public float GetLineRight(int line)
+        {
+            return Math.Min(width, GetLineWidth(line));
+        }
+
+        public int GetLineBaseline(int line)
+        {
+            return (int)((line + 1) * LineHeight - paint.TextSize * 0.27f);
+        }
+
+        public int GetLineForOffset(int offset)
+        {
+            var starts = LineStarts;
+            for (int i = starts.Length - 1; i >= 0; i--)
+            {
+                if (offset >= starts[i])
+                {
+                    return i;
+                }
+            }
+            return 0;
         }
 
         public int GetEllipsisCount(int line)

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Views.LayoutInflater): no Android device or Java VM here; builds views from the app's layout XML files.
+// Stand-in for Mono.Android (Android.Views.LayoutInflater): no Android device or Java VM here.
+// Builds views from the app's layout XML files.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

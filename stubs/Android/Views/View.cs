@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Views.View): no Android device or Java VM here; views hold their state, nothing is drawn.
+// Stand-in for Mono.Android (Android.Views.View): no Android device or Java VM here.
+// Views hold their state, nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Views.ViewGroup and layout params): no Android device or Java VM here; children and params are kept, nothing is drawn.
+// Stand-in for Mono.Android (Android.Views.ViewGroup and layout params): no Android device or Java VM here.
+// Children and params are kept, nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Webkit): no Android device or Java VM here; a WebView records what it loads and calls its clients as a page loads, nothing is rendered.
+// Stand-in for Mono.Android (Android.Webkit): no Android device or Java VM here.
+// A WebView records what it loads and calls its clients as a page loads, nothing is rendered.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -879,6 +880,73 @@ namespace Android.Widget
     [Register("android/widget/AbsoluteLayout", DoNotGenerateAcw = true)]
     public class AbsoluteLayout : ViewGroup
     {
+        [Register("android/widget/AbsoluteLayout$LayoutParams", DoNotGenerateAcw = true)]
+        public new class LayoutParams : ViewGroup.LayoutParams
+        {
+            public LayoutParams(int width, int height, int x, int y)
+                : base(width, height)
+            {
+                X = x;
+                Y = y;
+            }
+
+            public LayoutParams(ViewGroup.LayoutParams source)
+                : base(source)
+            {
+                if (source is LayoutParams other)
+                {
+                    X = other.X;
+                    Y = other.Y;
+                }
+            }
+
+            public LayoutParams(Context c, IAttributeSet attrs)
+                : base(c, attrs)
+            {
+                X = LayoutInflater.LayoutDimension(attrs, "layout_x", 0);
+                Y = LayoutInflater.LayoutDimension(attrs, "layout_y", 0);
+            }
+
+            public int X { get; set; }
+            public int Y { get; set; }
+        }
+
+        protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams()
+        {
+            return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent, 0, 0);
+        }
+
+        public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs)
+        {
+            return new LayoutParams(Context, attrs);
+        }
+
+        protected override ViewGroup.LayoutParams GenerateLayoutParams(ViewGroup.LayoutParams p)
+        {
+            return new LayoutParams(p);
+        }
+
+        protected override bool CheckLayoutParams(ViewGroup.LayoutParams p)
+        {
+            return p is LayoutParams;
+        }
+
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Gone)
+                {
+                    continue;
+                }
+                var lp = child.LayoutParameters as LayoutParams;
+                var x = PaddingLeft + (lp == null ? 0 : lp.X);
+                var y = PaddingTop + (lp == null ? 0 : lp.Y);
+                child.Layout(x, y, x + child.MeasuredWidth, y + child.MeasuredHeight);
+            }
+        }
+
         public AbsoluteLayout(Context context)
             : base(context)
         {

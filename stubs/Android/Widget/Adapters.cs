@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Widget adapters and adapter views): no Android device or Java VM here; setting an adapter builds its rows as children.
+// Stand-in for Mono.Android (Android.Widget adapters and adapter views): no Android device or Java VM here.
+// Setting an adapter builds its rows as children.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Widget layouts: Frame, Linear, Relative, scroll views, Space, ViewStub): no Android device or Java VM here; children and layout params are kept.
+// Stand-in for Mono.Android (Android.Widget layouts: Frame, Linear, Relative, scroll views, Space, ViewStub): no Android device or Java VM here.
+// Children and layout params are kept.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Widget.PopupWindow, Toast): no Android device or Java VM here; what is shown is recorded.
+// Stand-in for Mono.Android (Android.Widget.PopupWindow, Toast): no Android device or Java VM here.
+// What is shown is recorded.
 using System;
 using System.Collections.Generic;
 using Android.Content;

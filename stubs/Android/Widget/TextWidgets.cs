@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Widget text, button, image and progress views): no Android device or Java VM here; views keep their state, nothing is drawn.
+// Stand-in for Mono.Android (Android.Widget text, button, image and progress views): no Android device or Java VM here.
+// Views keep their state, nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -199,7 +199,7 @@ namespace Cirrious.CrossCore.Plugins
 
         /// <summary>
         /// The assemblies loaded so far, then everything reachable by reference from the entry assembly
-        /// and from the loader's assembly (loading them as needed).
+        /// and from the loader's assembly (loading them as needed), then the rest of the app's package.
         /// </summary>
         private static IEnumerable<Assembly> CandidateAssemblies(Assembly loaderAssembly)
         {
@@ -252,6 +252,25 @@ namespace Cirrious.CrossCore.Plugins
                     }
 
                     queue.Enqueue(loaded);
+                }
+            }
+
+            // The app's package: every assembly shipped beside the program, as the device would have it.
+            foreach (var file in System.IO.Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+            {
+                Assembly loaded;
+                try
+                {
+                    loaded = Assembly.LoadFrom(file);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+
+                if (seen.Add(loaded.FullName))
+                {
+                    yield return loaded;
                 }
             }
         }

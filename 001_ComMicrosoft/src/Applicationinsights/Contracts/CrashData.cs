@@ -176,6 +176,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				} finally {
 				}
 			}
+			[Register ("setBinaries", "(Ljava/util/List;)V", "GetSetBinaries_Ljava_util_List_Handler")]
+			set {
+				if (id_setBinaries_Ljava_util_List_ == IntPtr.Zero)
+					id_setBinaries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setBinaries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Microsoft.Applicationinsights.Contracts.CrashDataBinary>.ToLocalJniHandle (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setBinaries_Ljava_util_List_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBinaries", "(Ljava/util/List;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getEnvelopeName;
@@ -259,6 +275,20 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 						return global::Java.Lang.Object.GetObject<global::Com.Microsoft.Applicationinsights.Contracts.CrashDataHeaders> (JNIEnv.CallObjectMethod  (Handle, id_getHeaders), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::Com.Microsoft.Applicationinsights.Contracts.CrashDataHeaders> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getHeaders", "()Lcom/microsoft/applicationinsights/contracts/CrashDataHeaders;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setHeaders", "(Lcom/microsoft/applicationinsights/contracts/CrashDataHeaders;)V", "GetSetHeaders_Lcom_microsoft_applicationinsights_contracts_CrashDataHeaders_Handler")]
+			set {
+				if (id_setHeaders_Lcom_microsoft_applicationinsights_contracts_CrashDataHeaders_ == IntPtr.Zero)
+					id_setHeaders_Lcom_microsoft_applicationinsights_contracts_CrashDataHeaders_ = JNIEnv.GetMethodID (class_ref, "setHeaders", "(Lcom/microsoft/applicationinsights/contracts/CrashDataHeaders;)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setHeaders_Lcom_microsoft_applicationinsights_contracts_CrashDataHeaders_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeaders", "(Lcom/microsoft/applicationinsights/contracts/CrashDataHeaders;)V"), __args);
 				} finally {
 				}
 			}
@@ -366,6 +396,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 					else
 						return global::Android.Runtime.JavaList<global::Com.Microsoft.Applicationinsights.Contracts.CrashDataThread>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getThreads", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setThreads", "(Ljava/util/List;)V", "GetSetThreads_Ljava_util_List_Handler")]
+			set {
+				if (id_setThreads_Ljava_util_List_ == IntPtr.Zero)
+					id_setThreads_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setThreads", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Microsoft.Applicationinsights.Contracts.CrashDataThread>.ToLocalJniHandle (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setThreads_Ljava_util_List_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setThreads", "(Ljava/util/List;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

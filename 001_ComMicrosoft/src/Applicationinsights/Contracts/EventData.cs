@@ -231,6 +231,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
                     } finally {
                     }
                 }
+                [Register ("setMeasurements", "(Ljava/util/Map;)V", "GetSetMeasurements_Ljava_util_Map_Handler")]
+                set {
+                    if (id_setMeasurements_Ljava_util_Map_ == IntPtr.Zero)
+                        id_setMeasurements_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setMeasurements", "(Ljava/util/Map;)V");
+                    IntPtr native_value = global::Android.Runtime.JavaDictionary<string, Java.Lang.Double>.ToLocalJniHandle (value);
+                    try {
+                        JValue[] __args = new JValue [1];
+                        __args [0] = new JValue (native_value);
+                        if (GetType () == ThresholdType)
+                            JNIEnv.CallVoidMethod  (Handle, id_setMeasurements_Ljava_util_Map_, __args);
+                        else
+                            JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMeasurements", "(Ljava/util/Map;)V"), __args);
+                    } finally {
+                        JNIEnv.DeleteLocalRef (native_value);
+                    }
+                }
             }
         
         
@@ -274,6 +290,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
                         else
                             return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getName", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
                     } finally {
+                    }
+                }
+                [Register ("setName", "(Ljava/lang/String;)V", "GetSetName_Ljava_lang_String_Handler")]
+                set {
+                    if (id_setName_Ljava_lang_String_ == IntPtr.Zero)
+                        id_setName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setName", "(Ljava/lang/String;)V");
+                    IntPtr native_value = JNIEnv.NewString (value);
+                    try {
+                        JValue[] __args = new JValue [1];
+                        __args [0] = new JValue (native_value);
+                        if (GetType () == ThresholdType)
+                            JNIEnv.CallVoidMethod  (Handle, id_setName_Ljava_lang_String_, __args);
+                        else
+                            JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setName", "(Ljava/lang/String;)V"), __args);
+                    } finally {
+                        JNIEnv.DeleteLocalRef (native_value);
                     }
                 }
             }

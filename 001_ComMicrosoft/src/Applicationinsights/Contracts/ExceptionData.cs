@@ -205,6 +205,20 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				} finally {
 				}
 			}
+			[Register ("setCrashThreadId", "(I)V", "GetSetCrashThreadId_IHandler")]
+			set {
+				if (id_setCrashThreadId_I == IntPtr.Zero)
+					id_setCrashThreadId_I = JNIEnv.GetMethodID (class_ref, "setCrashThreadId", "(I)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCrashThreadId_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCrashThreadId", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getEnvelopeName;
@@ -300,6 +314,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				}
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.applicationinsights.contracts']/class[@name='ExceptionData']/method[@name='setExceptions' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;com.microsoft.applicationinsights.contracts.ExceptionDetails&gt;']]"
+			[Register ("setExceptions", "(Ljava/util/List;)V", "GetSetExceptions_Ljava_util_List_Handler")]
+			set {
+				if (id_setExceptions_Ljava_util_List_ == IntPtr.Zero)
+					id_setExceptions_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setExceptions", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Microsoft.Applicationinsights.Contracts.ExceptionDetails>.ToLocalJniHandle (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setExceptions_Ljava_util_List_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setExceptions", "(Ljava/util/List;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getHandledAt;
@@ -354,6 +384,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				}
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.applicationinsights.contracts']/class[@name='ExceptionData']/method[@name='setHandledAt' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[Register ("setHandledAt", "(Ljava/lang/String;)V", "GetSetHandledAt_Ljava_lang_String_Handler")]
+			set {
+				if (id_setHandledAt_Ljava_lang_String_ == IntPtr.Zero)
+					id_setHandledAt_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setHandledAt", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setHandledAt_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHandledAt", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getMeasurements;
@@ -414,6 +460,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				}
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.applicationinsights.contracts']/class[@name='ExceptionData']/method[@name='setMeasurements' and count(parameter)=1 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.Double&gt;']]"
+			[Register ("setMeasurements", "(Ljava/util/Map;)V", "GetSetMeasurements_Ljava_util_Map_Handler")]
+			set {
+				if (id_setMeasurements_Ljava_util_Map_ == IntPtr.Zero)
+					id_setMeasurements_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setMeasurements", "(Ljava/util/Map;)V");
+				IntPtr native_value = global::Android.Runtime.JavaDictionary<string, global::Java.Lang.Double>.ToLocalJniHandle (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMeasurements_Ljava_util_Map_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMeasurements", "(Ljava/util/Map;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getProblemId;
@@ -469,6 +531,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				}
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.applicationinsights.contracts']/class[@name='ExceptionData']/method[@name='setProblemId' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[Register ("setProblemId", "(Ljava/lang/String;)V", "GetSetProblemId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setProblemId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setProblemId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProblemId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setProblemId_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProblemId", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getProperties;
@@ -579,6 +657,20 @@ namespace Com.Microsoft.Applicationinsights.Contracts
 				}
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.applicationinsights.contracts']/class[@name='ExceptionData']/method[@name='setSeverityLevel' and count(parameter)=1 and parameter[1][@type='int']]"
+			[Register ("setSeverityLevel", "(I)V", "GetSetSeverityLevel_IHandler")]
+			set {
+				if (id_setSeverityLevel_I == IntPtr.Zero)
+					id_setSeverityLevel_I = JNIEnv.GetMethodID (class_ref, "setSeverityLevel", "(I)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setSeverityLevel_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSeverityLevel", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getVer;

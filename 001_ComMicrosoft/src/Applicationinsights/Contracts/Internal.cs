@@ -156,6 +156,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
                 {
                 }
             }
+            [Register ("setAgentVersion", "(Ljava/lang/String;)V", "GetSetAgentVersion_Ljava_lang_String_Handler")]
+            set {
+                if (id_setAgentVersion_Ljava_lang_String_ == IntPtr.Zero)
+                    id_setAgentVersion_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAgentVersion", "(Ljava/lang/String;)V");
+                IntPtr native_value = JNIEnv.NewString (value);
+                try {
+                    JValue[] __args = new JValue [1];
+                    __args [0] = new JValue (native_value);
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (Handle, id_setAgentVersion_Ljava_lang_String_, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAgentVersion", "(Ljava/lang/String;)V"), __args);
+                } finally {
+                    JNIEnv.DeleteLocalRef (native_value);
+                }
+            }
         }
 
         private static Delegate GetGetSdkVersionHandler()
@@ -200,6 +216,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setSdkVersion", "(Ljava/lang/String;)V", "GetSetSdkVersion_Ljava_lang_String_Handler")]
+            set {
+                if (id_setSdkVersion_Ljava_lang_String_ == IntPtr.Zero)
+                    id_setSdkVersion_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setSdkVersion", "(Ljava/lang/String;)V");
+                IntPtr native_value = JNIEnv.NewString (value);
+                try {
+                    JValue[] __args = new JValue [1];
+                    __args [0] = new JValue (native_value);
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod  (Handle, id_setSdkVersion_Ljava_lang_String_, __args);
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSdkVersion", "(Ljava/lang/String;)V"), __args);
+                } finally {
+                    JNIEnv.DeleteLocalRef (native_value);
                 }
             }
         }
@@ -283,6 +315,57 @@ namespace Com.Microsoft.Applicationinsights.Contracts
             // The string from SerializeContent becomes a new Java string returned to the caller.
             IntPtr __ret = JNIEnv.NewString(__this.SerializeContent(writer));
             return __ret;
+        }
+
+
+        [Register ("addToHashMap", "(Ljava/util/Map;)V", "GetAddToHashMap_Ljava_util_Map_Handler")]
+        public virtual unsafe void AddToHashMap (global::System.Collections.Generic.IDictionary<string, string> p0)
+        {
+            if (id_addToHashMap_Ljava_util_Map_ == IntPtr.Zero)
+                id_addToHashMap_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "addToHashMap", "(Ljava/util/Map;)V");
+            IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (native_p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_addToHashMap_Ljava_util_Map_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addToHashMap", "(Ljava/util/Map;)V"), __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p0);
+            }
+        }
+
+        [Register ("serialize", "(Ljava/io/Writer;)V", "GetSerialize_Ljava_io_Writer_Handler")]
+        public virtual unsafe void Serialize (global::Java.IO.Writer p0)
+        {
+            if (id_serialize_Ljava_io_Writer_ == IntPtr.Zero)
+                id_serialize_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serialize", "(Ljava/io/Writer;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_serialize_Ljava_io_Writer_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serialize", "(Ljava/io/Writer;)V"), __args);
+            } finally {
+            }
+        }
+
+        [Register ("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]
+        public virtual unsafe string SerializeContent (global::Java.IO.Writer p0)
+        {
+            if (id_serializeContent_Ljava_io_Writer_ == IntPtr.Zero)
+                id_serializeContent_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+                if (GetType () == ThresholdType)
+                    return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_serializeContent_Ljava_io_Writer_, __args), JniHandleOwnership.TransferLocalRef);
+                else
+                    return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+            } finally {
+            }
         }
     }
 }

@@ -202,6 +202,22 @@ namespace Com.Microsoft.Applicationinsights.Contracts {
 				} finally {
 				}
 			}
+			[Register ("setMetrics", "(Ljava/util/List;)V", "GetSetMetrics_Ljava_util_List_Handler")]
+			set {
+				if (id_setMetrics_Ljava_util_List_ == IntPtr.Zero)
+					id_setMetrics_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setMetrics", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Microsoft.Applicationinsights.Contracts.DataPoint>.ToLocalJniHandle (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMetrics_Ljava_util_List_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMetrics", "(Ljava/util/List;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getProperties;

@@ -188,5 +188,22 @@ namespace Com.Microsoft.Applicationinsights.Library {
 			__this.SetChannel (p0);
 		}
 		#pragma warning restore 0169
+
+
+		[Register ("setChannel", "(Lcom/microsoft/applicationinsights/library/ChannelType;)V", "GetSetChannel_Lcom_microsoft_applicationinsights_library_ChannelType_Handler")]
+		protected virtual unsafe void SetChannel (global::Com.Microsoft.Applicationinsights.Library.ChannelType p0)
+		{
+			if (id_setChannel_Lcom_microsoft_applicationinsights_library_ChannelType_ == IntPtr.Zero)
+				id_setChannel_Lcom_microsoft_applicationinsights_library_ChannelType_ = JNIEnv.GetMethodID (class_ref, "setChannel", "(Lcom/microsoft/applicationinsights/library/ChannelType;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setChannel_Lcom_microsoft_applicationinsights_library_ChannelType_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setChannel", "(Lcom/microsoft/applicationinsights/library/ChannelType;)V"), __args);
+			} finally {
+			}
+		}
 	}
 }

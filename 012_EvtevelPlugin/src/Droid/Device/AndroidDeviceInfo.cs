@@ -9,7 +9,7 @@ namespace Evtevel.Plugin.Droid.Device
 {
 	public class AndroidDeviceInfo : Evtevel.Plugin.Device.DefaultDeviceInfo
 	{
-        public AndroidDeviceInfo(bool isTablet, Plugin.Device.DeviceType deviceType, Plugin.Device.DeviceOS deviceOs, 
+        public AndroidDeviceInfo(bool isTablet, Evtevel.Plugin.Device.DeviceType deviceType, Evtevel.Plugin.Device.DeviceOS deviceOs, 
             string deviceName, string deviceModel, string deviceId, int deviceWidth, int deviceHeigth, String osVersion, string adid, bool isLimitAdTrackingEnabled, String language) :
             base(isTablet, deviceType, deviceOs, deviceName, deviceModel, deviceId, deviceWidth, deviceHeigth, osVersion, adid, isLimitAdTrackingEnabled, language) { }
 

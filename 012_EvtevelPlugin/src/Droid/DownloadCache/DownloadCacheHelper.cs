@@ -9,7 +9,7 @@ namespace Evtevel.Plugin.Droid.DownloadCache
         /// </summary>
         /// <param name="cacheConfiguration">Specify cache settings</param>
         /// <returns>MvxImageCache with MvxFileDownloadCache caching</returns>
-		public static MvxImageCache CreateCache(MvxDownloadCacheConfiguration cacheConfiguration)
+		public static MvxImageCache<MvxImageInfo> CreateCache(MvxDownloadCacheConfiguration cacheConfiguration)
         {
             MvxDownloadCacheConfiguration localFileRawDictionaryCacheOptions = cacheConfiguration;
             // This builds two tiers. Files on disk are limited by MaxFiles and MaxFileAge. The
@@ -19,7 +19,7 @@ namespace Evtevel.Plugin.Droid.DownloadCache
                                                       localFileRawDictionaryCacheOptions.CacheFolderPath,
                                                       localFileRawDictionaryCacheOptions.MaxFiles,
                                                       localFileRawDictionaryCacheOptions.MaxFileAge);
-            var imageCache = new MvxImageCache(fileDownloadCache, 
+            var imageCache = new MvxImageCache<MvxImageInfo>(fileDownloadCache, 
                                        localFileRawDictionaryCacheOptions.MaxInMemoryFiles,
                                        localFileRawDictionaryCacheOptions.MaxInMemoryBytes);
 

@@ -118,6 +118,19 @@ namespace Com.Microsoft.Applicationinsights.Library.Config {
 				// the text is copied.
 				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getEndpointUrl), JniHandleOwnership.TransferLocalRef);
 			}
+			[Register ("setEndpointUrl", "(Ljava/lang/String;)V", "")]
+			set {
+				if (id_setEndpointUrl_Ljava_lang_String_ == IntPtr.Zero)
+					id_setEndpointUrl_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setEndpointUrl", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (native_value);
+					JNIEnv.CallVoidMethod  (Handle, id_setEndpointUrl_Ljava_lang_String_, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getSenderConnectTimeout;
@@ -160,6 +173,17 @@ namespace Com.Microsoft.Applicationinsights.Library.Config {
 					id_getSenderConnectTimeout = JNIEnv.GetMethodID (class_ref, "getSenderConnectTimeout", "()I");
 				return JNIEnv.CallIntMethod  (Handle, id_getSenderConnectTimeout);
 			}
+			[Register ("setSenderConnectTimeout", "(I)V", "")]
+			set {
+				if (id_setSenderConnectTimeout_I == IntPtr.Zero)
+					id_setSenderConnectTimeout_I = JNIEnv.GetMethodID (class_ref, "setSenderConnectTimeout", "(I)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setSenderConnectTimeout_I, __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getSenderReadTimeout;
@@ -201,6 +225,17 @@ namespace Com.Microsoft.Applicationinsights.Library.Config {
 				if (id_getSenderReadTimeout == IntPtr.Zero)
 					id_getSenderReadTimeout = JNIEnv.GetMethodID (class_ref, "getSenderReadTimeout", "()I");
 				return JNIEnv.CallIntMethod  (Handle, id_getSenderReadTimeout);
+			}
+			[Register ("setSenderReadTimeout", "(I)V", "")]
+			set {
+				if (id_setSenderReadTimeout_I == IntPtr.Zero)
+					id_setSenderReadTimeout_I = JNIEnv.GetMethodID (class_ref, "setSenderReadTimeout", "(I)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setSenderReadTimeout_I, __args);
+				} finally {
+				}
 			}
 		}
 

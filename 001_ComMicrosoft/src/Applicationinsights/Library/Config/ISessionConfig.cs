@@ -105,6 +105,17 @@ namespace Com.Microsoft.Applicationinsights.Library.Config {
 					id_getSessionIntervalMs = JNIEnv.GetMethodID (class_ref, "getSessionIntervalMs", "()J");
 				return JNIEnv.CallLongMethod  (Handle, id_getSessionIntervalMs);
 			}
+			[Register ("setSessionIntervalMs", "(J)V", "")]
+			set {
+				if (id_setSessionIntervalMs_J == IntPtr.Zero)
+					id_setSessionIntervalMs_J = JNIEnv.GetMethodID (class_ref, "setSessionIntervalMs", "(J)V");
+				try {
+					JValue[] __args = new JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod  (Handle, id_setSessionIntervalMs_J, __args);
+				} finally {
+				}
+			}
 		}
 
 	}

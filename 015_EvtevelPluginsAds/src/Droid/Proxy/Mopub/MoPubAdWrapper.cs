@@ -1,5 +1,4 @@
 using Com.Mopub.Mobileads;
-using Com.Mopub.Common;
 
 namespace Evtevel.Plugins.Ads.Droid.Proxy.Mopub
 {

@@ -5,7 +5,6 @@ using Com.Mopub.Mobileads;
 using Evtevel.Plugins.Ads.Proxy;
 using Evtevel.Plugin.Logger;
 using Java.Lang;
-using Evtevel.Plugins.Ads.Enums;
 
 
 namespace Evtevel.Plugins.Ads.Droid.Proxy.Mopub

@@ -9,7 +9,6 @@ using Java.Interop;
 using Android.Runtime;
 using Android.Locations;
 using Android.Util;
-using Size = Evtevel.Plugins.Ads.Models.Size;
 using AdView = Evtevel.Plugins.Ads.Models.AdView;
 using AdRequest = Evtevel.Plugins.Ads.Models.AdRequest;
 

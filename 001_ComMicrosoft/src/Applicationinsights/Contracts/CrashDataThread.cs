@@ -1,0 +1,28 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Microsoft.Applicationinsights.Contracts {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.microsoft.applicationinsights.contracts']/class[@name='CrashDataThread']"
+	[global::Android.Runtime.Register ("com/microsoft/applicationinsights/contracts/CrashDataThread", DoNotGenerateAcw=true)]
+	public class CrashDataThread : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/microsoft/applicationinsights/contracts/CrashDataThread", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (CrashDataThread); }
+		}
+
+		protected CrashDataThread (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Jalralor.Android.Item {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.jalralor.android.item']/class[@name='Caption']"
+	[global::Android.Runtime.Register ("com/jalralor/android/item/Caption", DoNotGenerateAcw=true)]
+	public class Caption : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/jalralor/android/item/Caption", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (Caption); }
+		}
+
+		protected Caption (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+	}
+}
