@@ -25,7 +25,7 @@ namespace Synolor.Droid
     /// strings. Ratios are computed once, from the system display metrics, when the type is first
     /// used.
     /// </summary>
-    public class DroidUtils
+    public static class DroidUtils
     {
         /// <summary>
         /// Field initialisers run in textual order, so these two ratios must stay above
@@ -348,7 +348,7 @@ namespace Synolor.Droid
         /// every other family falls back to sans, and its styles must match case exactly ("Bold",
         /// "Regular-Italic", "Bold-Italic"). Unknown styles give Normal.
         /// </summary>
-        public static Android.Graphics.Typeface GetTypeface(string fontFamily, string typefaceStyle)
+        public static Android.Graphics.Typeface GetTypeface(this string fontFamily, string typefaceStyle)
         {
             Android.Graphics.Typeface tp;
             switch (fontFamily)
@@ -486,7 +486,7 @@ namespace Synolor.Droid
         /// Matching is exact and case-sensitive, except that bold-italic is accepted only in lower
         /// case. Unknown or null input gives Normal.
         /// </summary>
-        public static Android.Graphics.TypefaceStyle GetTypefaceStyle(string style)
+        public static Android.Graphics.TypefaceStyle GetTypefaceStyle(this string style)
         {
             Android.Graphics.TypefaceStyle tps;
             switch (style)
@@ -677,7 +677,7 @@ namespace Synolor.Droid
         /// Maps size words, compared case-insensitively, to pixels: none is 0, small is 6 dp,
         /// medium is 8 dp, large is 10 dp. Anything else counts as small; null throws.
         /// </summary>
-        public static int MakeDPIntFromStr(string number)
+        public static int MakeDPIntFromStr(this string number)
         {
             var num = 0;
             switch (number.ToLower())
@@ -865,7 +865,7 @@ namespace Synolor.Droid
         /// faint translucent black under it shows as an underline. DropBottomLine gives no inset,
         /// so no line shows.
         /// </summary>
-        public static Drawable BuildHeaderDrawable(HeaderAttributes attributes, bool DropBottomLine = false)
+        public static Drawable BuildHeaderDrawable(this HeaderAttributes attributes, bool DropBottomLine = false)
         {
             Drawable bottomDrawable;
             Drawable colorDrawable = new ColorDrawable(Android.Graphics.Color.ParseColor(attributes.BackgroundColor));

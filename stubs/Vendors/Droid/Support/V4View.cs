@@ -175,7 +175,12 @@ namespace Android.Support.V4.View
             }
         }
 
-        void SetCurrentItemInternal(int item, bool smoothScroll, bool always)
+        /// <summary>
+        /// Moves to a page. When a drag is released (populatePending) the pages are not touched until
+        /// the settle ends: PageSelected comes first, then Idle, then the new pages and SetPrimaryItem,
+        /// as on a device.
+        /// </summary>
+        void SetCurrentItemInternal(int item, bool smoothScroll, bool always, bool populatePending = false)
         {
             if (_adapter == null || _adapter.Count <= 0)
             {
@@ -195,7 +200,10 @@ namespace Android.Support.V4.View
             }
             var dispatchSelected = _currentItem != item;
             _currentItem = item;
-            Populate(item);
+            if (!populatePending)
+            {
+                Populate(item);
+            }
             if (smoothScroll)
             {
                 SetScrollState(ScrollStateSettling);
@@ -209,7 +217,15 @@ namespace Android.Support.V4.View
             if (smoothScroll)
             {
                 // The settle "animation" ends on the next turn of the main loop.
-                Post(() => SetScrollState(ScrollStateIdle));
+                Post(() =>
+                {
+                    SetScrollState(ScrollStateIdle);
+                    if (populatePending)
+                    {
+                        Populate(_currentItem);
+                        RequestLayout();
+                    }
+                });
             }
         }
 
@@ -504,7 +520,7 @@ namespace Android.Support.V4.View
                         {
                             target = _currentItem - 1;
                         }
-                        SetCurrentItemInternal(target, true, true);
+                        SetCurrentItemInternal(target, true, true, true);
                     }
                     return true;
                 case MotionEventActions.Cancel:
@@ -512,7 +528,7 @@ namespace Android.Support.V4.View
                     {
                         _isBeingDragged = false;
                         EndDrag();
-                        SetCurrentItemInternal(_currentItem, true, true);
+                        SetCurrentItemInternal(_currentItem, true, true, true);
                     }
                     return true;
             }
