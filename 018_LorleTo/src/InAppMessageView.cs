@@ -33,9 +33,9 @@ namespace LorleTo
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            SetContentView(Evtevel.Resource.Layout.InAppMessageView);
+            SetContentView(LorleTo.Resource.Layout.InAppMessageView);
 
-            _webView = FindViewById<WebView>(Evtevel.Resource.Id.inappWebView);
+            _webView = FindViewById<WebView>(LorleTo.Resource.Id.inappWebView);
 
             // Configure the view for the survey
             var webViewSettings = _webView.Settings;

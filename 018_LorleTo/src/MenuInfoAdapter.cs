@@ -349,7 +349,7 @@ namespace LorleTo
                 if (_clickCount == 7)
                 {
                     DroidViewUtilities.SendLog();
-                    DebugTraceLogger.Level = DebugLevel.ALL;
+                    DebugTraceLogger.Level = DebugLevel.All;
                     _clickCount = 0;
                 }
             }

@@ -1,7 +1,6 @@
 using System;
 using Android.OS;
 using Android.Webkit;
-using Junit.Framework;
 using LorleTo.Utilities;
 using Evtevel.Plugin.Device;
 using Cirrious.CrossCore;

@@ -25,7 +25,7 @@ namespace LorleTo.Activities
     /// playback continues.
     /// </summary>
     [Activity(Label = "", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, Theme = "@android:style/Theme.NoTitleBar", LaunchMode = LaunchMode.Standard, HardwareAccelerated = true)]
-    public class OoyalaFullScreenActivity : Activity, IObserver
+    public class OoyalaFullScreenActivity : Android.App.Activity, IObserver
     {
         private Dictionary<string, string> eventParams = new Dictionary<string, string>
         {

@@ -11,19 +11,14 @@ using Android.Widget;
 using Cirrious.MvvmCross.ViewModels;
 using Evtevel.Core;
 using Evtevel.Core.ViewModels;
-using Evtevel.Core.Presenters;
 using Evtevel.Core.Services;
-using Evtevel.Plugins.Ads.Bindings;
-using Evtevel.Core.Utilities;
 using LorleTo.Controls;
 using LorleTo.Controls.MainCanvas;
 using LorleTo.Utilities;
 using Synolor.Core.Attributes;
 using Synolor.Droid;
 using LorleTo.Fragments;
-using LorleTo.Services;
 using Evtevel.Plugin.Droid;
-using Evtevel.Plugin.Droid.Adapters;
 using Button = Android.Widget.Button;
 
 namespace LorleTo.Adapters

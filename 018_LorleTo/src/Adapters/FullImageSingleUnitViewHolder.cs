@@ -8,7 +8,6 @@ using Android.Widget;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Core;
 using Cirrious.MvvmCross.Binding.Droid.Views;
-using Evtevel.Core.Attributes;
 using Evtevel.Core.Converters;
 using Evtevel.Core.Helpers;
 using Evtevel.Core.Models;
@@ -21,7 +20,6 @@ using Evtevel.Plugin.Logger;
 using Synolor.Core.Helpers;
 using Synolor.Droid;
 using Evtevel.Plugins.Ads.Droid;
-using Evtevel.Plugins.Ads.Core;
 using System;
 using System.Collections.Generic;
 

@@ -14,14 +14,11 @@ using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;
 using Evtevel.Plugin.Logger;
 using Evtevel.Plugins.Ads.Droid;
-using Evtevel.Plugins.Ads.Core;
 using Synolor.Droid;
 using System;
-using LorleTo.Controls.MainCanvas.Layouts;
 using Synolor.Core.Helpers;
 using Android.Util;
 using Android.Content;
-using Evtevel.Core.Attributes;
 using Android.Content.PM;
 using Android.OS;
 using Evtevel.Core.Converters;
@@ -72,10 +69,10 @@ namespace LorleTo.Adapters
             DroidViewUtilities.SetImageBrowseContentPadding("Medium", _galleryTitle);
 
             // Gradient sizing
-            var specWidth = MeasureSpec.MakeMeasureSpec(ItemAttributes.Width, MeasureSpecMode.Exactly);
+            var specWidth = View.MeasureSpec.MakeMeasureSpec(ItemAttributes.Width, MeasureSpecMode.Exactly);
             // Width is fixed to the cell width and height left free, so MeasuredHeight is the
             // natural title height the gradient is sized to.
-            var specHeight = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            var specHeight = View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
             _galleryTitle.Measure(specWidth, specHeight);
 
             // Must follow Measure; before it MeasuredHeight is not yet set for this view.

@@ -15,7 +15,6 @@ using LorleTo.Controls;
 using LorleTo.Controls.Mobile;
 using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;
-using Synolor.Droid.Utils;
 using System.Linq;
 
 namespace LorleTo.Adapters

@@ -6,7 +6,6 @@ using Java.Lang;
 
 using Synolor.Core.Attributes;
 using Synolor.Droid;
-using Synolor.Droid.Utils;
 
 using Evtevel.Core.Converters;
 using Evtevel.Core.Models;

@@ -21,7 +21,6 @@ using LorleTo.ViewHolders;
 using Evtevel.Plugin.Logger;
 using Synolor.Core.Templates;
 using Synolor.Droid;
-using Attribute = Synolor.Core.Templates.Attribute;
 
 namespace LorleTo.Adapters
 {

@@ -14,19 +14,16 @@ using Android.Widget;
 using Evtevel.Core;
 using Evtevel.Core.Helpers;
 using Evtevel.Core.Infratsructure;
-using Evtevel.Core.Templates;
 using Evtevel.Core.ViewModels;
 using LorleTo.Controls;
 using System.ComponentModel;
 using Android.Content.Res;
 using Cirrious.CrossCore;
 using Synolor.Droid;
-using LorleTo.Widgets;
 using Synolor.Core.Attributes;
 using Synolor.Core.Helpers;
 using Synolor.Core.Templates;
 using Evtevel.Plugin.Logger;
-using Evtevel.Core.Attributes;
 
 namespace LorleTo.Adapters
 {

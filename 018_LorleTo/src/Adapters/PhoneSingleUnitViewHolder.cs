@@ -9,7 +9,6 @@ using Android.Widget;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Binding.Droid.Views;
 using Java.Lang;
-using Evtevel.Core.Attributes;
 using Evtevel.Core.Converters;
 using Evtevel.Core.Helpers;
 using Evtevel.Core.Models;
@@ -21,16 +20,10 @@ using LorleTo.Utilities;
 using Evtevel.Plugin.Logger;
 using Synolor.Core.Helpers;
 using Synolor.Droid;
-using Synolor.Content.MVX.Converters;
 using System;
 using Cirrious.CrossCore.Core;
 using Evtevel.Plugins.Ads.Droid;
-using Evtevel.Plugins.Ads.Core;
 using Evtevel.Plugin.FontsManager;
-using LorleTo.Controls.MainCanvas.Layouts;
-using Evtevel.Plugin.PlatformClassLoader;
-using PressPlus.Droid.Utilities;
-using Synolor.Content.MVX.Dto;
 
 namespace LorleTo.Adapters
 {

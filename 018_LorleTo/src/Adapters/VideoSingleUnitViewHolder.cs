@@ -14,14 +14,11 @@ using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;
 using Evtevel.Plugin.Logger;
 using Evtevel.Plugins.Ads.Droid;
-using Evtevel.Plugins.Ads.Core;
 using Synolor.Droid;
 using System;
-using LorleTo.Controls.MainCanvas.Layouts;
 using Synolor.Core.Helpers;
 using Android.Util;
 using Android.Content;
-using Evtevel.Core.Attributes;
 using Android.Content.PM;
 using Android.OS;
 using Evtevel.Core.Converters;
@@ -70,9 +67,9 @@ namespace LorleTo.Adapters
             DroidViewUtilities.SetImageBrowseContentPadding("Medium", _videoTitle);
 
             // Gradient sizing
-            var specWidth = MeasureSpec.MakeMeasureSpec(ItemAttributes.Width, MeasureSpecMode.Exactly);
+            var specWidth = View.MeasureSpec.MakeMeasureSpec(ItemAttributes.Width, MeasureSpecMode.Exactly);
             // Exact cell width and free height give the title's natural height for the gradient.
-            var specHeight = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            var specHeight = View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
             _videoTitle.Measure(specWidth, specHeight);
 
             // Relies on the Measure call above having run.

@@ -5,7 +5,7 @@ namespace LorleTo.Bootstrap
     /// <summary>
     /// Lets MvvmCross load the Evtevel plugin at startup.
     /// </summary>
-    public class EvtevelPluginBootstrap : MvxPluginBootstrapAction<Plugin.PluginLoader>
+    public class EvtevelPluginBootstrap : MvxPluginBootstrapAction<Evtevel.Plugin.PluginLoader>
     {
     }
 }

@@ -11,6 +11,7 @@ using Cirrious.MvvmCross.Binding.Droid.Views;
 using Evtevel.Core.Models;
 using Evtevel.Plugin.Logger;
 using Evtevel.Plugins.Ads.Models;
+using AdView = Android.Gms.Ads.AdView;
 using Synolor.Droid;
 using System;
 using LorleTo.Utils;
@@ -185,7 +186,7 @@ namespace LorleTo.Controls
 
                 if (ShouldLoadBanner)
                 {
-                    var view = await _banner.GetBannerView();
+                    var view = await _banner.GetBannerView(null);
                     // A null result or a view that is not an AdViewHolder leaves the control Gone
                     // with no holder.
                     if (view == null)

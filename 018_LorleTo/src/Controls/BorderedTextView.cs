@@ -55,7 +55,7 @@ namespace LorleTo.Controls
         /// </summary>
         private void Init()
         {
-            _paint.SetStyle(Paint.Style.Stroke);
+            _paint.SetStyle(Android.Graphics.Paint.Style.Stroke);
             _paint.AntiAlias = true;
         }
 

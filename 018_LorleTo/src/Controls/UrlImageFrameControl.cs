@@ -208,7 +208,7 @@ namespace LorleTo.Controls
                 // the width is known.
                 if ((ImageArticle != null) && (Width > 0))
                 {
-                    imageUrl = Core.Helper.ImageHelper.GetImageSizeUrl(ImageArticle, Width, value);
+                    imageUrl = Evtevel.Core.Helper.ImageHelper.GetImageSizeUrl(ImageArticle, Width, value);
                 }
 
                 // Only an actual URL change triggers a reload.
@@ -259,6 +259,14 @@ namespace LorleTo.Controls
         public void SetUseCach(bool useCache)
         {
             _useCache = useCache;
+        }
+
+        /// <summary>
+        /// Greys the picture out for read articles (see DroidViewUtilities.SetImageSaturation).
+        /// </summary>
+        public void SetImageSaturation(float saturationLevel)
+        {
+            DroidViewUtilities.SetImageSaturation(this, saturationLevel);
         }
 
         private void InitImageHelper()

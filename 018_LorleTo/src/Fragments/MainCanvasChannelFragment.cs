@@ -93,7 +93,7 @@ namespace LorleTo.Fragments
             {
                 if (_mockChannelList == null)
                 {
-                    _mockChannelList = new MockFrameLayout(Activity, null);
+                    _mockChannelList = new MockFrameLayout(Activity);
                     _mockChannelList.BuildLayout(false);
                 }
                 return _mockChannelList;

@@ -28,7 +28,7 @@ using Evtevel.Plugins.Ads.Proxy;
 using Synolor.Core.Attributes;
 using Synolor.Core.Templates;
 using Color = Android.Graphics.Color;
-using Resource = MobileHTML.Android.Resource;
+using Resource = LorleTo.Resource;
 
 namespace LorleTo.Fragments
 {

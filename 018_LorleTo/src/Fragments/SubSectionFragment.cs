@@ -10,7 +10,6 @@ using Cirrious.MvvmCross.Binding.Droid.Views;
 using Cirrious.MvvmCross.Droid.FullFragging.Fragments;
 using Chance.MvvmCross.Plugins.UserInteraction;
 using ModernHttpClient;
-using Evtevel.Core.Database;
 using Evtevel.Core.ViewModels;
 using LorleTo.Adapters;
 using LorleTo.Controls.SideBar;

@@ -21,7 +21,6 @@ using Synolor.Core.Helpers;
 using Synolor.Droid;
 
 using Evtevel.Core;
-using Evtevel.Core.Translator;
 using Evtevel.Core.ViewModels;
 using LorleTo.Fragments;
 using LorleTo.Views;

@@ -158,7 +158,7 @@ namespace LorleTo.PressPlusActivityes
 			SetHeader (GetString (n));			
 		}
 		
-		private void SetHeader (string s)
+		protected void SetHeader (string s)
 		{
 			var headerView = FindViewById<TextView>(Resource.Id.header_text);
 			if (headerView != null)

@@ -26,7 +26,7 @@ namespace LorleTo.PressPlusActivityes
 			 // generic error and closes instead of showing an empty page.
 			 if(productID != null) 
 			 {
-				 var products = new List<Product>(Com.Ixdevia.Android.Border.Products);
+				 var products = new List<Product>(Border.Products);
 				 foreach (Product p in products) 
 				 {
 					 // IDs are matched case-insensitively. No break follows, so if IDs repeat, the

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using Java.Security;
 using System.IO;
 using Mindscape.Raygun4Net;
-using LorleTo.Helpers;
 
 namespace LorleTo.PressPlusActivityes
 {

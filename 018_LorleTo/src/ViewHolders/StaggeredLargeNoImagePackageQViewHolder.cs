@@ -16,7 +16,6 @@ using Cirrious.MvvmCross.ViewModels;
 
 using Evtevel.Core.ViewModels;
 using LorleTo.Adapters;
-using LorleTo.Services;
 using LorleTo.Utilities;
 
 using Synolor.Core;
@@ -24,7 +23,6 @@ using Synolor.Core.Helpers;
 using Synolor.Core.Templates;
 using Evtevel.Core.Models;
 using Synolor.Droid;
-using Evtevel.Core.Config;
 
 namespace LorleTo.ViewHolders
 {

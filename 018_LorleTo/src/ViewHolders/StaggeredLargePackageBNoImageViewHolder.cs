@@ -9,10 +9,7 @@ using LorleTo.Adapters;
 using LorleTo.Controls.MainCanvas;
 using LorleTo.Utilities;
 using Synolor.Core.Helpers;
-using Synolor.Core.Templates.Enums;
 using Synolor.Droid;
-using Synolor.Droid.Utils;
-using Synolor.Droid.Adapters.ViewHolders;
 
 namespace LorleTo.ViewHolders
 {

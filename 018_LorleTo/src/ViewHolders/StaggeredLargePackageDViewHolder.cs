@@ -7,9 +7,7 @@ using Evtevel.Core.ViewModels;
 using LorleTo.Adapters;
 using LorleTo.Utilities;
 using Synolor.Core.Helpers;
-using Synolor.Core.Templates.Enums;
 using Synolor.Droid;
-using Synolor.Droid.Utils;
 
 
 namespace LorleTo.ViewHolders

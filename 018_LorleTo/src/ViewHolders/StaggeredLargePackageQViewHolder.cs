@@ -15,7 +15,6 @@ using Uri = Android.Net.Uri;
 
 using Evtevel.Core.ViewModels;
 using LorleTo.Adapters;
-using LorleTo.Services;
 using LorleTo.Utilities;
 
 using Synolor.Core;
@@ -25,7 +24,6 @@ using Evtevel.Core.Models;
 using Synolor.Droid;
 using Cirrious.MvvmCross.ViewModels;
 using LorleTo.Controls.MainCanvas;
-using Evtevel.Core.Config;
 
 namespace LorleTo.ViewHolders
 {

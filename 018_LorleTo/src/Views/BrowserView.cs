@@ -10,12 +10,10 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Webkit;
 using Android.Widget;
-using ooyala.android;
 using Evtevel.Core.Messages;
 using Evtevel.Core.ViewModels;
 using Evtevel.Plugin.FontsManager;
 using Evtevel.Plugin.Logger;
-using Evtevel.Synolor.OoyalaPlayer;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Plugins.Messenger;
@@ -24,7 +22,6 @@ using Toast = Android.Widget.Toast;
 using View = Android.Views.View;
 using Synolor.Core.Helpers;
 using Synolor.Droid;
-using Evtevel.Plugin.Catalog;
 using Android.Content.PM;
 
 namespace LorleTo.Views

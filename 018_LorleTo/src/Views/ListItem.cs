@@ -6,6 +6,12 @@ namespace LorleTo.Views
     /// </summary>
     public class ListItem
     {
+        /// <summary>
+        /// Row template of the text-only overflow entries (the bookmark toggles): the overflow row
+        /// layout, whose label the adapter binds.
+        /// </summary>
+        public const int TextViewId = Resource.Layout.ReadingPaneActionOverflowItemLayout;
+
         private string _name;
         private int _resourceId;
         private int _layoutId;

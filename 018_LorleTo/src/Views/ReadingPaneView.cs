@@ -26,7 +26,6 @@ using Evtevel.Core;
 using Evtevel.Core.Messages;
 using Evtevel.Core.ViewModels;
 using Evtevel.Core.Models;
-using Evtevel.Core.Programmatic;
 using Evtevel.Core.Services;
 using LorleTo.Social;
 using LorleTo.Activities;
@@ -34,7 +33,6 @@ using LorleTo.ActionProviders;
 using LorleTo.AppLayer;
 using LorleTo.Controls;
 using LorleTo.Controls.CustomAnimations;
-using LorleTo.Controls.ReadingPane;
 using LorleTo.Fragments;
 using LorleTo.Adapters;
 using LorleTo.Utilities;
@@ -420,6 +418,14 @@ namespace LorleTo.Views
             get { return _activeArticle; }
 
             set { _activeArticle = value; }
+        }
+
+        /// <summary>
+        /// The screen width in dp; the overflow menu chooses its items by it.
+        /// </summary>
+        public float GetDPScreenWidth()
+        {
+            return DroidUtils.GetDPScreenWidth(this);
         }
 
         private ReadingPaneFragmentPage PreviousReadingPaneFragmentPage

@@ -56,11 +56,11 @@ namespace LorleTo.Views
             base.OnCreate(bundle);
 
             // Must run before any FindViewById below, or those lookups return null.
-            SetContentView(Synolor.Core.Resource.Layout.WidgetView);
+            SetContentView(LorleTo.Resource.Layout.WidgetView);
             
             var widget = ViewModel.Widget;
             _fontManager = Mvx.Resolve<IFontManager<Typeface>>();
-            _webView = FindViewById<WebView>(Synolor.Core.Resource.Id.widgetWebView);
+            _webView = FindViewById<WebView>(LorleTo.Resource.Id.widgetWebView);
 
             var webViewSettings = _webView.Settings;
             webViewSettings.JavaScriptEnabled = true;
@@ -108,7 +108,7 @@ namespace LorleTo.Views
         
         private void AddHeaderShadow()
         {
-            var logoBorderView = FindViewById<View>(Synolor.Core.Resource.Id.logoBorderView);
+            var logoBorderView = FindViewById<View>(LorleTo.Resource.Id.logoBorderView);
             if (ViewModel.ApplicationAttributes != null)
                 AttributesUtils.BuildHeaderShadow(logoBorderView, ViewModel.ApplicationAttributes.Header.Attributes);
         }
@@ -223,10 +223,10 @@ namespace LorleTo.Views
 
             _fontManager = Mvx.Resolve<IFontManager<Typeface>>();
 
-            var customView = (RelativeLayout)LayoutInflater.Inflate(Synolor.Core.Resource.Layout.WidgetActionbarIcon, null);
+            var customView = (RelativeLayout)LayoutInflater.Inflate(LorleTo.Resource.Layout.WidgetActionbarIcon, null);
 
-            _menuHomeButton = customView.FindViewById<ImageView>(Synolor.Core.Resource.Id.menuHomeButton);
-            _menuSectionView = customView.FindViewById<TextView>(Synolor.Core.Resource.Id.menuSectionView);
+            _menuHomeButton = customView.FindViewById<ImageView>(LorleTo.Resource.Id.menuHomeButton);
+            _menuSectionView = customView.FindViewById<TextView>(LorleTo.Resource.Id.menuSectionView);
 
             if (ViewModel.ApplicationAttributes != null && ViewModel.ApplicationAttributes.Header.Attributes != null)
             {

@@ -262,7 +262,7 @@ namespace Android.App
                 top.PerformUserLeaving();
                 top.PerformPause();
             }
-            var created = (Activity)Activator.CreateInstance(type, true);
+            var created = (Activity)Create(type);
             created.Intent = intent;
             created.RequestCode = requestCode;
             created.Caller = caller;
@@ -293,6 +293,22 @@ namespace Android.App
             {
                 started(created);
             }
+        }
+
+        /// <summary>A component by its parameterless constructor, else its (IntPtr, JniHandleOwnership) one.</summary>
+        static object Create(Type type)
+        {
+            var plain = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (plain != null)
+            {
+                return plain.Invoke(null);
+            }
+            var jni = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) }, null);
+            if (jni != null)
+            {
+                return jni.Invoke(new object[] { Android.Runtime.JNIEnv.NewHandle(), Android.Runtime.JniHandleOwnership.DoNotTransfer });
+            }
+            throw new Java.Lang.RuntimeException("Unable to instantiate " + type.FullName + ": no usable constructor");
         }
 
         void Resume(Activity activity)
@@ -398,7 +414,7 @@ namespace Android.App
                 var service = services.FirstOrDefault(s => s.GetType() == type);
                 if (service == null)
                 {
-                    service = (Service)Activator.CreateInstance(type, true);
+                    service = (Service)Create(type);
                     services.Add(service);
                     service.OnCreate();
                 }

@@ -17,6 +17,7 @@ namespace Java.Lang
     public class Object : IJavaObject, IDisposable
     {
         IntPtr handle;
+        int identityHash;
 
         public Object()
         {
@@ -58,6 +59,10 @@ namespace Java.Lang
                 JNIEnv.UnregisterPeer(handle);
             }
             handle = value;
+            if (identityHash == 0 && value != IntPtr.Zero)
+            {
+                identityHash = value.GetHashCode();
+            }
             JNIEnv.RegisterPeer(value, this);
         }
 
@@ -143,9 +148,15 @@ namespace Java.Lang
             return invoker;
         }
 
+        /// <summary>Runs Dispose(true), then lets go of the Java peer (Handle becomes IntPtr.Zero).</summary>
         public void Dispose()
         {
             Dispose(true);
+            if (handle != IntPtr.Zero)
+            {
+                JNIEnv.UnregisterPeer(handle);
+                handle = IntPtr.Zero;
+            }
             GC.SuppressFinalize(this);
         }
 
@@ -168,14 +179,15 @@ namespace Java.Lang
             return other != null ? Equals(other) : base.Equals(obj);
         }
 
+        /// <summary>Stable for the object's life (from its first handle), so it can sit in hash sets after Dispose.</summary>
         public override int GetHashCode()
         {
-            return handle.GetHashCode();
+            return identityHash != 0 ? identityHash : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
         }
 
         public override string ToString()
         {
-            return GetType().FullName + "@" + handle.ToInt64().ToString("x");
+            return GetType().FullName + "@" + identityHash.ToString("x");
         }
 
         public object ToManaged()

@@ -155,14 +155,14 @@ namespace Android.OS
             }
         }
 
-        Entry TakeDue(long now)
+        Entry TakeDue(long now, long beforeOrder)
         {
             lock (queue)
             {
                 Entry next = null;
                 foreach (var entry in queue)
                 {
-                    if (entry.Due <= now && (next == null || entry.Due < next.Due || (entry.Due == next.Due && entry.Order < next.Order)))
+                    if (entry.Due <= now && entry.Order < beforeOrder && (next == null || entry.Due < next.Due || (entry.Due == next.Due && entry.Order < next.Order)))
                     {
                         next = entry;
                     }
@@ -175,15 +175,35 @@ namespace Android.OS
             }
         }
 
-        /// <summary>Runs everything due now (including work those items post with no delay). Answers how many ran.</summary>
+        /// <summary>Most rounds one RunPending call runs (a runnable that keeps re-posting itself with no delay cannot hang the host).</summary>
+        public static int MaxRounds = 1000;
+
+        /// <summary>
+        /// Runs everything due now, in rounds: each round runs the items due when it starts (in
+        /// order), so work those items post with no delay runs in the next round. Answers how many ran.
+        /// </summary>
         public int RunPending()
         {
             int count = 0;
-            Entry entry;
-            while ((entry = TakeDue(SystemClock.UptimeMillis())) != null)
+            for (int round = 0; round < MaxRounds; round++)
             {
-                Run(entry.Action);
-                count++;
+                long cutoff;
+                lock (queue)
+                {
+                    cutoff = order;
+                }
+                var ran = 0;
+                Entry entry;
+                while ((entry = TakeDue(SystemClock.UptimeMillis(), cutoff)) != null)
+                {
+                    Run(entry.Action);
+                    ran++;
+                }
+                count += ran;
+                if (ran == 0)
+                {
+                    break;
+                }
             }
             return count;
         }

@@ -364,71 +364,147 @@ namespace Android.Views
             return Construct(type, context, attrs);
         }
 
-        /// <summary>A view type by full name (exact, then ignoring case, across loaded assemblies); Android short names too.</summary>
+        /// <summary>Short prefixes layouts may use for namespaces, e.g. "Mvx" -> "Cirrious.MvvmCross.Binding.Droid.Views" (set by a binding layer).</summary>
+        public static readonly ConcurrentDictionary<string, string> NamespaceAbbreviations = new ConcurrentDictionary<string, string>(StringComparer.Ordinal);
+
+        /// <summary>
+        /// A view type by name: its [Register] Java name (e.g. "evtevel.droid.controls.BorderedTextView"),
+        /// its full managed name (exact, then ignoring case), an abbreviated namespace, or an Android short name.
+        /// </summary>
         public static Type FindType(string name)
         {
             if (string.IsNullOrEmpty(name))
             {
                 return null;
             }
-            return typeCache.GetOrAdd(name, key =>
+            Type found;
+            if (typeCache.TryGetValue(name, out found))
             {
-                var managed = key.Replace('$', '+');
-                var assemblies = AppDomain.CurrentDomain.GetAssemblies();
-                foreach (var assembly in assemblies)
+                return found;
+            }
+            found = Search(name);
+            if (found == null && LoadReferencedAssemblies())
+            {
+                found = Search(name);
+            }
+            if (found != null)
+            {
+                typeCache[name] = found;
+            }
+            return found;
+        }
+
+        static bool referencesLoaded;
+
+        /// <summary>Loads every assembly the loaded ones reference (views may live in one no code has touched yet).</summary>
+        static bool LoadReferencedAssemblies()
+        {
+            if (referencesLoaded)
+            {
+                return false;
+            }
+            referencesLoaded = true;
+            var seen = new HashSet<string>(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name));
+            var work = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies());
+            while (work.Count > 0)
+            {
+                Assembly assembly = work.Dequeue();
+                AssemblyName[] references;
+                try
                 {
-                    var exact = assembly.GetType(managed, false, false);
-                    if (exact != null)
-                    {
-                        return exact;
-                    }
+                    references = assembly.GetReferencedAssemblies();
                 }
-                foreach (var assembly in assemblies)
+                catch (Exception)
                 {
-                    var loose = assembly.GetType(managed, false, true);
-                    if (loose != null)
-                    {
-                        return loose;
-                    }
+                    continue;
                 }
-                if (!managed.Contains("."))
+                foreach (var reference in references)
                 {
-                    foreach (var prefix in androidNamespaces)
+                    if (!seen.Add(reference.Name))
                     {
-                        var type = typeof(LayoutInflater).Assembly.GetType(prefix + managed, false, true);
-                        if (type != null)
-                        {
-                            return type;
-                        }
+                        continue;
                     }
-                }
-                var simple = managed.Substring(managed.LastIndexOf('.') + 1);
-                foreach (var assembly in assemblies)
-                {
-                    Type[] types;
                     try
                     {
-                        types = assembly.GetTypes();
+                        work.Enqueue(Assembly.Load(reference));
                     }
-                    catch (ReflectionTypeLoadException e)
+                    catch (Exception)
                     {
-                        types = e.Types.Where(t => t != null).ToArray();
-                    }
-                    var match = types.FirstOrDefault(t => string.Equals(t.FullName, managed, StringComparison.OrdinalIgnoreCase))
-                        ?? types.FirstOrDefault(t => string.Equals(t.Name, simple, StringComparison.Ordinal) && typeof(View).IsAssignableFrom(t) && managed.EndsWith(t.Name, StringComparison.Ordinal) && string.Equals(RegisteredName(t), key.Replace('.', '/'), StringComparison.OrdinalIgnoreCase));
-                    if (match != null)
-                    {
-                        return match;
                     }
                 }
-                return null;
-            });
+            }
+            return true;
+        }
+
+        static Type Search(string key)
+        {
+            var managed = key.Replace('$', '+');
+            var dot = managed.IndexOf('.');
+            string expanded;
+            if (dot > 0 && NamespaceAbbreviations.TryGetValue(managed.Substring(0, dot), out expanded))
+            {
+                managed = expanded + managed.Substring(dot);
+            }
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            foreach (var assembly in assemblies)
+            {
+                var exact = assembly.GetType(managed, false, false);
+                if (exact != null)
+                {
+                    return exact;
+                }
+            }
+            if (!managed.Contains("."))
+            {
+                foreach (var prefix in androidNamespaces)
+                {
+                    var type = typeof(LayoutInflater).Assembly.GetType(prefix + managed, false, true);
+                    if (type != null)
+                    {
+                        return type;
+                    }
+                }
+            }
+            var javaName = key.Replace('/', '.').Replace('$', '.');
+            Type loose = null;
+            foreach (var assembly in assemblies)
+            {
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types.Where(t => t != null).ToArray();
+                }
+                foreach (var type in types)
+                {
+                    var registered = RegisteredName(type);
+                    if (registered != null && string.Equals(registered.Replace('/', '.').Replace('$', '.'), javaName, StringComparison.Ordinal))
+                    {
+                        return type;
+                    }
+                    if (loose == null && type.FullName != null && string.Equals(type.FullName.Replace('+', '.'), managed.Replace('+', '.'), StringComparison.OrdinalIgnoreCase))
+                    {
+                        loose = type;
+                    }
+                }
+            }
+            return loose;
         }
 
         static string RegisteredName(Type type)
         {
-            var register = type.GetCustomAttribute<RegisterAttribute>(false);
-            return register == null ? null : register.Name;
+            try
+            {
+                var register = type.GetCustomAttribute<RegisterAttribute>(false);
+                return register == null ? null : register.Name;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         static View Construct(Type type, Context context, IAttributeSet attrs)

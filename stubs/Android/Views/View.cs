@@ -660,6 +660,16 @@ namespace Android.Views
             }
         }
 
+        /// <summary>A detached subtree's observer hands its listeners to the tree it joins (as on Android).</summary>
+        internal void MergeObserverInto(View newRoot)
+        {
+            if (observer != null && newRoot != this)
+            {
+                newRoot.ViewTreeObserver.Merge(observer);
+                observer = null;
+            }
+        }
+
         public bool IsAttachedToWindow { get; private set; }
 
         internal void DispatchAttached(bool attached)
@@ -1278,10 +1288,16 @@ namespace Android.Views
     {
     }
 
-    /// <summary>Runs a simple measure/layout pass on the root of a view tree, posted on the main loop.</summary>
+    /// <summary>
+    /// Runs a simple measure/layout pass on the root of a view tree, posted on the main loop. A root
+    /// laid out again within a frame (16 ms) waits for the next frame, so a global-layout listener
+    /// that requests layout again cannot spin the loop.
+    /// </summary>
     public static class ViewLayoutPass
     {
+        const long FrameMillis = 16;
         static readonly HashSet<View> pending = new HashSet<View>();
+        static readonly Dictionary<View, long> lastPass = new Dictionary<View, long>();
 
         /// <summary>The size a root view is laid out to (the screen, from DisplayMetrics defaults).</summary>
         public static int ScreenWidth
@@ -1301,21 +1317,39 @@ namespace Android.Views
             {
                 return;
             }
+            long delay = 0;
             lock (pending)
             {
                 if (!pending.Add(root))
                 {
                     return;
                 }
+                long last;
+                if (lastPass.TryGetValue(root, out last))
+                {
+                    var since = SystemClock.UptimeMillis() - last;
+                    delay = since < FrameMillis ? FrameMillis - since : 0;
+                }
             }
-            new Handler().Post(() =>
+            new Handler().PostDelayed(() =>
             {
                 lock (pending)
                 {
                     pending.Remove(root);
+                    lastPass[root] = SystemClock.UptimeMillis();
+                    if (lastPass.Count > 200)
+                    {
+                        foreach (var gone in lastPass.Keys.Where(v => !v.IsAttachedToWindow).ToList())
+                        {
+                            lastPass.Remove(gone);
+                        }
+                    }
                 }
-                Run(root);
-            });
+                if (root.IsAttachedToWindow)
+                {
+                    Run(root);
+                }
+            }, delay);
         }
 
         /// <summary>Measures the root at the screen size, lays it out and fires global-layout listeners.</summary>

@@ -294,6 +294,7 @@ namespace Android.Views
                 children.Insert(index, child);
             }
             child.Parent = this;
+            child.MergeObserverInto(RootView);
             if (IsAttachedToWindow)
             {
                 child.DispatchAttached(true);

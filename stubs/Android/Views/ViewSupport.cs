@@ -278,6 +278,20 @@ namespace Android.Views
         {
         }
 
+        internal void Merge(ViewTreeObserver other)
+        {
+            globalLayoutListeners.AddRange(other.globalLayoutListeners);
+            preDrawListeners.AddRange(other.preDrawListeners);
+            GlobalLayout += other.GlobalLayout;
+            PreDraw += other.PreDraw;
+            ScrollChanged += other.ScrollChanged;
+            other.globalLayoutListeners.Clear();
+            other.preDrawListeners.Clear();
+            other.GlobalLayout = null;
+            other.PreDraw = null;
+            other.ScrollChanged = null;
+        }
+
         public void DispatchOnGlobalLayout()
         {
             foreach (var listener in globalLayoutListeners.ToArray())

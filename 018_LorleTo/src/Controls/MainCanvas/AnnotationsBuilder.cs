@@ -47,7 +47,10 @@ namespace LorleTo.Controls.MainCanvas
     {
         LongNormal = 0,
         LongStroked = 0,
-        Short = 1
+        Short = 1,
+        Long = 2,
+        LongStyle3 = 3,
+        ShortStyle3 = 4
     }
 
     internal enum CategoryTextPosition

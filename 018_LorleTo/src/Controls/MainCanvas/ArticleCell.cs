@@ -781,7 +781,7 @@ namespace LorleTo.Controls.MainCanvas
         {
             // Measures the text wrapped at the full cell width, with normal line spacing
             // (multiplier 1, extra 0).
-            var staticLayout = new StaticLayout(tv.TextFormatted, tv.Paint, _containerWidth, Layout.Alignment.AlignNormal, 1, 0, true);
+            var staticLayout = new StaticLayout(tv.TextFormatted, tv.Paint, _containerWidth, Android.Text.Layout.Alignment.AlignNormal, 1, 0, true);
 
             return new Point(staticLayout.Width, staticLayout.Height);
         }

@@ -13,7 +13,8 @@ namespace LorleTo.Controls.MainCanvas
         Standard,
         DropShadow,
         WhiteBorder,
-        GrayBorder
+        GrayBorder,
+        BlackBorder
     }
 
     internal enum ImagePosition

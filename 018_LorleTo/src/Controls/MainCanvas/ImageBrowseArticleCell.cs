@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using Evtevel.Plugin.FontsManager;
 using Android.Graphics;
 using Cirrious.CrossCore;
+using Cirrious.CrossCore.Core;
 using System.ComponentModel;
 using Android.Content;
 using Color = Android.Graphics.Color;
@@ -255,7 +256,7 @@ namespace LorleTo.Controls.MainCanvas
             _remainingHeight = _containerHeight - (2 * DroidAttributes.MAIN_CANVAS_CELL_MARGIN);
             // Width usable for text after the horizontal margin and padding on both sides.
             _netContainerWidth = _containerWidth - ((2 * DroidAttributes.SINGLE_UNIT_HORIZONTAL_MARGIN) + (2 * DroidAttributes.SINGLE_UNIT_HORIZONTAL_PADDING));
-            _singleUnitAttributes = _articleSection.BuildSingleUnitAttributes(ContextViewModel, _netContainerWidth, _remainingHeight);
+            _singleUnitAttributes = AttributesUtils.BuildSingleUnitAttributes(_articleSection, ContextViewModel, _netContainerWidth, _remainingHeight);
             // SetImageViewType runs after the attributes are built and before the layout branch,
             // because the branch reads the view type it sets.
             SetImageViewType();
@@ -564,7 +565,7 @@ namespace LorleTo.Controls.MainCanvas
         {
             AddBookmarkIcon();
             
-            _articleSection.Attributes.OverlayPadding.SetImageBrowseContentPadding(_annotations);
+            DroidViewUtilities.SetImageBrowseContentPadding(_articleSection.Attributes.OverlayPadding, _annotations);
             
 
             // Bottom padding is set to half of the right padding.
@@ -858,7 +859,7 @@ namespace LorleTo.Controls.MainCanvas
 
             if (_singleUnitAttributes.ViewType == SingleUnitViewType.ImageViewBottomAnnotations)
             {
-                _articleSection.Attributes.OverlayPadding.SetImageBrowseAnnotationsPadding(_annotations);
+                DroidViewUtilities.SetImageBrowseAnnotationsPadding(_articleSection.Attributes.OverlayPadding, _annotations);
             }
 
             socialLayoutParams.AddRule(LayoutRules.CenterVertical);
@@ -1132,13 +1133,13 @@ namespace LorleTo.Controls.MainCanvas
         {
             _title.SetMinLines(2);
             _title.SetMaxLines(2);            
-            _articleSection.Attributes.OverlayPadding.SetImageBrowseContentPadding(_content);
+            DroidViewUtilities.SetImageBrowseContentPadding(_articleSection.Attributes.OverlayPadding, _content);
             var widthSpec = MeasureSpec.MakeMeasureSpec(LayoutParameters.Width, MeasureSpecMode.Exactly);
             var heightSpec = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
             _content.Measure(widthSpec, heightSpec);
             _title.SetHeight(_title.MeasuredHeight);
 
-            _articleSection.Attributes.OverlayStyle.SetOverlayStyle(_content, _content.MeasuredHeight, _title);
+            DroidViewUtilities.SetOverlayStyle(_articleSection.Attributes.OverlayStyle, _content, _content.MeasuredHeight, _title);
         }
     }
 }

@@ -8,6 +8,8 @@ namespace LorleTo.Controls.MainCanvas
         Standard,
         ImageView,
         ImageViewBottomAnnotations,
-        ImageViewOnImageAnnotations
+        ImageViewOnImageAnnotations,
+        Large,
+        Hero
     }
 }

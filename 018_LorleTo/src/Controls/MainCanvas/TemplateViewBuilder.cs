@@ -5,7 +5,6 @@ using Android.Widget;
 using Synolor.Core.Templates;
 using Evtevel.Core.Models;
 using Synolor.Core.Attributes;
-using Evtevel.Core.File;
 using Synolor.Core.Helpers;
 using Mindscape.Raygun4Net;
 using Evtevel.Core.Infratsructure;

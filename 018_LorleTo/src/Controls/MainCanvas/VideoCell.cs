@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Synolor.Core.Templates;
-using Evtevel.Core.Controls;
 using Synolor.Core.Helpers;
 using Synolor.Droid;
 using Mindscape.Raygun4Net;
@@ -13,8 +12,6 @@ using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;
 using Evtevel.Plugin.Logger;
 using Environment = Android.OS.Environment;
-using Evtevel.Core.Models.ExtensionMethods;
-using Evtevel.Core.HelperClasses;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Core;
 

@@ -6,7 +6,6 @@ using Android.Widget;
 using LorleTo.Utilities;
 using Evtevel.Plugin.Logger;
 using Evtevel.Core.Models;
-using AndroidHockeyApp;
 
 namespace LorleTo.Controls.Mobile
 {

@@ -270,7 +270,9 @@ namespace Cirrious.MvvmCross.Droid.Platform
 
             if (current != null && _initialized)
             {
-                current.InitializationComplete();
+                // As in MvvmCross 3, the splash hears of it off the main thread, so the app start
+                // may wait on its services without holding up the main loop.
+                System.Threading.ThreadPool.QueueUserWorkItem(ignored => current.InitializationComplete());
             }
         }
 

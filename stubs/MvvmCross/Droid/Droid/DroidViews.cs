@@ -420,6 +420,12 @@ namespace Cirrious.MvvmCross.Droid.Views
 
         public static IMvxViewModel LoadViewModel(this IMvxAndroidView androidView, Bundle savedState)
         {
+            // The splash screen shows no view model of its own.
+            if (androidView is IMvxAndroidSplashScreenActivity)
+            {
+                return null;
+            }
+
             var activity = androidView as Activity;
             var viewModelType = androidView.FindAssociatedViewModelTypeOrNull();
             IMvxAndroidViewModelLoader loader;
@@ -705,12 +711,16 @@ namespace Cirrious.MvvmCross.Droid.Views
 
         public virtual void InitializationComplete()
         {
-            if (!_isResumed || _navigated)
+            lock (this)
             {
-                return;
+                if (!_isResumed || _navigated)
+                {
+                    return;
+                }
+
+                _navigated = true;
             }
 
-            _navigated = true;
             TriggerFirstNavigate();
         }
 

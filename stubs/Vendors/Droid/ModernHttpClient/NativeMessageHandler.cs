@@ -1,5 +1,8 @@
 // Stand-in for ModernHttpClient: its NativeMessageHandler hands every request on to .NET's own HttpClientHandler.
+using System.Net;
 using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace ModernHttpClient
 {
@@ -7,6 +10,21 @@ namespace ModernHttpClient
     {
         public NativeMessageHandler()
         {
+        }
+
+        /// <summary>
+        /// The device here has no network but this machine's loopback: a request to any other host
+        /// fails as it would offline.
+        /// </summary>
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            var host = request.RequestUri.Host;
+            IPAddress address;
+            if (host != "localhost" && !(IPAddress.TryParse(host, out address) && IPAddress.IsLoopback(address)))
+            {
+                throw new HttpRequestException("No network: " + request.RequestUri.GetLeftPart(System.UriPartial.Authority));
+            }
+            return base.SendAsync(request, cancellationToken);
         }
     }
 

@@ -15,7 +15,6 @@ using Cirrious.MvvmCross.ViewModels;
 
 using Evtevel.Core.Models;
 using Evtevel.Core.ViewModels;
-using Evtevel.Core.JSON;
 using LorleTo.Utilities;
 
 using Synolor.Core.Templates;

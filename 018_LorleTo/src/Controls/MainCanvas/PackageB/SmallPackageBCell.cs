@@ -266,7 +266,7 @@ namespace LorleTo.Controls.MainCanvas.PackageB
         {
             var typeface = FontManager.GetTypeFace(FONT_TYPE, string.Empty);
             _category = new TextView(Context) { Id = Resource.Id.spn_subsection_bar };
-            _category.GetBackgroundStrokedCategory(_activeArticle.Channel.Color, _activeArticle.Channel.Name);
+            DroidViewUtilities.GetBackgroundStrokedCategory(_category, _activeArticle.Channel.Color, _activeArticle.Channel.Name);
             _category.SetTypeface(typeface, typeface.Style);
         }
 

@@ -7,8 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Cirrious.CrossCore.Core;
-using Evtevel.Core.Models.Styling;
-using Evtevel.Core.Templates;
 using Evtevel.Core.ViewModels;
 using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;

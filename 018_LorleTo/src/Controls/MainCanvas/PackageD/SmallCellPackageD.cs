@@ -10,7 +10,6 @@ using Android.Views.Animations;
 using Android.Widget;
 using Cirrious.CrossCore.Droid;
 using Cirrious.CrossCore.Droid.Interfaces;
-using Evtevel.Core.Models.Styling;
 using Evtevel.Core.ViewModels;
 using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;

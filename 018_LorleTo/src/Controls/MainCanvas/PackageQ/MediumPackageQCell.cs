@@ -13,9 +13,7 @@ using Evtevel.Core.Models;
 using Evtevel.Core.ViewModels;
 using LorleTo.Utilities;
 using Synolor.Core.Templates;
-using Synolor.Core.Templates.Enums;
 using Synolor.Droid;
-using Synolor.Droid.Utils;
 using Synolor.Core.Helpers;
 
 namespace LorleTo.Controls.MainCanvas.PackageQ

@@ -1,0 +1,526 @@
+// Stand-in for the Android system launching the app: the host that tests and the console program drive.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Cheesebaron.MvxPlugins.Settings;
+using Cirrious.CrossCore.Platform;
+
+namespace AndroidHost
+{
+    /// <summary>How to start the app.</summary>
+    public sealed class HostOptions
+    {
+        /// <summary>Content server data folder; when set the server runs in-process on Port (0 = a free port).</summary>
+        public string ContentData { get; set; }
+        public int Port { get; set; }
+
+        /// <summary>Server-list URL to use when no content server is started here.</summary>
+        public string ServerListUrl { get; set; }
+
+        /// <summary>The app's data folder (kept); null = a fresh temp folder deleted on Dispose.</summary>
+        public string DataDir { get; set; }
+
+        /// <summary>The app assembly (default: "LorleTo", loaded by name or from AppAssemblyPath).</summary>
+        public Assembly AppAssembly { get; set; }
+        public string AppAssemblyPath { get; set; }
+
+        /// <summary>Where the Android log and the server's request lines go (null = nowhere).</summary>
+        public TextWriter Log { get; set; }
+
+        /// <summary>How long Start waits for the app to leave its launcher activity and settle.</summary>
+        public TimeSpan StartTimeout { get; set; } = TimeSpan.FromSeconds(30);
+    }
+
+    /// <summary>
+    /// Runs the app as Android would: Application.OnCreate, the MainLauncher activity, the main loop
+    /// (on the thread that calls Start) and the typed commands. One host per process at a time.
+    /// </summary>
+    public sealed class AndroidHost : IDisposable
+    {
+        /// <summary>The app's setting key of the server-list URL (Evtevel.Core.Services.ServerService.SERVERS_LIST_URL_SETTING).</summary>
+        public const string ServerListUrlSetting = "ServersListUrl";
+
+        readonly List<Exception> errors = new List<Exception>();
+        bool ownDataDir;
+        TextWriter log = TextWriter.Null;
+
+        public LocalContent.ContentServer Server { get; private set; }
+        public string DataDir { get; private set; }
+        public Assembly AppAssembly { get; private set; }
+        public Application Application { get; private set; }
+        public Type LauncherType { get; private set; }
+
+        /// <summary>Exceptions that escaped work on the main loop (the host reports them and goes on).</summary>
+        public IList<Exception> Errors
+        {
+            get { return errors.ToList(); }
+        }
+
+        public SimpleActivityHost Activities
+        {
+            get { return ActivityHost.Simple; }
+        }
+
+        public Activity TopActivity
+        {
+            get { return Activities == null ? null : Activities.Top; }
+        }
+
+        /// <summary>True once the last activity finished (the app left the screen).</summary>
+        public bool AllFinished { get; private set; }
+
+        public void Start(HostOptions options)
+        {
+            options = options ?? new HostOptions();
+            log = options.Log ?? TextWriter.Null;
+            Android.Util.Log.Echo = options.Log != null;
+            Looper.PrepareMainLooper();
+            Looper.UnhandledException = OnUnhandled;
+
+            ownDataDir = options.DataDir == null;
+            DataDir = Path.GetFullPath(options.DataDir ?? Path.Combine(Path.GetTempPath(), "androidhost-" + Guid.NewGuid().ToString("N")));
+            Directory.CreateDirectory(DataDir);
+            AppEnvironment.DataFolder = DataDir;
+
+            var serverListUrl = options.ServerListUrl;
+            if (options.ContentData != null)
+            {
+                Server = new LocalContent.ContentServer(options.ContentData, options.Port, options.Log);
+                Server.Start();
+                serverListUrl = Server.ServerListUrl;
+            }
+            PointSettingsAt(serverListUrl);
+
+            AppAssembly = options.AppAssembly
+                ?? (options.AppAssemblyPath != null ? Assembly.LoadFrom(Path.GetFullPath(options.AppAssemblyPath)) : Assembly.Load(new AssemblyName("LorleTo")));
+            var resourceType = AppAssembly.GetType(AppAssembly.GetName().Name + ".Resource")
+                ?? AppAssembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested && t.GetNestedType("Id") != null);
+            AppEnvironment.UseAppFolder(Path.GetDirectoryName(AppAssembly.Location), resourceType);
+
+            LauncherType = ActivityHost.FindMainLauncher(AppAssembly);
+            if (LauncherType == null)
+            {
+                throw new InvalidOperationException("No [Activity(MainLauncher = true)] in " + AppAssembly.GetName().Name);
+            }
+            var activities = new SimpleActivityHost();
+            activities.AllFinished += () => AllFinished = true;
+            activities.ExternalIntentStarted += (from, intent) => log.WriteLine("host: handed to another app: " + intent);
+            ActivityHost.Current = activities;
+            Application = ActivityHost.CreateApplication(AppAssembly);
+            activities.Launch(LauncherType);
+            Looper.MainLooper.RunPending();
+            if (WaitUntil(() => AllFinished || (TopActivity != null && TopActivity.GetType() != LauncherType), options.StartTimeout))
+            {
+                Settle(TimeSpan.FromSeconds(1), options.StartTimeout);
+            }
+        }
+
+        /// <summary>Writes the server-list URL into the app's settings file (the Cheesebaron store in files/ of the data folder).</summary>
+        void PointSettingsAt(string serverListUrl)
+        {
+            var files = Path.Combine(DataDir, "files");
+            Directory.CreateDirectory(files);
+            MvxDataFolder.Root = files;
+            FileSettings.DefaultFolder = files;
+            if (serverListUrl == null)
+            {
+                return;
+            }
+            var settings = new FileSettings();
+            if (settings.GetValue<string>(ServerListUrlSetting, null) != serverListUrl)
+            {
+                // The app reuses the addresses it saved from an earlier list (ServerService.InitServerList); make it read the new one.
+                settings.DeleteValue("OService");
+            }
+            settings.AddOrUpdateValue(ServerListUrlSetting, serverListUrl);
+        }
+
+        void OnUnhandled(Exception e)
+        {
+            errors.Add(e);
+            Console.Error.WriteLine("host: unhandled exception on the main loop: " + e);
+            try
+            {
+                Android.Runtime.AndroidEnvironment.RaiseUnhandled(e);
+            }
+            catch (Exception inner)
+            {
+                Console.Error.WriteLine("host: the app's exception handler failed: " + inner.Message);
+            }
+        }
+
+        /// <summary>Runs the main loop in real time for the span.</summary>
+        public void RunFor(TimeSpan span)
+        {
+            Looper.MainLooper.RunFor(span);
+        }
+
+        /// <summary>Runs the main loop until the condition holds (checked between work items) or the timeout passes.</summary>
+        public bool WaitUntil(Func<bool> condition, TimeSpan timeout)
+        {
+            var end = DateTime.UtcNow + timeout;
+            while (true)
+            {
+                Looper.MainLooper.RunPending();
+                if (condition())
+                {
+                    return true;
+                }
+                if (DateTime.UtcNow >= end)
+                {
+                    return false;
+                }
+                Looper.MainLooper.RunFor(TimeSpan.FromMilliseconds(25));
+            }
+        }
+
+        /// <summary>Runs the loop until the screen stays the same for quiet (at most max).</summary>
+        public void Settle(TimeSpan quiet, TimeSpan max)
+        {
+            var end = DateTime.UtcNow + max;
+            var last = Screen();
+            var since = DateTime.UtcNow;
+            while (DateTime.UtcNow < end && DateTime.UtcNow - since < quiet)
+            {
+                Looper.MainLooper.RunFor(TimeSpan.FromMilliseconds(100));
+                var now = Screen();
+                if (now != last)
+                {
+                    last = now;
+                    since = DateTime.UtcNow;
+                }
+            }
+        }
+
+        /// <summary>Runs one typed command and answers what it printed.</summary>
+        public string Run(string command)
+        {
+            var parts = (command ?? string.Empty).Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0 || parts[0].StartsWith("#", StringComparison.Ordinal))
+            {
+                return string.Empty;
+            }
+            string result;
+            try
+            {
+                result = Execute(parts[0].ToLowerInvariant(), parts.Skip(1).ToArray());
+            }
+            catch (Exception e)
+            {
+                result = parts[0] + ": failed: " + e.GetType().Name + ": " + e.Message + "\n";
+                log.WriteLine(e);
+            }
+            Looper.MainLooper.RunPending();
+            return result;
+        }
+
+        string Execute(string verb, string[] args)
+        {
+            switch (verb)
+            {
+                case "screen":
+                    return Screen();
+                case "click":
+                    return Click(Arg(args, 0));
+                case "item":
+                    var list = Need<AdapterView>(Arg(args, 0));
+                    return list.PerformItemClick(Number(args, 1)) ? "item: clicked row " + args[1] + "\n" : "item: no item-click handler\n";
+                case "swipe":
+                    var pager = Need<View>(Arg(args, 0));
+                    var setter = pager.GetType().GetProperty("CurrentItem");
+                    if (setter == null)
+                    {
+                        return "swipe: " + args[0] + " is no ViewPager\n";
+                    }
+                    setter.SetValue(pager, Number(args, 1));
+                    return "swipe: page " + setter.GetValue(pager) + "\n";
+                case "back":
+                    var handled = Activities.Back();
+                    Looper.MainLooper.RunPending();
+                    return handled ? "back\n" : "back: not handled\n";
+                case "wait":
+                    RunFor(TimeSpan.FromSeconds(double.Parse(Arg(args, 0), CultureInfo.InvariantCulture)));
+                    return string.Empty;
+                case "quit":
+                    return string.Empty;
+                default:
+                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, back, wait <s>, quit)\n";
+            }
+        }
+
+        static string Arg(string[] args, int index)
+        {
+            if (index >= args.Length)
+            {
+                throw new ArgumentException("missing argument " + (index + 1));
+            }
+            return args[index];
+        }
+
+        static int Number(string[] args, int index)
+        {
+            return int.Parse(Arg(args, index), CultureInfo.InvariantCulture);
+        }
+
+        T Need<T>(string idName)
+            where T : View
+        {
+            var view = FindView(idName);
+            if (view == null)
+            {
+                throw new ArgumentException("no visible view with id " + idName);
+            }
+            if (!(view is T))
+            {
+                throw new ArgumentException(idName + " is a " + view.GetType().Name + ", not a " + typeof(T).Name);
+            }
+            return (T)view;
+        }
+
+        string Click(string idName)
+        {
+            var view = FindView(idName);
+            if (view != null)
+            {
+                return view.PerformClick() ? "click: " + idName + "\n" : "click: " + idName + " has no click handler\n";
+            }
+            var alert = Dialog.TopShowing as AlertDialog;
+            DialogButtonType button;
+            if (alert != null && Enum.TryParse(idName, true, out button))
+            {
+                alert.PerformButtonClick(button);
+                return "click: dialog button " + button + "\n";
+            }
+            var id = ResourceTable.Current.IdOf("id", idName);
+            var top = TopActivity;
+            if (id != 0 && top != null && top.PerformOptionsItemSelected(id))
+            {
+                return "click: menu item " + idName + "\n";
+            }
+            return "click: no visible view or menu item with id " + idName + "\n";
+        }
+
+        /// <summary>The first visible view with the id name (the showing dialog first, then the top activity).</summary>
+        public View FindView(string idName)
+        {
+            var id = ResourceTable.Current.IdOf("id", idName);
+            if (id == 0)
+            {
+                return null;
+            }
+            foreach (var root in Roots())
+            {
+                var found = Visible(root).FirstOrDefault(v => v.Id == id);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Every visible view under the root (the root first), the current ViewPager page only.</summary>
+        public static IEnumerable<View> Visible(View root)
+        {
+            if (root == null || root.Visibility != ViewStates.Visible)
+            {
+                yield break;
+            }
+            yield return root;
+            foreach (var child in ShownChildren(root))
+            {
+                foreach (var view in Visible(child))
+                {
+                    yield return view;
+                }
+            }
+        }
+
+        IEnumerable<View> Roots()
+        {
+            foreach (var dialog in Dialog.Showing.Reverse())
+            {
+                yield return dialog.Window.DecorView;
+            }
+            if (TopActivity != null)
+            {
+                yield return TopActivity.Window.DecorView;
+            }
+        }
+
+        static IEnumerable<View> ShownChildren(View view)
+        {
+            var group = view as ViewGroup;
+            if (group == null)
+            {
+                yield break;
+            }
+            var current = PagerCurrentItem(view);
+            // ViewPager keeps its neighbour pages as children too; its private InfoForChild tells which page a child is.
+            var infoForChild = current.HasValue ? view.GetType().GetMethod("InfoForChild", BindingFlags.Instance | BindingFlags.NonPublic) : null;
+            for (var i = 0; i < group.ChildCount; i++)
+            {
+                var child = group.GetChildAt(i);
+                if (infoForChild != null)
+                {
+                    var info = infoForChild.Invoke(view, new object[] { child });
+                    var position = info == null ? null : info.GetType().GetField("Position");
+                    if (position != null && !Equals(position.GetValue(info), current.Value))
+                    {
+                        continue;
+                    }
+                }
+                yield return child;
+            }
+        }
+
+        static int? PagerCurrentItem(View view)
+        {
+            var property = view.GetType().GetProperty("CurrentItem");
+            return view is ViewGroup && property != null && property.PropertyType == typeof(int) ? (int?)property.GetValue(view) : null;
+        }
+
+        /// <summary>The top activity's visible view tree (and any showing dialog): class, #id name, text.</summary>
+        public string Screen()
+        {
+            var text = new StringBuilder();
+            var top = TopActivity;
+            if (top == null)
+            {
+                return AllFinished ? "(the app has finished)\n" : "(no activity)\n";
+            }
+            text.Append("== ").Append(top.GetType().FullName).Append(" (").Append(top.State).Append(')');
+            if (top.ActionBar.IsShowing && !string.IsNullOrEmpty(top.Title))
+            {
+                text.Append(" title \"").Append(Short(top.Title)).Append('"');
+            }
+            text.AppendLine(" ==");
+            Dump(top.Window.DecorView, 0, text);
+            var menu = top.OptionsMenu;
+            for (var i = 0; menu != null && i < menu.Size(); i++)
+            {
+                var item = menu.GetItem(i);
+                if (item.IsVisible)
+                {
+                    text.Append("menu ").Append(IdName(item.ItemId) ?? item.ItemId.ToString(CultureInfo.InvariantCulture))
+                        .Append(" \"").Append(Short(item.TitleFormatted == null ? string.Empty : item.TitleFormatted.ToString())).AppendLine("\"");
+                }
+            }
+            foreach (var dialog in Dialog.Showing)
+            {
+                text.Append("== dialog ").Append(dialog.GetType().Name);
+                if (dialog.Title != null)
+                {
+                    text.Append(" \"").Append(Short(dialog.Title)).Append('"');
+                }
+                var alert = dialog as AlertDialog;
+                if (alert != null && alert.Message != null)
+                {
+                    text.Append(" message \"").Append(Short(alert.Message)).Append('"');
+                }
+                text.AppendLine(" ==");
+                Dump(dialog.Window.DecorView, 0, text);
+                foreach (DialogButtonType button in Enum.GetValues(typeof(DialogButtonType)))
+                {
+                    var view = alert == null ? null : alert.GetButton((int)button);
+                    if (view != null && !string.IsNullOrEmpty(view.Text))
+                    {
+                        text.Append("button ").Append(button.ToString().ToLowerInvariant()).Append(" \"").Append(Short(view.Text)).AppendLine("\"");
+                    }
+                }
+            }
+            return text.ToString();
+        }
+
+        static void Dump(View view, int depth, StringBuilder text)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+            {
+                return;
+            }
+            text.Append(' ', depth * 2).Append(view.GetType().Name);
+            var name = IdName(view.Id);
+            if (name != null)
+            {
+                text.Append(" #").Append(name);
+            }
+            var textView = view as TextView;
+            if (textView != null && !string.IsNullOrEmpty(textView.Text))
+            {
+                text.Append(" \"").Append(Short(textView.Text)).Append('"');
+            }
+            var checkable = view as CompoundButton;
+            if (checkable != null)
+            {
+                text.Append(checkable.Checked ? " [x]" : " [ ]");
+            }
+            var web = view as Android.Webkit.WebView;
+            if (web != null && web.Url != null)
+            {
+                text.Append(" url=").Append(web.Url);
+            }
+            var list = view as AdapterView;
+            if (list != null)
+            {
+                text.Append(" (").Append(list.Count).Append(" items)");
+            }
+            var page = PagerCurrentItem(view);
+            if (page.HasValue)
+            {
+                text.Append(" (page ").Append(page.Value).Append(')');
+            }
+            if (!view.Enabled)
+            {
+                text.Append(" (disabled)");
+            }
+            text.AppendLine();
+            foreach (var child in ShownChildren(view))
+            {
+                Dump(child, depth + 1, text);
+            }
+        }
+
+        static string IdName(int id)
+        {
+            string kind, name;
+            return id > 0 && ResourceTable.Current.TryGetName(id, out kind, out name) && kind == "id" ? name : null;
+        }
+
+        static string Short(string value)
+        {
+            value = value.Replace("\r", string.Empty).Replace("\n", "\\n");
+            return value.Length > 100 ? value.Substring(0, 97) + "..." : value;
+        }
+
+        public void Dispose()
+        {
+            if (Server != null)
+            {
+                Server.Dispose();
+                Server = null;
+            }
+            Looper.UnhandledException = null;
+            if (ownDataDir && DataDir != null)
+            {
+                try
+                {
+                    Directory.Delete(DataDir, true);
+                }
+                catch (Exception)
+                {
+                    // Files the app still holds (e.g. an open database) stay in the temp folder.
+                }
+            }
+        }
+    }
+}
