@@ -207,6 +207,7 @@ namespace Evtevel.Core.Services
                     }
 
 
+                    IsInit = true;
                     return true;
                 }
                 catch (Exception ex)

@@ -99,6 +99,7 @@ namespace Evtevel.Core.Services
 
             sw.Stop();
 
+            IsInit = true;
             return true;
         }
 

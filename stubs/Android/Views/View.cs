@@ -1352,7 +1352,7 @@ namespace Android.Views
             }, delay);
         }
 
-        /// <summary>Measures the root at the screen size, lays it out and fires global-layout listeners.</summary>
+        /// <summary>Measures the root at the screen size, lays it out, fires global-layout listeners and draws it.</summary>
         public static void Run(View root)
         {
             var width = View.MeasureSpec.MakeMeasureSpec(ScreenWidth, MeasureSpecMode.Exactly);
@@ -1360,6 +1360,8 @@ namespace Android.Views
             root.Measure(width, height);
             root.Layout(0, 0, root.MeasuredWidth, root.MeasuredHeight);
             root.ViewTreeObserver.DispatchOnGlobalLayout();
+            // A draw pass follows, as on a device; the canvas draws nothing.
+            root.Draw(new Canvas());
         }
     }
 }

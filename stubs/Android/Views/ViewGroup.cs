@@ -589,10 +589,19 @@ namespace Android.Views
 
         protected override void DispatchDraw(Canvas canvas)
         {
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Visible)
+                {
+                    DrawChild(canvas, child, Android.OS.SystemClock.UptimeMillis());
+                }
+            }
         }
 
         protected virtual bool DrawChild(Canvas canvas, View child, long drawingTime)
         {
+            child.Draw(canvas);
             return false;
         }
 
