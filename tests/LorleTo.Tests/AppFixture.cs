@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Xunit;
+
+namespace LorleTo.Tests
+{
+    /// <summary>
+    /// Starts the app once through the Android host against the content server with the sample data,
+    /// on a thread of its own that keeps the main loop running; tests run their steps on that thread.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        private readonly BlockingCollection<Action> _work = new BlockingCollection<Action>();
+        private readonly Thread _main;
+        private readonly ManualResetEventSlim _started = new ManualResetEventSlim();
+        private Exception _startError;
+
+        public AppFixture()
+        {
+            _main = new Thread(Loop) { IsBackground = true, Name = "app main" };
+            _main.Start();
+            _started.Wait();
+            if (_startError != null)
+            {
+                throw new InvalidOperationException("The app did not start", _startError);
+            }
+        }
+
+        public AndroidHost.AndroidHost Host { get; private set; }
+
+        public static string SampleData
+        {
+            get
+            {
+                var root = typeof(AppFixture).Assembly.GetCustomAttributes(typeof(AssemblyMetadataAttribute), false)
+                    .Cast<AssemblyMetadataAttribute>().First(a => a.Key == "RepoRoot").Value;
+                return Path.GetFullPath(Path.Combine(root, "stubs", "ContentServer", "sample"));
+            }
+        }
+
+        /// <summary>Runs the step on the app's main thread and hands back its result.</summary>
+        public T OnMain<T>(Func<AndroidHost.AndroidHost, T> step)
+        {
+            T result = default(T);
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                _work.Add(() =>
+                {
+                    try
+                    {
+                        result = step(Host);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (error != null)
+            {
+                throw new InvalidOperationException(error.Message, error);
+            }
+            return result;
+        }
+
+        private void Loop()
+        {
+            try
+            {
+                Host = new AndroidHost.AndroidHost();
+                Host.Start(new AndroidHost.HostOptions { ContentData = SampleData, StartTimeout = TimeSpan.FromSeconds(60) });
+            }
+            catch (Exception e)
+            {
+                _startError = e;
+            }
+            _started.Set();
+            while (!_work.IsCompleted)
+            {
+                Action step;
+                if (_work.TryTake(out step, 10))
+                {
+                    step();
+                }
+                else if (Host != null)
+                {
+                    Host.RunFor(TimeSpan.FromMilliseconds(10));
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            _work.CompleteAdding();
+            _main.Join(TimeSpan.FromSeconds(10));
+            if (Host != null)
+            {
+                Host.Dispose();
+            }
+        }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+    }
+}

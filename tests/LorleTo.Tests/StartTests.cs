@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using Cirrious.CrossCore;
+using Evtevel.Core;
+using Evtevel.Core.Services;
+using Evtevel.Plugins.Analytics;
+using Xunit;
+
+namespace LorleTo.Tests
+{
+    [Collection("app")]
+    public class StartTests
+    {
+        private readonly AppFixture _app;
+
+        public StartTests(AppFixture app)
+        {
+            _app = app;
+        }
+
+        [Fact]
+        public void EveryRegisteredServiceResolvesToItsClassWithItsDependencies()
+        {
+            var resolved = _app.OnMain(host => new object[]
+            {
+                Mvx.Resolve<IContentService>(), Mvx.Resolve<IChannelManagementService>(), Mvx.Resolve<IDataService>(),
+                Mvx.Resolve<IServerService>(), Mvx.Resolve<ISynolorService>(), Mvx.Resolve<IEventCollectionService>(),
+                Mvx.Resolve<IArticleService>(), Mvx.Resolve<IWidgetService>(), Mvx.Resolve<IGalleryService>(),
+                Mvx.Resolve<IAdsService>(), Mvx.Resolve<ISyndicationService>(), Mvx.Resolve<IAnnotationsService>(),
+                Mvx.Resolve<IUserService>(), Mvx.Resolve<IPaywallService>(), Mvx.Resolve<IAccountInfoService>(),
+                Mvx.Resolve<IInAppMessagesService>(), Mvx.Resolve<ILocationService>(), Mvx.Resolve<IInAppBillingService>(),
+                Mvx.Resolve<IConnectivityService>(), Mvx.Resolve<IToolTipService>(), Mvx.Resolve<IPushNotificationService>(),
+                Mvx.Resolve<IDataPointsService>(), Mvx.Resolve<IThirdPartySDKPasiveActivationService>(),
+                Mvx.Resolve<ICampaignService>(), Mvx.Resolve<IFactoryService>(), Mvx.Resolve<IAnalyticsTrackingService>()
+            });
+
+            Assert.Equal(new[]
+            {
+                "ContentService", "ChannelManagementService", "DataService", "ServerService", "SynolorService",
+                "EventCollectionService", "ArticleService", "WidgetService", "GalleriesService", "AdsService",
+                "SyndicationService", "AnnotationsClientService", "UserService", "PaywallService", "AccountInfoService",
+                "InAppMessagesService", "LocationService", "InAppBillingService", "ConnectivityService", "ToolTipService",
+                "PushNotificationService", "DataPointsService", "ThirdPartySDKPasiveActivationService", "CampaignsService",
+                "FactoryService", "ProvidersTrackingService"
+            }, resolved.Select(service => service.GetType().Name));
+        }
+    }
+}
