@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Cheesebaron.MvxPlugins.Settings.Attributes;
 using Cheesebaron.MvxPlugins.Settings.Interfaces;
 using Evtevel.Core.Utils;
 using Evtevel.Plugin.Device;

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Cheesebaron.MvxPlugins.Settings.Interfaces;
 using Cirrious.MvvmCross.Plugins.Messenger;
-using Cirrious.MvvmCross.ValueConverters;
 using Cirrious.MvvmCross.ViewModels;
 using Newtonsoft.Json;
 using PCL.Net4;

@@ -20,7 +20,6 @@ using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using Cirrious.CrossCore.Droid.Views;
-using Cirrious.CrossCore.UI;
 using Object = Java.Lang.Object;
 using LorleTo.AppLayer;
 using LorleTo.Views;

@@ -21,13 +21,6 @@ namespace Cheesebaron.MvxPlugins.Settings.Interfaces
     }
 }
 
-namespace Cheesebaron.MvxPlugins.Settings.Attributes
-{
-    internal static class SettingsAttributesNamespace
-    {
-    }
-}
-
 namespace Cheesebaron.MvxPlugins.Settings
 {
     using Cheesebaron.MvxPlugins.Settings.Interfaces;

@@ -44,20 +44,6 @@ namespace Cirrious.CrossCore.Droid
     }
 }
 
-namespace Cirrious.CrossCore.Droid.Interfaces
-{
-    internal static class MvxDroidInterfacesNamespace
-    {
-    }
-}
-
-namespace Cirrious.CrossCore.Droid.Converters
-{
-    internal static class MvxDroidConvertersNamespace
-    {
-    }
-}
-
 namespace Cirrious.CrossCore.Droid.Platform
 {
     public interface IMvxAndroidGlobals

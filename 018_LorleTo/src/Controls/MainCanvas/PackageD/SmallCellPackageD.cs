@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using Cirrious.CrossCore.Droid;
-using Cirrious.CrossCore.Droid.Interfaces;
 using Evtevel.Core.ViewModels;
 using LorleTo.Utilities;
 using Evtevel.Plugin.FontsManager;

@@ -1,7 +1,6 @@
 using System;
 
 using Cirrious.MvvmCross.ViewModels;
-using Cirrious.CrossCore.Droid.Converters;
 using LorleTo.Utilities;
 using Evtevel.Core.Models;
 using Evtevel.Core.ViewModels;
