@@ -118,7 +118,6 @@ namespace AndroidHost
             ActivityHost.Current = activities;
             Application = ActivityHost.CreateApplication(AppAssembly);
             activities.Launch(LauncherType);
-            Looper.MainLooper.RunPending();
             if (WaitUntil(() => AllFinished || (TopActivity != null && TopActivity.GetType() != LauncherType), options.StartTimeout))
             {
                 Settle(TimeSpan.FromSeconds(1), options.StartTimeout);
@@ -162,42 +161,59 @@ namespace AndroidHost
         /// <summary>Runs the main loop in real time for the span.</summary>
         public void RunFor(TimeSpan span)
         {
-            Looper.MainLooper.RunFor(span);
+            Pump(() => false, span);
         }
 
         /// <summary>Runs the main loop until the condition holds (checked between work items) or the timeout passes.</summary>
         public bool WaitUntil(Func<bool> condition, TimeSpan timeout)
         {
-            var end = DateTime.UtcNow + timeout;
-            while (true)
-            {
-                Looper.MainLooper.RunPending();
-                if (condition())
-                {
-                    return true;
-                }
-                if (DateTime.UtcNow >= end)
-                {
-                    return false;
-                }
-                Looper.MainLooper.RunFor(TimeSpan.FromMilliseconds(25));
-            }
+            return Pump(condition, timeout);
         }
 
         /// <summary>Runs the loop until the screen stays the same for quiet (at most max).</summary>
         public void Settle(TimeSpan quiet, TimeSpan max)
         {
-            var end = DateTime.UtcNow + max;
             var last = Screen();
             var since = DateTime.UtcNow;
-            while (DateTime.UtcNow < end && DateTime.UtcNow - since < quiet)
+            var checkedAt = DateTime.UtcNow;
+            Pump(() =>
             {
-                Looper.MainLooper.RunFor(TimeSpan.FromMilliseconds(100));
+                if (DateTime.UtcNow - checkedAt < TimeSpan.FromMilliseconds(100))
+                {
+                    return false;
+                }
+                checkedAt = DateTime.UtcNow;
                 var now = Screen();
                 if (now != last)
                 {
                     last = now;
                     since = DateTime.UtcNow;
+                }
+                return DateTime.UtcNow - since >= quiet;
+            }, max);
+        }
+
+        /// <summary>The main loop: runs due work until until() holds or the span has passed (layout and draw passes are posted work of the Android stand-in).</summary>
+        static bool Pump(Func<bool> until, TimeSpan span)
+        {
+            var looper = Looper.MainLooper;
+            var end = SystemClock.UptimeMillis() + (long)span.TotalMilliseconds;
+            while (true)
+            {
+                looper.RunPending();
+                if (until())
+                {
+                    return true;
+                }
+                var now = SystemClock.UptimeMillis();
+                if (now >= end)
+                {
+                    return false;
+                }
+                var wait = Math.Min(Math.Min(end, looper.NextDue ?? long.MaxValue) - now, 25);
+                if (wait > 0)
+                {
+                    System.Threading.Thread.Sleep((int)wait);
                 }
             }
         }
@@ -220,7 +236,7 @@ namespace AndroidHost
                 result = parts[0] + ": failed: " + e.GetType().Name + ": " + e.Message + "\n";
                 log.WriteLine(e);
             }
-            Looper.MainLooper.RunPending();
+            Pump(() => false, TimeSpan.Zero);
             return result;
         }
 
@@ -233,8 +249,7 @@ namespace AndroidHost
                 case "click":
                     return Click(Arg(args, 0));
                 case "item":
-                    var list = Need<AdapterView>(Arg(args, 0));
-                    return list.PerformItemClick(Number(args, 1)) ? "item: clicked row " + args[1] + "\n" : "item: no item-click handler\n";
+                    return Item(Need<AdapterView>(Arg(args, 0)), Number(args, 1));
                 case "swipe":
                     var pager = Need<View>(Arg(args, 0));
                     var setter = pager.GetType().GetProperty("CurrentItem");
@@ -246,7 +261,6 @@ namespace AndroidHost
                     return "swipe: page " + setter.GetValue(pager) + "\n";
                 case "back":
                     var handled = Activities.Back();
-                    Looper.MainLooper.RunPending();
                     return handled ? "back\n" : "back: not handled\n";
                 case "wait":
                     RunFor(TimeSpan.FromSeconds(double.Parse(Arg(args, 0), CultureInfo.InvariantCulture)));
@@ -285,6 +299,32 @@ namespace AndroidHost
                 throw new ArgumentException(idName + " is a " + view.GetType().Name + ", not a " + typeof(T).Name);
             }
             return (T)view;
+        }
+
+        /// <summary>A tap on a row: the list's item click, else the row's outermost view with a click handler (rows bound with "Click ...").</summary>
+        static string Item(AdapterView list, int position)
+        {
+            if (list.PerformItemClick(position))
+            {
+                return "item: clicked row " + position + "\n";
+            }
+            var row = list.GetChildAt(position - list.FirstVisiblePosition);
+            var level = new List<View>();
+            if (row != null)
+            {
+                level.Add(row);
+            }
+            while (level.Count > 0)
+            {
+                var target = level.FirstOrDefault(v => v.HasOnClickListeners && v.Visibility == ViewStates.Visible);
+                if (target != null)
+                {
+                    target.PerformClick();
+                    return "item: clicked row " + position + " (" + target.GetType().Name + (IdName(target.Id) == null ? string.Empty : " #" + IdName(target.Id)) + ")\n";
+                }
+                level = level.SelectMany(ShownChildren).ToList();
+            }
+            return row == null ? "item: row " + position + " is not built\n" : "item: row " + position + " has no click handler\n";
         }
 
         string Click(string idName)
@@ -367,7 +407,11 @@ namespace AndroidHost
             }
             var current = PagerCurrentItem(view);
             // ViewPager keeps its neighbour pages as children too; its private InfoForChild tells which page a child is.
-            var infoForChild = current.HasValue ? view.GetType().GetMethod("InfoForChild", BindingFlags.Instance | BindingFlags.NonPublic) : null;
+            MethodInfo infoForChild = null;
+            for (var type = view.GetType(); current.HasValue && infoForChild == null && type != null; type = type.BaseType)
+            {
+                infoForChild = type.GetMethod("InfoForChild", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            }
             for (var i = 0; i < group.ChildCount; i++)
             {
                 var child = group.GetChildAt(i);
@@ -400,7 +444,7 @@ namespace AndroidHost
                 return AllFinished ? "(the app has finished)\n" : "(no activity)\n";
             }
             text.Append("== ").Append(top.GetType().FullName).Append(" (").Append(top.State).Append(')');
-            if (top.ActionBar.IsShowing && !string.IsNullOrEmpty(top.Title))
+            if (!string.IsNullOrEmpty(top.Title))
             {
                 text.Append(" title \"").Append(Short(top.Title)).Append('"');
             }
@@ -477,7 +521,9 @@ namespace AndroidHost
             var page = PagerCurrentItem(view);
             if (page.HasValue)
             {
-                text.Append(" (page ").Append(page.Value).Append(')');
+                var adapter = view.GetType().GetProperty("Adapter").GetValue(view);
+                var count = adapter == null ? null : adapter.GetType().GetProperty("Count");
+                text.Append(" (page ").Append(page.Value).Append(" of ").Append(count == null ? 0 : count.GetValue(adapter)).Append(')');
             }
             if (!view.Enabled)
             {

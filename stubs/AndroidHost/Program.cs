@@ -58,7 +58,15 @@ Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-n
 
             using (var host = new AndroidHost())
             {
-                host.Start(options);
+                try
+                {
+                    host.Start(options);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("host: the app did not start: " + e);
+                    return 1;
+                }
                 if (host.Server != null)
                 {
                     Console.WriteLine("host: content server at " + host.Server.BaseUrl);

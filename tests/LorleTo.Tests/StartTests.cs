@@ -19,6 +19,20 @@ namespace LorleTo.Tests
         }
 
         [Fact]
+        public void StartShowsTheFirstChannelsArticleTitlesOnTheMainCanvas()
+        {
+            var screen = _app.OnMain(host =>
+            {
+                host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), TimeSpan.FromSeconds(30));
+                return host.TopActivity.GetType().Name + "\n" + host.Screen();
+            });
+
+            Assert.StartsWith("MainCanvasView", screen);
+            Assert.Contains("Storm closes the coast road", screen);
+            Assert.Contains("Council agrees new bus timetable", screen);
+        }
+
+        [Fact]
         public void EveryRegisteredServiceResolvesToItsClassWithItsDependencies()
         {
             var resolved = _app.OnMain(host => new object[]

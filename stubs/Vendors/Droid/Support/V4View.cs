@@ -302,11 +302,12 @@ namespace Android.Support.V4.View
 
         /// <summary>
         /// Keeps the pages from current-1 to current+1: destroys the others, instantiates the missing
-        /// ones and names the current page primary.
+        /// ones and names the current page primary. As on a device, nothing happens while the pager
+        /// is not attached to a window (no window token); measuring populates it once attached.
         /// </summary>
         void Populate(int newCurrentItem)
         {
-            if (_adapter == null)
+            if (_adapter == null || WindowToken == null)
             {
                 return;
             }
@@ -408,6 +409,7 @@ namespace Android.Support.V4.View
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             SetMeasuredDimension(GetDefaultSize(0, widthMeasureSpec), GetDefaultSize(0, heightMeasureSpec));
+            Populate(_currentItem);
             var childWidth = Math.Max(0, MeasuredWidth - PaddingLeft - PaddingRight);
             var childHeight = Math.Max(0, MeasuredHeight - PaddingTop - PaddingBottom);
             var widthSpec = MeasureSpec.MakeMeasureSpec(childWidth, MeasureSpecMode.Exactly);
