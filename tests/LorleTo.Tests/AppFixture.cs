@@ -42,6 +42,20 @@ namespace LorleTo.Tests
             }
         }
 
+        /// <summary>Goes back until the main canvas is on top again, so each test starts from there.</summary>
+        public void Home()
+        {
+            OnMain(host =>
+            {
+                for (int i = 0; i < 10 && host.TopActivity != null && host.TopActivity.GetType().Name != "MainCanvasView"; i++)
+                {
+                    host.Run("back");
+                    host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                }
+                return host.TopActivity;
+            });
+        }
+
         /// <summary>Runs the step on the app's main thread and hands back its result.</summary>
         public T OnMain<T>(Func<AndroidHost.AndroidHost, T> step)
         {
