@@ -22,7 +22,6 @@ namespace LocalContent
     /// </summary>
     public sealed class ContentServer : IDisposable
     {
-        private static readonly Regex ContentTypeAssembly = new Regex("(\"\\$type\"\\s*:\\s*\"Synolor\\.Content\\.[A-Za-z0-9_.+]+)\\s*,\\s*Synolor\\.Content\"");
 
         private readonly DataFolder _data;
         private readonly TextWriter _log;
@@ -74,14 +73,6 @@ namespace LocalContent
         {
             get { return _data.Root; }
         }
-
-        /// <summary>
-        /// When set, "$type" names "Synolor.Content.X, Synolor.Content" in served channels and
-        /// items are given this assembly name instead (for a build whose 019 assembly has another
-        /// name). When null, an in-process server uses the name of the loaded assembly that
-        /// defines Synolor.Content.DomainElements.Article, if any.
-        /// </summary>
-        public string ContentAssemblyName { get; set; }
 
         /// <summary>
         /// Devices, tokens, statistics pings, purchases and push registrations seen so far.
@@ -226,42 +217,6 @@ namespace LocalContent
         internal DataFolder Data
         {
             get { return _data; }
-        }
-
-        /// <summary>
-        /// Gives the "$type" names of Synolor.Content types the assembly name this process
-        /// knows them by: ContentAssemblyName when set, else (in-process) the loaded assembly that
-        /// defines Synolor.Content.DomainElements.Article, else they stay as written.
-        /// </summary>
-        internal string FixContentTypes(string json)
-        {
-            var assemblyName = ContentAssemblyName ?? LoadedContentAssemblyName();
-            if (string.IsNullOrEmpty(assemblyName) || assemblyName == "Synolor.Content" || json == null)
-            {
-                return json;
-            }
-
-            return ContentTypeAssembly.Replace(json, "$1, " + assemblyName + "\"");
-        }
-
-        private static string LoadedContentAssemblyName()
-        {
-            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                try
-                {
-                    if (assembly.GetType("Synolor.Content.DomainElements.Article", false) != null)
-                    {
-                        return assembly.GetName().Name;
-                    }
-                }
-                catch (Exception)
-                {
-                    // A dynamic or unloadable assembly: not the one.
-                }
-            }
-
-            return null;
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using System.Threading;
 namespace LocalContent
 {
     /// <summary>
-    /// Console start: ContentServer --port N --data DIR [--content-assembly NAME].
+    /// Console start: ContentServer --port N --data DIR.
     /// Runs until Ctrl+C, or until standard input closes when started with --stdin.
     /// </summary>
     public static class Program
@@ -15,7 +15,6 @@ namespace LocalContent
         {
             int port = 8085;
             string data = null;
-            string contentAssembly = null;
             bool untilStdinCloses = false;
 
             for (int i = 0; i < args.Length; i++)
@@ -28,15 +27,12 @@ namespace LocalContent
                     case "--data":
                         data = args[++i];
                         break;
-                    case "--content-assembly":
-                        contentAssembly = args[++i];
-                        break;
                     case "--stdin":
                         untilStdinCloses = true;
                         break;
                     case "-h":
                     case "--help":
-                        Console.WriteLine("ContentServer --port N --data DIR [--content-assembly NAME] [--stdin]");
+                        Console.WriteLine("ContentServer --port N --data DIR [--stdin]");
                         return 0;
                     default:
                         Console.Error.WriteLine("Unknown argument: " + args[i]);
@@ -57,7 +53,6 @@ namespace LocalContent
 
             using (var server = new ContentServer(data, port, Console.Out))
             {
-                server.ContentAssemblyName = contentAssembly;
                 server.Start();
                 Console.WriteLine("ContentServer serving " + Path.GetFullPath(data) + " at " + server.BaseUrl);
                 Console.WriteLine("Server list: " + server.ServerListUrl);

@@ -28,7 +28,7 @@ namespace LocalContent
 
             if (string.Equals(name, AllChannelsFile, StringComparison.OrdinalIgnoreCase) && !_data.Exists(name))
             {
-                return ContentServer.Reply.Json(_server.FixContentTypes(DataFolder.Compact(ComputeAllChannels())));
+                return ContentServer.Reply.Json(DataFolder.Compact(ComputeAllChannels()));
             }
 
             return CdnFile(name);
@@ -160,7 +160,7 @@ namespace LocalContent
                 return ContentServer.Reply.NotFound("item " + id);
             }
 
-            return ContentServer.Reply.Json(_server.FixContentTypes(DataFolder.Compact(item)));
+            return ContentServer.Reply.Json(DataFolder.Compact(item));
         }
 
         /// <summary>

@@ -304,7 +304,7 @@ namespace LocalContent
             switch (extension)
             {
                 case ".json":
-                    var text = _server.FixContentTypes(_data.ReadText(relativePath, _baseUrl));
+                    var text = _data.ReadText(relativePath, _baseUrl);
                     try
                     {
                         return ContentServer.Reply.Json(DataFolder.ParseJson(text));
