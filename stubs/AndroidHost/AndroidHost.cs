@@ -257,9 +257,22 @@ namespace AndroidHost
                     {
                         return "swipe: " + args[0] + " is no ViewPager\n";
                     }
-                    setter.SetValue(pager, Number(args, 1));
+                    // A user's swipe: one sideways drag a page, until the pager shows the page asked for.
+                    var target = Number(args, 1);
+                    for (int step = 0; step < 20 && (int)setter.GetValue(pager) != target; step++)
+                    {
+                        Drag(pager, (int)setter.GetValue(pager) < target ? -1 : 1);
+                        Settle(TimeSpan.FromMilliseconds(200), TimeSpan.FromSeconds(3));
+                    }
                     return "swipe: page " + setter.GetValue(pager) + "\n";
                 case "back":
+                    // A focusable popup takes the back key first and closes.
+                    var popup = ShowingPopups().LastOrDefault(p => p.Focusable);
+                    if (popup != null)
+                    {
+                        popup.Dismiss();
+                        return "back: popup closed\n";
+                    }
                     var handled = Activities.Back();
                     return handled ? "back\n" : "back: not handled\n";
                 case "wait":
@@ -270,6 +283,17 @@ namespace AndroidHost
                 default:
                     return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, back, wait <s>, quit)\n";
             }
+        }
+
+        /// <summary>A finger dragged across most of the view's width (direction -1: to the left, the next page).</summary>
+        static void Drag(View view, int direction)
+        {
+            float y = view.Height / 2f, from = view.Width / 2f, to = from + direction * view.Width * 0.6f;
+            var time = SystemClock.UptimeMillis();
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, from, y, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 10, MotionEventActions.Move, from + direction * 20, y, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 20, MotionEventActions.Move, to, y, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 30, MotionEventActions.Up, to, y, 0));
         }
 
         static string Arg(string[] args, int index)
@@ -388,6 +412,10 @@ namespace AndroidHost
 
         IEnumerable<View> Roots()
         {
+            foreach (var popup in ShowingPopups().Reverse())
+            {
+                yield return popup.ContentView;
+            }
             foreach (var dialog in Dialog.Showing.Reverse())
             {
                 yield return dialog.Window.DecorView;
@@ -395,6 +423,14 @@ namespace AndroidHost
             if (TopActivity != null)
             {
                 yield return TopActivity.Window.DecorView;
+            }
+        }
+
+        static PopupWindow[] ShowingPopups()
+        {
+            lock (PopupWindow.Showing)
+            {
+                return PopupWindow.Showing.Where(p => p.ContentView != null).ToArray();
             }
         }
 
@@ -459,6 +495,11 @@ namespace AndroidHost
                     text.Append("menu ").Append(IdName(item.ItemId) ?? item.ItemId.ToString(CultureInfo.InvariantCulture))
                         .Append(" \"").Append(Short(item.TitleFormatted == null ? string.Empty : item.TitleFormatted.ToString())).AppendLine("\"");
                 }
+            }
+            foreach (var popup in ShowingPopups())
+            {
+                text.AppendLine("== popup ==");
+                Dump(popup.ContentView, 0, text);
             }
             foreach (var dialog in Dialog.Showing)
             {
@@ -558,14 +599,25 @@ namespace AndroidHost
             Looper.UnhandledException = null;
             if (ownDataDir && DataDir != null)
             {
-                try
+                // Background work of the app may still write there; try again when the process ends.
+                var folder = DataDir;
+                DeleteFolder(folder);
+                AppDomain.CurrentDomain.ProcessExit += (sender, args) => DeleteFolder(folder);
+            }
+        }
+
+        static void DeleteFolder(string folder)
+        {
+            try
+            {
+                if (Directory.Exists(folder))
                 {
-                    Directory.Delete(DataDir, true);
+                    Directory.Delete(folder, true);
                 }
-                catch (Exception)
-                {
-                    // Files the app still holds (e.g. an open database) stay in the temp folder.
-                }
+            }
+            catch (Exception)
+            {
+                // Files the app still holds stay in the temp folder.
             }
         }
     }

@@ -33,6 +33,24 @@ namespace LorleTo.Tests
         }
 
         [Fact]
+        public void SwipingTheCanvasShowsTheNextChannelWithItsArticles()
+        {
+            _app.Home();
+            var screen = _app.OnMain(host =>
+            {
+                host.Run("swipe channelListViewPager 2");
+                host.WaitUntil(() => host.Screen().Contains("Bakery chain opens third shop"), TimeSpan.FromSeconds(20));
+                var shown = host.Screen();
+                host.Run("swipe channelListViewPager 1");
+                return shown;
+            });
+
+            Assert.Contains("\"Business\"", screen);
+            Assert.Contains("Bakery chain opens third shop", screen);
+            Assert.DoesNotContain("Storm closes the coast road", screen);
+        }
+
+        [Fact]
         public void EveryRegisteredServiceResolvesToItsClassWithItsDependencies()
         {
             var resolved = _app.OnMain(host => new object[]
