@@ -110,7 +110,9 @@ namespace Evtevel.Core
                 
                 InitFactoryService(factoryService, isInit);
                                
-               ShowViewModel<MainCanvasViewModel>();
+               // The parameter dictionary (e.g. a deep link's method, scheme and aid) reaches the
+               // main canvas: InitFromBundle when it is created, OnNewIntent when it is running.
+               ShowViewModel<MainCanvasViewModel>(hint as Dictionary<string, string>);
             }
             
         }

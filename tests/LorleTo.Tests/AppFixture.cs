@@ -32,6 +32,9 @@ namespace LorleTo.Tests
 
         public AndroidHost.AndroidHost Host { get; private set; }
 
+        /// <summary>This run's copy of the sample data, which the content server serves and tests may change.</summary>
+        public string DataFolder { get; private set; }
+
         public static string SampleData
         {
             get
@@ -88,8 +91,15 @@ namespace LorleTo.Tests
         {
             try
             {
+                DataFolder = Path.Combine(Path.GetTempPath(), "lorleto-tests-" + Guid.NewGuid().ToString("N"));
+                foreach (var file in Directory.GetFiles(SampleData, "*", SearchOption.AllDirectories))
+                {
+                    var copy = Path.Combine(DataFolder, Path.GetRelativePath(SampleData, file));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file, copy);
+                }
                 Host = new AndroidHost.AndroidHost();
-                Host.Start(new AndroidHost.HostOptions { ContentData = SampleData, StartTimeout = TimeSpan.FromSeconds(60) });
+                Host.Start(new AndroidHost.HostOptions { ContentData = DataFolder, StartTimeout = TimeSpan.FromSeconds(60) });
             }
             catch (Exception e)
             {
@@ -117,6 +127,10 @@ namespace LorleTo.Tests
             if (Host != null)
             {
                 Host.Dispose();
+            }
+            if (DataFolder != null)
+            {
+                Directory.Delete(DataFolder, true);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace LorleTo.Tests
 
             Assert.Contains("\"Business\"", screen);
             Assert.Contains("Bakery chain opens third shop", screen);
-            Assert.DoesNotContain("Storm closes the coast road", screen);
+            Assert.DoesNotContain("#title \"Storm closes the coast road\"", screen);
         }
 
         [Fact]

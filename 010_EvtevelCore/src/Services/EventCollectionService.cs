@@ -373,7 +373,17 @@ namespace Evtevel.Core.Services
 			foreach (string currUrl in GetMyIpUrls)
 			{
 				Logger.Info("GetIp: Getting ip from " + currUrl);
-				var response = await _restService.GetStringAsync(new Uri(currUrl)).ConfigureAwait(false);
+				string response;
+				try
+				{
+					response = await _restService.GetStringAsync(new Uri(currUrl)).ConfigureAwait(false);
+				}
+				catch (Exception ex)
+				{
+					// The IP is optional: a lookup that fails (offline) counts as no match.
+					Logger.Info("GetIp: no response from " + currUrl + ": " + ex.Message);
+					continue;
+				}
 				Logger.Info("GetIp: response: " + response);
 
 				// Each octet must have 2 or 3 digits, so an address containing a one-digit octet

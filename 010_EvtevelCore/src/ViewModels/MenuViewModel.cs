@@ -638,7 +638,7 @@ namespace Evtevel.Core.ViewModels
 
 		/// <summary>
 		/// The order matters. Bookmarks and attributes are set first, because the menu layout
-		/// depends on them. Marketplace items are loaded before channels, so the Channels setter is
+		/// depends on them. Marketplace items and widgets are loaded before channels, so the Channels setter is
 		/// able to build the menu. The forced build covers the case where either list is still
 		/// null.
 		/// </summary>
@@ -649,8 +649,8 @@ namespace Evtevel.Core.ViewModels
 				EnableBookmarks = Services.AccountInfoService.AccountInfo.EnableBookmarks;
 				ApplicationAttributes = Services.SynolorService.ApplicationAttributes;
 				InitMarketplaceItems();
-				InitChannels();
 				InitWidgets();
+				InitChannels();
 				BuildMenu(true);
                 UpdateSubscriptionState(_factoryService.InAppBillingService.IsSubscribed);
                 LoadMenuInfoFromServer();

@@ -1376,6 +1376,7 @@ namespace LorleTo.Views
             switch (ViewModel.ToolTip.TipsType)
             {
                 case ToolTipsTypes.BOOKMARKS:
+                case ToolTipsTypes.HowToReadBookMarked:
                     var tipsView = new CustomBubbleToolTip(this, ViewModel);
                     var size = Resources.GetDimensionPixelSize(Resource.Dimension.manual_popup_text_size_small);
                     var padding = Resources.GetDimensionPixelSize(Resource.Dimension.manual_popup_padding);
@@ -1384,6 +1385,7 @@ namespace LorleTo.Views
                     break;
 
                 case ToolTipsTypes.NOTIFICATIONS_CENTER:
+                case ToolTipsTypes.HowToReadPushNotification:
                     var notificationsTipsView = new CustomBubbleToolTip(this, ViewModel);
                     var notificationSize = Resources.GetDimensionPixelSize(Resource.Dimension.manual_popup_text_size_small);
                     var notificationPadding = Resources.GetDimensionPixelSize(Resource.Dimension.manual_popup_padding);
@@ -1392,12 +1394,14 @@ namespace LorleTo.Views
                     break;
 
                 case ToolTipsTypes.SHOW_CHANNELS:
+                case ToolTipsTypes.HowToSwipe:
                     var fullScreenTips = new CustomFullScreenToolTip(this, ViewModel);
                     fullScreenTips.BuildSwipeToolTip();
                     fullScreenTips.Show();
                     break;
 
                 case ToolTipsTypes.EXIT_BOOKMARKS:
+                case ToolTipsTypes.HowToSwipeBookmarkChannel:
                     var swipeInBookmarksTips = new CustomFullScreenToolTip(this, ViewModel);
                     swipeInBookmarksTips.BuildSwipeInBookmarksToolTip();
                     swipeInBookmarksTips.Show();

@@ -1080,7 +1080,7 @@ namespace LorleTo.Views
 
             if (e.PropertyName.Equals("ToolTip"))
             {
-                if (ViewModel.ToolTip.TipsType == ToolTipsTypes.BookmarkToolTip && ViewModel.EnableBookmarks)
+                if ((ViewModel.ToolTip.TipsType == ToolTipsTypes.BookmarkToolTip || ViewModel.ToolTip.TipsType == ToolTipsTypes.HowToBookMark) && ViewModel.EnableBookmarks)
                     BookmarkToolTip();
             }
         }

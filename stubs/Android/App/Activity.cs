@@ -696,6 +696,33 @@ namespace Android.App
                 OnPrepareOptionsMenu(menu);
             }
             optionsMenu = menu;
+            ShowActionItems(menu);
+        }
+
+        /// <summary>As the action bar does: the visible items shown as actions appear there by their action views.</summary>
+        void ShowActionItems(MenuImpl menu)
+        {
+            var row = Window.ActionItemsContainer;
+            row.RemoveAllViews();
+            for (var i = 0; i < menu.Size(); i++)
+            {
+                var item = menu.GetItem(i) as MenuItemImpl;
+                if (item == null || !item.IsVisible || (item.ShowAsActionFlags & (ShowAsAction.Always | ShowAsAction.IfRoom)) == 0)
+                {
+                    continue;
+                }
+                var view = item.ActionView;
+                if (view == null)
+                {
+                    continue;
+                }
+                if (view.Parent is ViewGroup parent)
+                {
+                    parent.RemoveView(view);
+                }
+                row.AddView(view);
+            }
+            row.Visibility = ActionBar.IsShowing && row.ChildCount > 0 ? ViewStates.Visible : ViewStates.Gone;
         }
 
         /// <summary>Selects an options-menu item by id (as tapping it does): the activity first, then its fragments.</summary>
@@ -832,6 +859,8 @@ namespace Android.App
         {
             var container = activity.Window.ActionBarContainer;
             container.Visibility = showing && customView != null && (DisplayOptions & ActionBarDisplayOptions.ShowCustom) != 0 ? ViewStates.Visible : ViewStates.Gone;
+            var items = activity.Window.ActionItemsContainer;
+            items.Visibility = showing && items.ChildCount > 0 ? ViewStates.Visible : ViewStates.Gone;
         }
 
         public void SetBackgroundDrawable(Drawable d)

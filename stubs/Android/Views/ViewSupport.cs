@@ -676,18 +676,31 @@ namespace Android.Views
             }
         }
 
+        /// <summary>The action bar's row of action items: the menu items shown as actions, by their action views.</summary>
+        internal ViewGroup ActionItemsContainer
+        {
+            get
+            {
+                EnsureDecor();
+                return decor.ActionItems;
+            }
+        }
+
         sealed class FrameLayoutHolder
         {
             public readonly ViewGroup Decor;
             public readonly ViewGroup ActionBarContainer;
+            public readonly ViewGroup ActionItems;
             public readonly ViewGroup Content;
 
             public FrameLayoutHolder(Context context)
             {
                 Decor = new Android.Widget.LinearLayout(context) { Orientation = Android.Widget.Orientation.Vertical };
                 ActionBarContainer = new Android.Widget.FrameLayout(context) { Visibility = ViewStates.Gone };
+                ActionItems = new Android.Widget.LinearLayout(context) { Orientation = Android.Widget.Orientation.Horizontal, Visibility = ViewStates.Gone };
                 Content = new Android.Widget.FrameLayout(context) { Id = Android.Resource.Id.Content };
                 Decor.AddView(ActionBarContainer, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
+                Decor.AddView(ActionItems, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
                 Decor.AddView(Content, new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 0, 1f));
             }
         }
@@ -1193,7 +1206,15 @@ namespace Android.Views
             get { return SubMenuImpl; }
         }
 
-        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
+        public IMenuItem SetVisible(bool visible)
+        {
+            IsVisible = visible;
+            if (actionView != null && actionView.Parent != null)
+            {
+                actionView.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
+            }
+            return this;
+        }
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
         public IMenuItem SetChecked(bool @checked) { IsChecked = @checked; return this; }
         public IMenuItem SetCheckable(bool checkable) { IsCheckable = checkable; return this; }

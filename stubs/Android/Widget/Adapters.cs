@@ -589,6 +589,11 @@ namespace Android.Widget
             {
                 RawAdapter.UnregisterDataSetObserver(observer);
             }
+            if (!ReferenceEquals(RawAdapter, adapter))
+            {
+                // A new adapter gets none of the old adapter's rows as convertView (Android clears its recycler).
+                RemoveAllViewsInLayout();
+            }
             RawAdapter = adapter;
             if (adapter != null)
             {
@@ -1030,9 +1035,13 @@ namespace Android.Widget
             checkedPositions.Clear();
         }
 
-        /// <summary>Scrolling moves the first shown row (fires scroll-state and scroll events).</summary>
+        /// <summary>Scrolling moves the first shown row (fires scroll-state and scroll events); a row already shown stays where it is, as on a device.</summary>
         public virtual void SmoothScrollToPosition(int position)
         {
+            if (position >= FirstVisiblePosition && position <= LastVisiblePosition)
+            {
+                return;
+            }
             ReportScrollState(ScrollState.Fling);
             SetSelectionFromTop(position, 0);
             ReportScrollState(ScrollState.Idle);

@@ -106,7 +106,7 @@ namespace Cirrious.MvvmCross.Views
     /// <summary>
     /// View-model type to view type. Explicit entries win; otherwise the view is found by name in the
     /// view assemblies: "XViewModel" gives "XView" (also "X" and "XActivity"), among types implementing
-    /// IMvxView (or, when ViewBaseType is set, deriving from it).
+    /// IMvxView (or, when ViewBaseType is set, deriving from it); failing that, the view whose ViewModel property has that type.
     /// </summary>
     public class MvxViewsContainer : IMvxViewsContainer
     {
@@ -230,6 +230,22 @@ namespace Cirrious.MvvmCross.Views
                 if (match != null)
                 {
                     return match;
+                }
+            }
+
+            // As MvvmCross 3's view type finder does, a view also names its view model by the type of
+            // its most derived public ViewModel property.
+            return types.FirstOrDefault(t => DeclaredViewModelType(t) == viewModelType);
+        }
+
+        private static Type DeclaredViewModelType(Type viewType)
+        {
+            for (var type = viewType; type != null && type != typeof(object); type = type.BaseType)
+            {
+                var property = type.GetProperty("ViewModel", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (property != null)
+                {
+                    return property.PropertyType;
                 }
             }
 

@@ -1,0 +1,348 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Views;
+using Android.Webkit;
+using Cheesebaron.MvxPlugins.Settings.Interfaces;
+using Cirrious.CrossCore;
+using Cirrious.MvvmCross.Plugins.Messenger;
+using Evtevel.Core;
+using Evtevel.Core.Events;
+using Evtevel.Core.Messages;
+using Evtevel.Core.Services;
+using Evtevel.Core.ViewModels;
+using Evtevel.Plugins.Analytics;
+using Evtevel.Plugins.Analytics.Droid;
+using Mindscape.Raygun4Net;
+using Xunit;
+
+namespace LorleTo.Tests
+{
+    [Collection("app")]
+    public class ServicesTests
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
+
+        private readonly AppFixture _app;
+
+        public ServicesTests(AppFixture app)
+        {
+            _app = app;
+        }
+
+        private static string Top(AndroidHost.AndroidHost host)
+        {
+            return host.TopActivity == null ? null : host.TopActivity.GetType().Name;
+        }
+
+        private static void WaitForCanvas(AndroidHost.AndroidHost host)
+        {
+            // The session's survey may come up on its own over the canvas: the reader closes it.
+            if (host.WaitUntil(() => Top(host) == "InAppMessageView", TimeSpan.FromSeconds(1)))
+            {
+                host.Run("back");
+            }
+            host.WaitUntil(() => Top(host) == "MainCanvasView" && host.Screen().Contains("#title"), Wait);
+        }
+
+        private static void ChooseChannel(AndroidHost.AndroidHost host, string name)
+        {
+            var title = AndroidHost.AndroidHost.Visible(host.TopActivity.Window.DecorView).OfType<Android.Widget.TextView>()
+                .First(v => v.Id == LorleTo.Resource.Id.sidebarItemTitle && v.Text == name);
+            ((View)title.Parent).PerformClick();
+            // A section change counts as engagement: the session's survey may come up; the reader closes it.
+            if (host.WaitUntil(() => Top(host) == "InAppMessageView", TimeSpan.FromSeconds(2)))
+            {
+                host.Run("back");
+            }
+        }
+
+        // J16 (a): the premium article of the sample is not opened in the reading pane for an unpaid
+        // reader; the purchase path is taken instead.
+        [Fact]
+        public void PremiumArticleIsNotReadWithoutSubscription()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                host.Run("click homeImageView");
+                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                ChooseChannel(host, "Business");
+                host.WaitUntil(() => host.Screen().Contains("Harbour plan: the full numbers"), Wait);
+                var canvas = host.Screen();
+                var rows = canvas.Split('\n').Where(l => l.Contains("#title")).ToList();
+                var row = rows.FindIndex(l => l.Contains("Harbour plan"));
+                host.Run("item main_canvas_list_view " + row);
+                host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
+                var top = Top(host);
+                var billing = Mvx.Resolve<IInAppBillingService>();
+                var screen = host.Screen();
+                // The canvas is left on the first channel again.
+                for (int i = 0; i < 3 && !(Top(host) == "MainCanvasView" && host.Screen().Contains("#sectionName \"News\"")); i++)
+                {
+                    if (Top(host) != "MainCanvasView")
+                    {
+                        host.Run("back");
+                    }
+                    WaitForCanvas(host);
+                    host.Run("click homeImageView");
+                    host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                    ChooseChannel(host, "News");
+                    host.WaitUntil(() => host.Screen().Contains("#sectionName \"News\"") && host.Screen().Contains("Storm closes the coast road"), TimeSpan.FromSeconds(10));
+                }
+                return new object[] { canvas, top, billing.IsSubscribed, screen };
+            });
+            _app.Home();
+
+            Assert.True(((string)result[0]).Contains("Harbour plan: the full numbers"), (string)result[0]);
+            Assert.False((bool)result[2]);
+            Assert.True((string)result[1] != "ReadingPaneView", (string)result[3]);
+        }
+
+        // J16 (a): the paywall cover, as the PressPlus SDK starts it, leaves through CancelPressPlus.
+        [Fact]
+        public void PaywallCoverCancelTellsThePaywallServiceAndCloses()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                var canceled = 0;
+                var token = Mvx.Resolve<IMvxMessenger>().Subscribe<PressPlusCanceledMessage>(m => canceled++);
+                var cover = host.AppAssembly.GetType("LorleTo.PressPlusActivityes.Cover");
+                host.Activities.Launch(cover, new Intent());
+                host.WaitUntil(() => Top(host) == "Cover", Wait);
+                var shown = Top(host);
+                host.Settle(TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(8));
+                host.Run("click cover_cancel_button");
+                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                token.Dispose();
+                return new object[] { shown, canceled, Top(host), Mvx.Resolve<IPaywallService>().IsTicksLeft() };
+            });
+            _app.Home();
+
+            Assert.Equal("Cover", result[0]);
+            Assert.Equal(1, result[1]);
+            Assert.NotEqual("Cover", result[2]);
+            // The sample's account keeps PressPlus off, so the meter leaves reads free.
+            Assert.True((bool)result[3]);
+        }
+
+        // J16 (b): the server subscription: purchases offered by the content server, nothing bought.
+        [Fact]
+        public void InAppBillingReadsPurchasesAndNoSubscriptionFromTheServer()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                var billing = Mvx.Resolve<IInAppBillingService>();
+                host.WaitUntil(() => billing.AvailablePurchase != null && billing.AvailablePurchase.Count > 0
+                    && Mvx.Resolve<ISettings>().Contains("subscription"), TimeSpan.FromSeconds(60));
+                return new object[]
+                {
+                    billing.AvailablePurchase == null ? "" : string.Join(",", billing.AvailablePurchase.Select(p => p.Id)),
+                    billing.IsSubscribed, Mvx.Resolve<ISettings>().GetValue<string>("availablePurchase", null)
+                };
+            });
+
+            Assert.Equal("lorleto.monthly,lorleto.yearly", result[0]);
+            Assert.False((bool)result[1]);
+            Assert.Contains("lorleto.yearly", (string)result[2]);
+        }
+
+        // J17: the ads configuration comes from the server; the ad SDK answers no fill, banners stay
+        // empty and the canvas goes on showing its articles.
+        [Fact]
+        public void AdsConfigurationLoadsAndEmptyBannersLeaveTheCanvasWorking()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                var ads = Mvx.Resolve<IAdsService>();
+                host.WaitUntil(() => ads.AdsConfiguration != null, TimeSpan.FromSeconds(60));
+                var banner = (ViewGroup)host.FindView("topBannerControl");
+                return new object[] { ads.AdsConfiguration != null, ads.GetMainCanvasBanners(), banner, Top(host), host.Screen() };
+            });
+
+            Assert.True((bool)result[0], (string)result[4]);
+            Assert.NotNull(result[2]);
+            Assert.DoesNotContain(AndroidHost.AndroidHost.Visible((View)result[2]), v => v is WebView || v.GetType().Name.Contains("AdView"));
+            Assert.Equal("MainCanvasView", result[3]);
+            Assert.Contains("#title", (string)result[4]);
+        }
+
+        // J18: registration: with the handle the GCM service would hand over, the notifications
+        // toggle registers the device at the content server's push endpoint.
+        [Fact]
+        public void PushRegistrationSendsTheHandleToThePushServer()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                var push = Mvx.Resolve<IPushNotificationService>();
+                var settings = Mvx.Resolve<ISettings>();
+                host.WaitUntil(() => push.IsInit, Wait);
+                push.PnsHandleToken = "handle-services-test";
+                push.RegisterAsync();
+                host.WaitUntil(() => host.Server.State.PushRegistrations.Any(r => r.Handle == "handle-services-test")
+                    && settings.Contains("NotificationHubId"), Wait);
+                var registration = host.Server.State.PushRegistrations.FirstOrDefault(r => r.Handle == "handle-services-test");
+                return new object[]
+                {
+                    registration == null ? null : registration.RegistrationId, settings.GetValue<string>("NotificationHubId", null),
+                    settings.GetValue<string>("PushHandleToken", null)
+                };
+            });
+
+            Assert.NotNull(result[0]);
+            Assert.Equal(result[0], result[1]);
+            Assert.Equal("handle-services-test", result[2]);
+        }
+
+        // J18: opening: a notification's extra "file" brings the app up with the push file's article.
+        [Fact]
+        public void OpeningAPushOpensItsArticle()
+        {
+            _app.Home();
+            var screen = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), Wait);
+                var intent = new Intent();
+                intent.PutExtra("file", "breaking-a101");
+                host.Activities.Launch(host.LauncherType, intent);
+                host.WaitUntil(() => Top(host) == "ReadingPaneView", Wait);
+                host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
+                return Top(host) + "\n" + host.Screen();
+            });
+            _app.Home();
+
+            Assert.True(screen.StartsWith("ReadingPaneView"), screen);
+            Assert.Contains("/articles/a101.html", screen);
+        }
+
+        // J23: after enough engagement the "Content" survey of the sample opens in the in-app
+        // message view's WebView, rendered from its template (once a session: if an earlier step of
+        // this session already drew it, its try is counted).
+        [Fact]
+        public void ContentSurveyOpensAfterEnoughArticleReads()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                var settings = Mvx.Resolve<ISettings>();
+                var earlier = settings.GetValue("SurveyContentTry", 0) > 0;
+                string html = null;
+                Func<bool> shown = () =>
+                {
+                    if (Top(host) == "InAppMessageView")
+                    {
+                        html = ((WebView)host.FindView("inappWebView")).LoadedData ?? "";
+                    }
+                    return html != null;
+                };
+                var until = DateTime.UtcNow.AddSeconds(60);
+                while (!earlier && DateTime.UtcNow < until && !shown())
+                {
+                    if (host.Screen().Contains("== dialog"))
+                    {
+                        host.Run("back");
+                    }
+                    host.Run("item main_canvas_list_view 0");
+                    host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
+                    if (shown())
+                    {
+                        break;
+                    }
+                    host.Run("back");
+                    host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
+                }
+                return new object[] { earlier, settings.GetValue("SurveyContentTry", 0), html };
+            });
+            _app.Home();
+
+            Assert.Equal(1, result[1]);
+            if (!(bool)result[0])
+            {
+                Assert.Contains("OnSubmitContent", (string)result[2]);
+            }
+        }
+
+        // J24: the main canvas asks the tooltip service for its tip (how to swipe on a phone); the view
+        // shows it and the reader's tap dismisses it for good.
+        [Fact]
+        public void MainCanvasShowsItsTooltipUntilTheReaderDismissesIt()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                var tips = Mvx.Resolve<IToolTipService>();
+                Func<bool> clicked = () => new ToolTipDataService(Mvx.Resolve<Cirrious.MvvmCross.Plugins.Sqlite.ISQLiteConnectionFactory>()).Repository[ToolTipsTypes.HowToSwipe].Clicked;
+                host.WaitUntil(() => tips.IsInit && (host.Screen().Contains("== dialog CustomFullScreenToolTip") || clicked()), TimeSpan.FromSeconds(60));
+                var screen = host.Screen();
+                if (screen.Contains("== dialog CustomFullScreenToolTip"))
+                {
+                    host.Run("click FSToolTipButton");
+                    host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                }
+                return new object[] { clicked(), tips.ToolTipIsVisibleNow, screen, host.Screen() };
+            });
+
+            Assert.True((bool)result[0], (string)result[2]);
+            Assert.False((bool)result[1]);
+            Assert.DoesNotContain("== dialog CustomFullScreenToolTip", (string)result[3]);
+        }
+
+        // J25: events logged by the app reach the analytics providers, including the cold-start open
+        // event, though the client IP lookup (icanhazip.com) cannot leave the machine.
+        [Fact]
+        public void EventsReachTheAnalyticsProviders()
+        {
+            _app.Home();
+            var names = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                var tracking = (ProvidersTrackingService)Mvx.Resolve<IAnalyticsTrackingService>();
+                host.WaitUntil(() => tracking.Providers.OfType<ProviderTrackingService>()
+                    .Any(p => p.Events.Any(e => e.Name.Contains("Open"))), TimeSpan.FromSeconds(40));
+                return tracking.Providers.OfType<ProviderTrackingService>().SelectMany(p => p.Events.Select(e => e.Name)).Distinct().ToList();
+            });
+
+            Assert.Contains("AppInited", names);
+            Assert.Contains(names, n => n.Contains("Open"));
+        }
+
+        // J26: an exception escaping the main loop is published as an UnhandledException system event.
+        [Fact]
+        public void UnhandledExceptionIsPublishedAsSystemEvent()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                var events = new List<EventNames>();
+                var token = Mvx.Resolve<IMvxMessenger>().Subscribe<SystemEventMessage>(m => events.Add(m.Event));
+                Exception rethrown = null;
+                try
+                {
+                    Android.Runtime.AndroidEnvironment.RaiseUnhandled(new InvalidOperationException("services test crash"));
+                }
+                catch (Exception e)
+                {
+                    rethrown = e;
+                }
+                token.Dispose();
+                return new object[] { events, rethrown, RaygunClient.Current != null && Mvx.Resolve<Evtevel.Plugin.CrashReports.RayGun.ICrashReportService>().IsAttached };
+            });
+
+            Assert.Contains(EventNames.UnhandledException, (List<EventNames>)result[0]);
+            Assert.NotNull(result[1]);
+            Assert.True((bool)result[2]);
+        }
+
+    }
+}
