@@ -49,6 +49,7 @@ namespace AndroidHost
     {
         /// <summary>The app's setting key of the server-list URL (Evtevel.Core.Services.ServerService.SERVERS_LIST_URL_SETTING).</summary>
         public const string ServerListUrlSetting = "ServersListUrl";
+        public const string MyIpUrlSetting = "MyIpUrl";
 
         readonly List<Exception> errors = new List<Exception>();
         bool ownDataDir;
@@ -142,6 +143,8 @@ namespace AndroidHost
                 settings.DeleteValue("OService");
             }
             settings.AddOrUpdateValue(ServerListUrlSetting, serverListUrl);
+            // The app's client IP lookup asks the same server.
+            settings.AddOrUpdateValue(MyIpUrlSetting, new Uri(new Uri(serverListUrl), "/myip").ToString());
         }
 
         void OnUnhandled(Exception e)

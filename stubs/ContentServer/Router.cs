@@ -113,6 +113,9 @@ namespace LocalContent
                     return DataPoints();
                 case "_server":
                     return ServerState();
+                case "myip":
+                    // The client IP lookup: the address the request came from.
+                    return ContentServer.Reply.Text(200, _request.RemoteEndPoint.Address.ToString());
                 default:
                     return StaticFile(string.Join("/", _segments));
             }

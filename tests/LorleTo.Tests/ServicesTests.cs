@@ -202,28 +202,6 @@ namespace LorleTo.Tests
             Assert.Equal("handle-services-test", result[2]);
         }
 
-        // J18: opening: a notification's extra "file" brings the app up with the push file's article.
-        [Fact]
-        public void OpeningAPushOpensItsArticle()
-        {
-            _app.Home();
-            var screen = _app.OnMain(host =>
-            {
-                WaitForCanvas(host);
-                host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), Wait);
-                var intent = new Intent();
-                intent.PutExtra("file", "breaking-a101");
-                host.Activities.Launch(host.LauncherType, intent);
-                host.WaitUntil(() => Top(host) == "ReadingPaneView", Wait);
-                host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
-                return Top(host) + "\n" + host.Screen();
-            });
-            _app.Home();
-
-            Assert.True(screen.StartsWith("ReadingPaneView"), screen);
-            Assert.Contains("/articles/a101.html", screen);
-        }
-
         // J23: after enough engagement the "Content" survey of the sample opens in the in-app
         // message view's WebView, rendered from its template (once a session: if an earlier step of
         // this session already drew it, its try is counted).

@@ -161,7 +161,8 @@ namespace Evtevel.Core.Services
 
 			        _currentChannel = _currentChannel ?? "None";
 
-			        GetMyIpUrls = new List<string> {"http://icanhazip.com/", "http://curlmyip.com/"};
+			        var myIpUrl = _settings.GetValue(MY_IP_URL_SETTING, string.Empty);
+			        GetMyIpUrls = string.IsNullOrEmpty(myIpUrl) ? new List<string> {"http://icanhazip.com/", "http://curlmyip.com/"} : new List<string> {myIpUrl};
 			        
 			        // Update init state
 			        _wasInBackground = true;
@@ -250,6 +251,12 @@ namespace Evtevel.Core.Services
 		private double _lat;
 		private double _lng;
 		private List<string> GetMyIpUrls;
+
+		/// <summary>
+		/// Setting that points the client IP lookup elsewhere (the start and the tests set it to the
+		/// local content server); without it the public lookup services are asked.
+		/// </summary>
+		public const string MY_IP_URL_SETTING = "MyIpUrl";
 
 		private double Lat
 		{
@@ -373,17 +380,7 @@ namespace Evtevel.Core.Services
 			foreach (string currUrl in GetMyIpUrls)
 			{
 				Logger.Info("GetIp: Getting ip from " + currUrl);
-				string response;
-				try
-				{
-					response = await _restService.GetStringAsync(new Uri(currUrl)).ConfigureAwait(false);
-				}
-				catch (Exception ex)
-				{
-					// The IP is optional: a lookup that fails (offline) counts as no match.
-					Logger.Info("GetIp: no response from " + currUrl + ": " + ex.Message);
-					continue;
-				}
+				var response = await _restService.GetStringAsync(new Uri(currUrl)).ConfigureAwait(false);
 				Logger.Info("GetIp: response: " + response);
 
 				// Each octet must have 2 or 3 digits, so an address containing a one-digit octet
