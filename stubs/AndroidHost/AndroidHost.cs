@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
@@ -37,6 +39,9 @@ namespace AndroidHost
         /// <summary>Where the Android log and the server's request lines go (null = nowhere).</summary>
         public TextWriter Log { get; set; }
 
+        /// <summary>A link (e.g. lorleto://article?aid=a102) that starts the app instead of the launcher icon.</summary>
+        public string OpenUri { get; set; }
+
         /// <summary>How long Start waits for the app to leave its launcher activity and settle.</summary>
         public TimeSpan StartTimeout { get; set; } = TimeSpan.FromSeconds(30);
     }
@@ -52,6 +57,7 @@ namespace AndroidHost
         public const string MyIpUrlSetting = "MyIpUrl";
 
         readonly List<Exception> errors = new List<Exception>();
+        readonly StringBuilder output = new StringBuilder();
         bool ownDataDir;
         TextWriter log = TextWriter.Null;
 
@@ -115,10 +121,19 @@ namespace AndroidHost
             }
             var activities = new SimpleActivityHost();
             activities.AllFinished += () => AllFinished = true;
-            activities.ExternalIntentStarted += (from, intent) => log.WriteLine("host: handed to another app: " + intent);
+            activities.ExternalIntentStarted += (from, intent) => output.Append("host: sent to another app: ").Append(intent.Action)
+                .Append(" package=").Append(intent.Package).Append(" subject=\"").Append(Short(Extra(intent, Intent.ExtraSubject)))
+                .Append("\" text=\"").Append(Short(Extra(intent, Intent.ExtraText))).AppendLine("\"");
             ActivityHost.Current = activities;
             Application = ActivityHost.CreateApplication(AppAssembly);
-            activities.Launch(LauncherType);
+            if (options.OpenUri != null)
+            {
+                Open(options.OpenUri);
+            }
+            else
+            {
+                activities.Launch(LauncherType);
+            }
             if (WaitUntil(() => AllFinished || (TopActivity != null && TopActivity.GetType() != LauncherType), options.StartTimeout))
             {
                 Settle(TimeSpan.FromSeconds(1), options.StartTimeout);
@@ -173,10 +188,10 @@ namespace AndroidHost
             return Pump(condition, timeout);
         }
 
-        /// <summary>Runs the loop until the screen stays the same for quiet (at most max).</summary>
+        /// <summary>Runs the loop until the screen stays the same for quiet (at most max); a ticker's text (a text view carrying an animation) does not count.</summary>
         public void Settle(TimeSpan quiet, TimeSpan max)
         {
-            var last = Screen();
+            var last = Screen(false);
             var since = DateTime.UtcNow;
             var checkedAt = DateTime.UtcNow;
             Pump(() =>
@@ -186,7 +201,7 @@ namespace AndroidHost
                     return false;
                 }
                 checkedAt = DateTime.UtcNow;
-                var now = Screen();
+                var now = Screen(false);
                 if (now != last)
                 {
                     last = now;
@@ -240,7 +255,21 @@ namespace AndroidHost
                 log.WriteLine(e);
             }
             Pump(() => false, TimeSpan.Zero);
-            return result;
+            return result + TakeOutput();
+        }
+
+        /// <summary>What the host printed since the last call: the intents the app sent to other apps.</summary>
+        public string TakeOutput()
+        {
+            var text = output.ToString();
+            output.Clear();
+            return text;
+        }
+
+        static string Extra(Intent intent, string name)
+        {
+            var value = intent.GetCharSequenceExtra(name);
+            return value == null ? intent.GetStringExtra(name) ?? string.Empty : value.ToString();
         }
 
         string Execute(string verb, string[] args)
@@ -253,6 +282,15 @@ namespace AndroidHost
                     return Click(Arg(args, 0));
                 case "item":
                     return Item(Need<AdapterView>(Arg(args, 0)), Number(args, 1));
+                case "pull":
+                    Pull(Need<View>(Arg(args, 0)));
+                    return "pull: " + args[0] + "\n";
+                case "open":
+                    return Open(Arg(args, 0));
+                case "network":
+                    // What the device's connectivity reports (MvvmCross reachability asks it).
+                    Android.Net.ConnectivityManager.Connected = Arg(args, 0) != "off";
+                    return "network: " + (Android.Net.ConnectivityManager.Connected ? "on" : "off") + "\n";
                 case "swipe":
                     var pager = Need<View>(Arg(args, 0));
                     var setter = pager.GetType().GetProperty("CurrentItem");
@@ -284,7 +322,7 @@ namespace AndroidHost
                 case "quit":
                     return string.Empty;
                 default:
-                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, back, wait <s>, quit)\n";
+                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, pull <id>, open <uri>, network off|on, back, wait <s>, quit)\n";
             }
         }
 
@@ -297,6 +335,35 @@ namespace AndroidHost
             view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 10, MotionEventActions.Move, from + direction * 20, y, 0));
             view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 20, MotionEventActions.Move, to, y, 0));
             view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 30, MotionEventActions.Up, to, y, 0));
+        }
+
+        /// <summary>A finger pulling the view down from near its top.</summary>
+        void Pull(View view)
+        {
+            float x = view.Width / 2f;
+            var time = SystemClock.UptimeMillis();
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, x, 50, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 100, MotionEventActions.Move, x, 150, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 200, MotionEventActions.Move, x, 300, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 300, MotionEventActions.Up, x, 300, 0));
+            Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+        }
+
+        /// <summary>A link from outside: an ACTION_VIEW intent to the app's activity whose manifest intent filter takes the link's scheme.</summary>
+        string Open(string uri)
+        {
+            var link = new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri));
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            var activity = XDocument.Load(AppEnvironment.ManifestPath).Descendants("activity").FirstOrDefault(a => a.Elements("intent-filter").Any(f =>
+                f.Elements("action").Any(e => (string)e.Attribute(android + "name") == Intent.ActionView)
+                && f.Elements("data").Any(e => (string)e.Attribute(android + "scheme") == link.Scheme)));
+            if (activity == null)
+            {
+                return "open: no activity of the app takes " + link.Scheme + " links\n";
+            }
+            var type = AppAssembly.GetType((string)activity.Attribute(android + "name"), true);
+            Activities.Launch(type, link);
+            return "open: " + uri + " to " + type.Name + "\n";
         }
 
         static string Arg(string[] args, int index)
@@ -328,13 +395,9 @@ namespace AndroidHost
             return (T)view;
         }
 
-        /// <summary>A tap on a row: the list's item click, else the row's outermost view with a click handler (rows bound with "Click ...").</summary>
+        /// <summary>A tap on a row: the row's outermost view with a click handler (rows bound with "Click ..."), else the list's item click.</summary>
         static string Item(AdapterView list, int position)
         {
-            if (list.PerformItemClick(position))
-            {
-                return "item: clicked row " + position + "\n";
-            }
             var row = list.GetChildAt(position - list.FirstVisiblePosition);
             var level = new List<View>();
             if (row != null)
@@ -350,6 +413,10 @@ namespace AndroidHost
                     return "item: clicked row " + position + " (" + target.GetType().Name + (IdName(target.Id) == null ? string.Empty : " #" + IdName(target.Id)) + ")\n";
                 }
                 level = level.SelectMany(ShownChildren).ToList();
+            }
+            if (list.PerformItemClick(position))
+            {
+                return "item: clicked row " + position + "\n";
             }
             return row == null ? "item: row " + position + " is not built\n" : "item: row " + position + " has no click handler\n";
         }
@@ -377,17 +444,13 @@ namespace AndroidHost
             return "click: no visible view or menu item with id " + idName + "\n";
         }
 
-        /// <summary>The first visible view with the id name (the showing dialog first, then the top activity).</summary>
+        /// <summary>The first visible view with the id name, or of that class where no id has the name (the showing dialog first, then the top activity).</summary>
         public View FindView(string idName)
         {
             var id = ResourceTable.Current.IdOf("id", idName);
-            if (id == 0)
-            {
-                return null;
-            }
             foreach (var root in Roots())
             {
-                var found = Visible(root).FirstOrDefault(v => v.Id == id);
+                var found = Visible(root).FirstOrDefault(v => id == 0 ? v.GetType().Name == idName : v.Id == id);
                 if (found != null)
                 {
                     return found;
@@ -476,6 +539,11 @@ namespace AndroidHost
         /// <summary>The top activity's visible view tree (and any showing dialog): class, #id name, text.</summary>
         public string Screen()
         {
+            return Screen(true);
+        }
+
+        string Screen(bool tickers)
+        {
             var text = new StringBuilder();
             var top = TopActivity;
             if (top == null)
@@ -488,7 +556,7 @@ namespace AndroidHost
                 text.Append(" title \"").Append(Short(top.Title)).Append('"');
             }
             text.AppendLine(" ==");
-            Dump(top.Window.DecorView, 0, text);
+            Dump(top.Window.DecorView, 0, text, tickers);
             var menu = top.OptionsMenu;
             for (var i = 0; menu != null && i < menu.Size(); i++)
             {
@@ -502,7 +570,7 @@ namespace AndroidHost
             foreach (var popup in ShowingPopups())
             {
                 text.AppendLine("== popup ==");
-                Dump(popup.ContentView, 0, text);
+                Dump(popup.ContentView, 0, text, tickers);
             }
             foreach (var dialog in Dialog.Showing)
             {
@@ -517,7 +585,7 @@ namespace AndroidHost
                     text.Append(" message \"").Append(Short(alert.Message)).Append('"');
                 }
                 text.AppendLine(" ==");
-                Dump(dialog.Window.DecorView, 0, text);
+                Dump(dialog.Window.DecorView, 0, text, tickers);
                 foreach (DialogButtonType button in Enum.GetValues(typeof(DialogButtonType)))
                 {
                     var view = alert == null ? null : alert.GetButton((int)button);
@@ -530,7 +598,7 @@ namespace AndroidHost
             return text.ToString();
         }
 
-        static void Dump(View view, int depth, StringBuilder text)
+        static void Dump(View view, int depth, StringBuilder text, bool tickers)
         {
             if (view == null || view.Visibility != ViewStates.Visible)
             {
@@ -543,7 +611,7 @@ namespace AndroidHost
                 text.Append(" #").Append(name);
             }
             var textView = view as TextView;
-            if (textView != null && !string.IsNullOrEmpty(textView.Text))
+            if (textView != null && !string.IsNullOrEmpty(textView.Text) && (tickers || textView.Animation == null))
             {
                 text.Append(" \"").Append(Short(textView.Text)).Append('"');
             }
@@ -556,6 +624,13 @@ namespace AndroidHost
             if (web != null && web.Url != null)
             {
                 text.Append(" url=").Append(web.Url);
+            }
+            if (web != null && web.LoadedData != null)
+            {
+                // The text the page shows: scripts, styles and tags dropped, on one line.
+                var shown = Regex.Replace(web.LoadedData, "<(script|style)[^>]*>.*?</\\1>|<[^>]*>", " ", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                shown = Regex.Replace(System.Net.WebUtility.HtmlDecode(shown), "\\s+", " ").Trim();
+                text.Append(" text \"").Append(shown.Length > 200 ? shown.Substring(0, 197) + "..." : shown).Append('"');
             }
             var list = view as AdapterView;
             if (list != null)
@@ -576,7 +651,7 @@ namespace AndroidHost
             text.AppendLine();
             foreach (var child in ShownChildren(view))
             {
-                Dump(child, depth + 1, text);
+                Dump(child, depth + 1, text, tickers);
             }
         }
 

@@ -17,8 +17,10 @@ Options:
   --commands FILE     read commands from FILE instead of standard input
   --app PATH          the app assembly (default: LorleTo next to this program)
   --log               echo the Android log and the server's requests to standard error
+  --open URI          start the app from a link (an ACTION_VIEW intent) instead of its launcher icon
   --start-timeout S   seconds to wait for the app to leave its launcher activity (default 30)
-Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-name> <n> | back | wait <seconds> | quit";
+Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-name> <n> | pull <id-name> | open <uri>
+  | network off|on | back | wait <seconds> | quit";
 
         public static int Main(string[] args)
         {
@@ -36,6 +38,7 @@ Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-n
                     case "--commands": commands = next(); break;
                     case "--app": options.AppAssemblyPath = next(); break;
                     case "--log": options.Log = Console.Error; break;
+                    case "--open": options.OpenUri = next(); break;
                     case "--start-timeout": options.StartTimeout = TimeSpan.FromSeconds(double.Parse(next(), CultureInfo.InvariantCulture)); break;
                     default:
                         Console.Error.WriteLine(args[i] == "--help" || args[i] == "-h" ? Usage : "unknown option " + args[i] + "\n" + Usage);
@@ -83,6 +86,7 @@ Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-n
                             break;
                         }
                         host.RunFor(TimeSpan.FromMilliseconds(50));
+                        Console.Write(host.TakeOutput());
                         continue;
                     }
                     if (line.Trim().Equals("quit", StringComparison.OrdinalIgnoreCase))

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Android.Content;
 using Android.Webkit;
 using Android.Widget;
 using Cirrious.CrossCore;
@@ -142,8 +141,7 @@ namespace LorleTo.Tests
             var result = _app.OnMain(host =>
             {
                 host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), Wait);
-                var link = new Intent(Intent.ActionView, Android.Net.Uri.Parse("lorleto://article?aid=a102"));
-                host.Activities.Launch(host.LauncherType, link);
+                host.Run("open lorleto://article?aid=a102");
                 host.WaitUntil(() => Top(host) == "ReadingPaneView", Wait);
                 var pane = (ReadingPaneViewModel)((IMvxView)host.TopActivity).ViewModel;
                 return Top(host) + "|" + pane.CurrentArticle.TheItem.Id;
@@ -176,8 +174,7 @@ namespace LorleTo.Tests
             var result = _app.OnMain(host =>
             {
                 host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), Wait);
-                var link = new Intent(Intent.ActionView, Android.Net.Uri.Parse("lorleto://article?aid=nosuch"));
-                host.Activities.Launch(host.LauncherType, link);
+                host.Run("open lorleto://article?aid=nosuch");
                 host.WaitUntil(() => Top(host) != "SplashScreen", Wait);
                 host.Settle(TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(10));
                 return Top(host);

@@ -88,6 +88,28 @@ namespace LorleTo.Tests
         }
 
         [Fact]
+        public void LosingTheConnectionShowsTheConnectionMessageUntilItComesBack()
+        {
+            _app.Home();
+            try
+            {
+                var shown = _app.OnMain(host =>
+                {
+                    host.WaitUntil(() => Sees(host, "#main_canvas_list_view"), Timeout);
+                    host.Run("network off");
+                    var off = host.WaitUntil(() => Sees(host, "#canvasStatusNoConnectionMessage"), Timeout);
+                    host.Run("network on");
+                    return new[] { off, host.WaitUntil(() => !Sees(host, "#canvasStatusNoConnectionMessage"), Timeout) };
+                });
+                Assert.Equal(new[] { true, true }, shown);
+            }
+            finally
+            {
+                _app.OnMain(host => host.Run("network on"));
+            }
+        }
+
+        [Fact]
         public void TheTickerShowsTheBreakingNewsAndItsLabelOpensTheBreakingNewsChannel()
         {
             _app.Home();
@@ -213,16 +235,9 @@ namespace LorleTo.Tests
                 m => m.Groups[1].Value + updated + m.Groups[2].Value + (extra ? ExtraArticle + "\n" : string.Empty));
         }
 
-        /// <summary>A finger pulling the channel list down (touches on the pull-to-refresh layout).</summary>
         private static void Pull(AndroidHost.AndroidHost host)
         {
-            var layout = host.FindView("pull_to_refresh");
-            var time = Java.Lang.JavaSystem.CurrentTimeMillis();
-            layout.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, 100, 50, 0));
-            layout.DispatchTouchEvent(MotionEvent.Obtain(time, time + 100, MotionEventActions.Move, 100, 150, 0));
-            layout.DispatchTouchEvent(MotionEvent.Obtain(time, time + 200, MotionEventActions.Move, 100, 300, 0));
-            layout.DispatchTouchEvent(MotionEvent.Obtain(time, time + 300, MotionEventActions.Up, 100, 300, 0));
-            host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+            host.Run("pull pull_to_refresh");
         }
 
         /// <summary>Whether the screen shows the text; the app's survey (an in-app message) may come over the canvas after a few channel choices, and is closed as a reader would.</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Android.Content;
 using Android.Webkit;
 using Cheesebaron.MvxPlugins.Settings.Interfaces;
 using Cirrious.CrossCore;
@@ -153,35 +152,18 @@ namespace LorleTo.Tests
         public void ShareListsTheSendTargetsAndSendsTheArticleLinkToTheChosenApp()
         {
             _app.Home();
-            Android.Content.PM.PackageManager.RegisterActivity("Notes", "com.example.notes", "com.example.notes.SendActivity",
-                new[] { Intent.ActionSend }, new[] { "text/plain" });
-            try
+            var result = _app.OnMain(host =>
             {
-                var result = _app.OnMain(host =>
-                {
-                    OpenArticle(host, 0);
-                    host.Run("click shareReadingPanelButton");
-                    var grid = host.Screen();
-                    var before = host.Activities.ExternalIntents.Count;
-                    var targets = AndroidHost.AndroidHost.Visible(Android.App.Dialog.TopShowing.Window.DecorView).OfType<Android.Widget.GridView>().First();
-                    targets.PerformItemClick(0);
-                    var sent = host.Activities.ExternalIntents.Skip(before).FirstOrDefault();
-                    return new object[] { grid, sent };
-                });
-                _app.Home();
+                OpenArticle(host, 0);
+                host.Run("click shareReadingPanelButton");
+                return new[] { host.Screen(), host.Run("item GridView 1") };
+            });
+            _app.Home();
 
-                Assert.Contains("== dialog AlertDialog \"Share\"", (string)result[0]);
-                Assert.Contains("\"Notes\"", (string)result[0]);
-                var intent = (Intent)result[1];
-                Assert.NotNull(intent);
-                Assert.Equal(Intent.ActionSend, intent.Action);
-                Assert.Equal("com.example.notes", intent.Package);
-                Assert.EndsWith("/articles/a101.html", intent.GetStringExtra(Intent.ExtraText));
-            }
-            finally
-            {
-                Android.Content.PM.PackageManager.ClearRegisteredActivities();
-            }
+            Assert.Contains("== dialog AlertDialog \"Share\"", result[0]);
+            Assert.Contains("\"Email\"", result[0]);
+            Assert.Contains("\"Notes\"", result[0]);
+            Assert.Matches("sent to another app: android.intent.action.SEND package=com.example.notes .* text=\"http://127.0.0.1:\\d+/articles/a101.html\"", result[1]);
         }
 
         [Fact]

@@ -177,8 +177,8 @@ namespace Android.Content.PM
 
     /// <summary>
     /// Answers for the app's own package from its manifest (versionName/versionCode; "1.0"/1 when
-    /// there is none). Other installed activities are whatever the host registered with
-    /// RegisterActivity (none by default).
+    /// there is none). Other installed activities: an e-mail app and a notes app taking ACTION_SEND
+    /// of text, as a device has, and whatever the host registers with RegisterActivity.
     /// </summary>
     [Register("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
     public class PackageManager : Java.Lang.Object
@@ -198,6 +198,12 @@ namespace Android.Content.PM
 
         internal static readonly PackageManager Instance = new PackageManager();
         static readonly List<ResolveInfo> installed = new List<ResolveInfo>();
+
+        static PackageManager()
+        {
+            RegisterActivity("Email", "com.example.email", "com.example.email.ComposeActivity", new[] { Intent.ActionSend }, new[] { "text/plain", "message/rfc822" });
+            RegisterActivity("Notes", "com.example.notes", "com.example.notes.SendActivity", new[] { Intent.ActionSend }, new[] { "text/plain" });
+        }
 
         protected PackageManager()
         {

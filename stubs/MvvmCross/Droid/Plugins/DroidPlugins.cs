@@ -1,4 +1,4 @@
-// Stand-in for MvvmCross 3 (Cirrious.MvvmCross.Droid.Platform.MvxAndroidTask, Cirrious.MvvmCross.Plugins.Email.Droid): Android tasks started from the top activity; the e-mail composer as an ACTION_SEND intent.
+// Stand-in for MvvmCross 3 (Cirrious.MvvmCross.Droid.Platform.MvxAndroidTask, Cirrious.MvvmCross.Plugins.Email.Droid, Cirrious.MvvmCross.Plugins.Network.Droid): Android tasks started from the top activity; the e-mail composer as an ACTION_SEND intent; reachability as the device's connectivity reports it.
 using System;
 using Android.App;
 using Android.Content;
@@ -8,6 +8,7 @@ using Cirrious.CrossCore.Droid.Platform;
 using Cirrious.CrossCore.Plugins;
 using Cirrious.MvvmCross.Droid.Platform;
 using Cirrious.MvvmCross.Plugins.Email;
+using Cirrious.MvvmCross.Plugins.Network.Reachability;
 
 namespace Cirrious.MvvmCross.Droid.Platform
 {
@@ -102,6 +103,30 @@ namespace Cirrious.MvvmCross.Plugins.Email.Droid
         public void Load()
         {
             Mvx.RegisterSingleton<IMvxComposeEmailTask>(new MvxComposeEmailTask());
+        }
+    }
+}
+
+namespace Cirrious.MvvmCross.Plugins.Network.Droid
+{
+    /// <summary>
+    /// A host counts as reachable while the device's active network is connected.
+    /// </summary>
+    public class MvxReachability : IMvxReachability
+    {
+        public bool IsHostReachable(string host)
+        {
+            var connectivity = (Android.Net.ConnectivityManager)Application.Context.GetSystemService(Context.ConnectivityService);
+            var network = connectivity.ActiveNetworkInfo;
+            return !string.IsNullOrEmpty(host) && network != null && network.IsConnected;
+        }
+    }
+
+    public class Plugin : IMvxPlugin
+    {
+        public void Load()
+        {
+            Mvx.RegisterSingleton<IMvxReachability>(new MvxReachability());
         }
     }
 }
