@@ -58,47 +58,51 @@ namespace LorleTo.Tests
             }
         }
 
-        // J16 (a): the premium article of the sample is not opened in the reading pane for an unpaid
-        // reader; the purchase path is taken instead.
+        // J16 (b): the premium article of the sample opens the subscription screen for an unpaid reader;
+        // the store answers "not bought", so the article stays closed; back returns to Business.
         [Fact]
-        public void PremiumArticleIsNotReadWithoutSubscription()
+        public void PremiumArticleOpensSubscriptionsAndStaysLockedWhenTheStoreSaysNotBought()
         {
             _app.Home();
             var result = _app.OnMain(host =>
             {
+                var billing = Mvx.Resolve<IInAppBillingService>();
+                host.WaitUntil(() => billing.AvailablePurchase != null && billing.AvailablePurchase.Count > 0, TimeSpan.FromSeconds(60));
                 WaitForCanvas(host);
                 host.Run("click homeImageView");
                 host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
                 ChooseChannel(host, "Business");
                 host.WaitUntil(() => host.Screen().Contains("Harbour plan: the full numbers"), Wait);
-                var canvas = host.Screen();
-                var rows = canvas.Split('\n').Where(l => l.Contains("#title")).ToList();
-                var row = rows.FindIndex(l => l.Contains("Harbour plan"));
-                host.Run("item main_canvas_list_view " + row);
+                var rows = host.Screen().Split('\n').Where(l => l.Contains("#title")).ToList();
+                host.Run("item main_canvas_list_view " + rows.FindIndex(l => l.Contains("Harbour plan")));
+                host.WaitUntil(() => Top(host) == "InAppBillingView", Wait);
+                var offered = host.Screen();
+                host.Run("item inapp_billing_prices_layout 0");
                 host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
-                var top = Top(host);
-                var billing = Mvx.Resolve<IInAppBillingService>();
-                var screen = host.Screen();
-                // The canvas is left on the first channel again.
-                for (int i = 0; i < 3 && !(Top(host) == "MainCanvasView" && host.Screen().Contains("#sectionName \"News\"")); i++)
+                var answered = new object[] { offered, host.Screen(), Top(host), host.Server.State.Purchases.Count, billing.IsSubscribed };
+                // A tooltip the canvas shows meanwhile takes the first back.
+                for (int i = 0; i < 3 && Top(host) != "MainCanvasView"; i++)
                 {
-                    if (Top(host) != "MainCanvasView")
-                    {
-                        host.Run("back");
-                    }
-                    WaitForCanvas(host);
-                    host.Run("click homeImageView");
+                    host.Run("back");
                     host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
-                    ChooseChannel(host, "News");
-                    host.WaitUntil(() => host.Screen().Contains("#sectionName \"News\"") && host.Screen().Contains("Storm closes the coast road"), TimeSpan.FromSeconds(10));
                 }
-                return new object[] { canvas, top, billing.IsSubscribed, screen };
+                var back = host.Screen();
+                // The canvas is left on the first channel again.
+                host.Run("click homeImageView");
+                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                ChooseChannel(host, "News");
+                host.WaitUntil(() => host.Screen().Contains("#sectionName \"News\""), TimeSpan.FromSeconds(10));
+                return answered.Append(back).ToArray();
             });
             _app.Home();
 
-            Assert.True(((string)result[0]).Contains("Harbour plan: the full numbers"), (string)result[0]);
-            Assert.False((bool)result[2]);
-            Assert.True((string)result[1] != "ReadingPaneView", (string)result[3]);
+            Assert.Contains("Monthly subscription", (string)result[0]);
+            Assert.Contains("Yearly subscription", (string)result[0]);
+            Assert.Contains("not bought", (string)result[1]);
+            Assert.Equal("InAppBillingView", result[2]);
+            Assert.Equal(0, result[3]);
+            Assert.False((bool)result[4]);
+            Assert.Contains("#sectionName \"Business\"", (string)result[5]);
         }
 
         // J16 (a): the paywall cover, as the PressPlus SDK starts it, leaves through CancelPressPlus.
