@@ -557,6 +557,11 @@ namespace AndroidHost
             {
                 text.Append(" url=").Append(web.Url);
             }
+            var video = view as VideoView;
+            if (video != null && video.VideoUri != null)
+            {
+                text.Append(" uri=").Append(video.VideoUri);
+            }
             var list = view as AdapterView;
             if (list != null)
             {
