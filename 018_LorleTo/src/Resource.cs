@@ -1989,6 +1989,7 @@ namespace LorleTo
             public const int vListView1 = 2131428614;
             public const int vMenuItemText = 2131428615;
             public const int videoIcon = 2131428616;
+            public const int videoView = 2131428878;
             public const int videoicon = 2131428617;
             public const int viewPager = 2131428618;
             public const int webProgress = 2131428619;
@@ -2226,6 +2227,7 @@ namespace LorleTo
             public const int ShareItem = 2130904094;
             public const int SubSectionItem = 2130904095;
             public const int SwipeMenu = 2130904096;
+            public const int VideoView = 2130904334;
             public const int WeatherItemLayout = 2130904097;
             public const int WidgetActionbarIcon = 2130904098;
             public const int WidgetItem = 2130904099;

@@ -2249,9 +2249,9 @@ namespace Evtevel.Core.ViewModels
                 return;
             }
 
-            // On iOS Ooyala videos are handed to the view through OoyalaVideoLink instead of the
-            // video screen.
-            if (Services.DeviceInfo.DeviceOs == DeviceOS.iOS && video.Info.VideoUrl.Contains("ooyala.com"))
+            // On Android Ooyala videos are handed to the view through OoyalaVideoLink (the full-screen
+            // Ooyala player) instead of the video screen.
+            if (Services.DeviceInfo.DeviceOs == DeviceOS.Android && video.Info.VideoUrl.Contains("ooyala.com"))
             {
                 OoyalaVideoLink = video.Info.VideoUrl;
                 return;
