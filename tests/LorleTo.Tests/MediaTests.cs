@@ -46,6 +46,37 @@ namespace LorleTo.Tests
             host.WaitUntil(() => host.FindView(rowId) != null, Wait);
         }
 
+        /// <summary>Turns the canvas to Sports, closes a showing tip and taps row n (3: the mp4 video, 4: the Ooyala video).</summary>
+        private static void TapSportsRow(AndroidHost.AndroidHost host, int row)
+        {
+            host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), Wait);
+            host.Run("swipe channelListViewPager 3");
+            host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+            // A swipe that makes the session's third engagement opens the sample's survey.
+            if (Top(host) == "InAppMessageView")
+            {
+                host.Run("back");
+            }
+            host.WaitUntil(() => host.Screen().Contains("Coach on the derby"), Wait);
+            CloseTip(host);
+            host.Run("item main_canvas_list_view " + row);
+        }
+
+        private static void CloseTip(AndroidHost.AndroidHost host)
+        {
+            if (host.Screen().Contains("== dialog"))
+            {
+                host.Run("back");
+            }
+        }
+
+        /// <summary>Back on the main canvas showing News, as the other tests expect.</summary>
+        private void HomeOnNews()
+        {
+            _app.Home();
+            _app.OnMain(host => host.Run("swipe channelListViewPager 1"));
+        }
+
         /// <summary>Back on the main canvas with the side menu closed, as the other tests expect.</summary>
         private void HomeWithMenuClosed()
         {
@@ -86,16 +117,34 @@ namespace LorleTo.Tests
             _app.Home();
             var result = _app.OnMain(host =>
             {
-                host.WaitUntil(() => host.Screen().Contains("Storm closes the coast road"), Wait);
-                var canvas = (MainCanvasViewModel)((IMvxView)host.TopActivity).ViewModel;
-                canvas.OoyalaVideoLink = "http://player.ooyala.example/0123456789abcdef0123456789abcdef";
+                TapSportsRow(host, 4);
                 host.WaitUntil(() => Top(host) == "OoyalaFullScreenActivity", Wait);
                 host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
                 return Top(host) + "|" + (host.FindView("ooyalaPlayer") != null);
             });
-            _app.Home();
+            HomeOnNews();
 
             Assert.Equal("OoyalaFullScreenActivity|True", result);
+        }
+
+        [Fact]
+        public void VideoRowPlaysItsLinkInTheVideoViewAndBackReturnsToSports()
+        {
+            _app.Home();
+            var result = _app.OnMain(host =>
+            {
+                TapSportsRow(host, 3);
+                host.WaitUntil(() => Top(host) == "VideoView", Wait);
+                var uri = ((VideoView)host.FindView("videoView")).VideoUri.ToString();
+                CloseTip(host);
+                host.Run("back");
+                host.WaitUntil(() => Top(host) == "MainCanvasView", Wait);
+                return uri + "|" + TextOf(host, "sectionName");
+            });
+            HomeOnNews();
+
+            Assert.StartsWith("http://127.0.0.1:", result);
+            Assert.EndsWith("/videos/derby-goals.mp4|Sports", result);
         }
 
         [Fact]
