@@ -632,6 +632,11 @@ namespace AndroidHost
                 shown = Regex.Replace(System.Net.WebUtility.HtmlDecode(shown), "\\s+", " ").Trim();
                 text.Append(" text \"").Append(shown.Length > 200 ? shown.Substring(0, 197) + "..." : shown).Append('"');
             }
+            var video = view as VideoView;
+            if (video != null && video.VideoUri != null)
+            {
+                text.Append(" uri=").Append(video.VideoUri);
+            }
             var list = view as AdapterView;
             if (list != null)
             {
