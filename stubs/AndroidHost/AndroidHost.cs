@@ -278,14 +278,38 @@ namespace AndroidHost
                     }
                     var handled = Activities.Back();
                     return handled ? "back\n" : "back: not handled\n";
+                case "push":
+                    return Push(Arg(args, 0), args.Length > 1 ? args[1] : null);
+                case "notification":
+                    var posted = NotificationManager.Posted;
+                    var tapped = Number(args, 0);
+                    if (tapped >= posted.Count)
+                    {
+                        return "notification: no notification " + tapped + "\n";
+                    }
+                    NotificationManager.Tap(posted[tapped]);
+                    return "notification: tapped " + tapped + "\n";
                 case "wait":
                     RunFor(TimeSpan.FromSeconds(double.Parse(Arg(args, 0), CultureInfo.InvariantCulture)));
                     return string.Empty;
                 case "quit":
                     return string.Empty;
                 default:
-                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, back, wait <s>, quit)\n";
+                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, push <file> [aid], notification <n>, back, wait <s>, quit)\n";
             }
+        }
+
+        /// <summary>A GCM message as Google Play services hands it over: a broadcast to the app's GCM receiver, its data as extras.</summary>
+        string Push(string file, string aid)
+        {
+            var intent = new Intent("com.google.android.c2dm.intent.RECEIVE");
+            intent.PutExtra("file", file);
+            if (aid != null)
+            {
+                intent.PutExtra("aid", aid);
+            }
+            Application.SendBroadcast(intent);
+            return "push: " + file + (aid == null ? string.Empty : " " + aid) + "\n";
         }
 
         /// <summary>A finger dragged across most of the view's width (direction -1: to the left, the next page).</summary>
@@ -526,6 +550,16 @@ namespace AndroidHost
                         text.Append("button ").Append(button.ToString().ToLowerInvariant()).Append(" \"").Append(Short(view.Text)).AppendLine("\"");
                     }
                 }
+            }
+            var notifications = NotificationManager.Posted;
+            for (var i = 0; i < notifications.Count; i++)
+            {
+                text.Append("notification ").Append(i).Append(" \"").Append(Short(notifications[i].ContentTitle ?? string.Empty)).Append('"');
+                if (notifications[i].ContentText != null)
+                {
+                    text.Append(" \"").Append(Short(notifications[i].ContentText)).Append('"');
+                }
+                text.AppendLine();
             }
             return text.ToString();
         }

@@ -18,7 +18,8 @@ Options:
   --app PATH          the app assembly (default: LorleTo next to this program)
   --log               echo the Android log and the server's requests to standard error
   --start-timeout S   seconds to wait for the app to leave its launcher activity (default 30)
-Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-name> <n> | back | wait <seconds> | quit";
+Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-name> <n> | push <file> [aid] |
+          notification <n> | back | wait <seconds> | quit";
 
         public static int Main(string[] args)
         {

@@ -11,7 +11,7 @@ namespace Android.App
     /// Where the app's packaged files live. The host sets these before the app starts:
     /// ResourceRoot (folder holding layout/, values/, drawable/...), ResourceType (the app's
     /// generated Resource class), AssetsFolder, DataFolder (files, caches, shared preferences)
-    /// and ManifestPath (AndroidManifest.xml, for the package name and version).
+    /// and ManifestPath (AndroidManifest.xml, for the package name, version and broadcast receivers).
     /// </summary>
     public static class AppEnvironment
     {
@@ -132,6 +132,20 @@ namespace Android.App
             }
             XNamespace android = "http://schemas.android.com/apk/res/android";
             return (string)root.Attribute(android + name);
+        }
+
+        /// <summary>Class names of the manifest's receivers with an intent-filter for the action.</summary>
+        internal static IEnumerable<string> ManifestReceivers(string action)
+        {
+            var root = Manifest == null ? null : Manifest.Root;
+            if (root == null || action == null)
+            {
+                return Enumerable.Empty<string>();
+            }
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            return root.Descendants("receiver")
+                .Where(r => r.Elements("intent-filter").Elements("action").Any(a => (string)a.Attribute(android + "name") == action))
+                .Select(r => (string)r.Attribute(android + "name")).ToList();
         }
 
         static void OnChanged()

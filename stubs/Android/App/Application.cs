@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Android.App.Application, component attributes, Service): no Android device or Java VM here.
+// Stand-in for Mono.Android (Android.App.Application, component attributes, Service, notifications): no Android device or Java VM here.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -363,41 +363,124 @@ namespace Android.App
         }
     }
 
+    /// <summary>A posted notification: what its builder set (the host's `screen` reads the texts).</summary>
+    [Register("android/app/Notification", DoNotGenerateAcw = true)]
+    public class Notification : Java.Lang.Object
+    {
+        public PendingIntent ContentIntent { get; set; }
+        public NotificationFlags Flags { get; set; }
+        public string ContentTitle { get; set; }
+        public string ContentText { get; set; }
+    }
+
+    [Flags]
+    public enum NotificationFlags
+    {
+        AutoCancel = 16,
+    }
+
+    /// <summary>Keeps the posted notifications (the status bar); the host lists them and taps one.</summary>
     [Register("android/app/NotificationManager", DoNotGenerateAcw = true)]
     public class NotificationManager : Java.Lang.Object
     {
+        static readonly List<KeyValuePair<int, Notification>> posted = new List<KeyValuePair<int, Notification>>();
+
+        /// <summary>The notifications shown, oldest first.</summary>
+        public static IList<Notification> Posted
+        {
+            get
+            {
+                lock (posted)
+                {
+                    return posted.ConvertAll(p => p.Value);
+                }
+            }
+        }
+
+        /// <summary>A notification with the id of a shown one replaces it in place.</summary>
+        public void Notify(int id, Notification notification)
+        {
+            lock (posted)
+            {
+                var index = posted.FindIndex(p => p.Key == id);
+                if (index < 0)
+                {
+                    posted.Add(new KeyValuePair<int, Notification>(id, notification));
+                }
+                else
+                {
+                    posted[index] = new KeyValuePair<int, Notification>(id, notification);
+                }
+            }
+        }
+
         public void Cancel(int id)
         {
+            lock (posted)
+            {
+                posted.RemoveAll(p => p.Key == id);
+            }
         }
 
         public void CancelAll()
         {
+            lock (posted)
+            {
+                posted.Clear();
+            }
+        }
+
+        /// <summary>The user's tap: sends the content intent; an AutoCancel notification goes away.</summary>
+        public static void Tap(Notification notification)
+        {
+            if ((notification.Flags & NotificationFlags.AutoCancel) != 0)
+            {
+                lock (posted)
+                {
+                    posted.RemoveAll(p => p.Value == notification);
+                }
+            }
+            if (notification.ContentIntent != null)
+            {
+                notification.ContentIntent.Send();
+            }
         }
     }
 
     [Register("android/app/PendingIntent", DoNotGenerateAcw = true)]
     public sealed class PendingIntent : Java.Lang.Object
     {
-        PendingIntent(Intent intent)
+        readonly Context context;
+        readonly Action<Context, Intent> send;
+
+        PendingIntent(Context context, Intent intent, Action<Context, Intent> send)
         {
+            this.context = context;
             Intent = intent;
+            this.send = send;
         }
 
         public Intent Intent { get; private set; }
 
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
         {
-            return new PendingIntent(intent);
+            return new PendingIntent(context, intent, (from, what) => from.StartActivity(what));
         }
 
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
         {
-            return new PendingIntent(intent);
+            return new PendingIntent(context, intent, (from, what) => from.SendBroadcast(what));
         }
 
         public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
         {
-            return new PendingIntent(intent);
+            return new PendingIntent(context, intent, (from, what) => from.StartService(what));
+        }
+
+        /// <summary>Performs the operation, as the system does for its creator.</summary>
+        public void Send()
+        {
+            send(context, Intent);
         }
     }
 

@@ -317,7 +317,8 @@ namespace Android.Content
             }
         }
 
-        /// <summary>Delivers the intent on the main loop to every registered receiver whose filter matches.</summary>
+        /// <summary>Delivers the intent on the main loop to every registered receiver whose filter matches, and to a new
+        /// instance of each receiver the manifest declares with an intent-filter of the intent's action.</summary>
         public virtual void SendBroadcast(Intent intent)
         {
             List<BroadcastReceiver> targets;
@@ -325,6 +326,8 @@ namespace Android.Content
             {
                 targets = receivers.Where(r => r.Value == null || r.Value.Matches(intent)).Select(r => r.Key).ToList();
             }
+            targets.AddRange(AppEnvironment.ManifestReceivers(intent.Action).Select(Android.Views.LayoutInflater.FindType)
+                .Where(t => t != null).Select(t => (BroadcastReceiver)Activator.CreateInstance(t)));
             var context = this;
             foreach (var receiver in targets)
             {
