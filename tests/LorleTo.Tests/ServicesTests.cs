@@ -174,8 +174,8 @@ namespace LorleTo.Tests
             Assert.Contains("#title", (string)result[4]);
         }
 
-        // J18: registration: with the handle the GCM service would hand over, the notifications
-        // toggle registers the device at the content server's push endpoint.
+        // J18: registration: from the start, the id GCM hands the app's GCM service reaches the
+        // content server's push endpoint.
         [Fact]
         public void PushRegistrationSendsTheHandleToThePushServer()
         {
@@ -184,22 +184,40 @@ namespace LorleTo.Tests
             {
                 var push = Mvx.Resolve<IPushNotificationService>();
                 var settings = Mvx.Resolve<ISettings>();
-                host.WaitUntil(() => push.IsInit, Wait);
-                push.PnsHandleToken = "handle-services-test";
-                push.RegisterAsync();
-                host.WaitUntil(() => host.Server.State.PushRegistrations.Any(r => r.Handle == "handle-services-test")
-                    && settings.Contains("NotificationHubId"), Wait);
-                var registration = host.Server.State.PushRegistrations.FirstOrDefault(r => r.Handle == "handle-services-test");
+                host.WaitUntil(() => push.PnsHandleToken != null && settings.Contains("NotificationHubId")
+                    && host.Server.State.PushRegistrations.Any(r => r.Handle == push.PnsHandleToken), Wait);
+                var registration = host.Server.State.PushRegistrations.FirstOrDefault(r => r.Handle == push.PnsHandleToken);
                 return new object[]
                 {
                     registration == null ? null : registration.RegistrationId, settings.GetValue<string>("NotificationHubId", null),
-                    settings.GetValue<string>("PushHandleToken", null)
+                    push.PnsHandleToken, settings.GetValue<string>("PushHandleToken", null)
                 };
             });
 
             Assert.NotNull(result[0]);
             Assert.Equal(result[0], result[1]);
-            Assert.Equal("handle-services-test", result[2]);
+            Assert.Equal(result[2], result[3]);
+        }
+
+        // J18: opening: a GCM message shows a notification; its tap brings the app up with the push
+        // file's article in the reading pane.
+        [Fact]
+        public void OpeningAPushOpensItsArticle()
+        {
+            _app.Home();
+            var screen = _app.OnMain(host =>
+            {
+                WaitForCanvas(host);
+                host.Run("push breaking-a101 a101");
+                host.WaitUntil(() => host.Screen().Contains("notification 0"), Wait);
+                host.Run("notification 0");
+                host.WaitUntil(() => Top(host) == "ReadingPaneView" && host.Screen().Contains("/articles/a101.html"), Wait);
+                return Top(host) + "\n" + host.Screen();
+            });
+            _app.Home();
+
+            Assert.True(screen.StartsWith("ReadingPaneView"), screen);
+            Assert.Contains("/articles/a101.html", screen);
         }
 
         // J23: after enough engagement the "Content" survey of the sample opens in the in-app

@@ -36,8 +36,7 @@ namespace Evtevel.Core.Services
         public bool IsInit { get { return _isInit; }  }
 
         /// <summary>
-        /// Items that are not ActiveArticle become null entries rather than being dropped, so the
-        /// count matches FilteredArticles.
+        /// The articles among FilteredArticles; other items (galleries, videos, widgets) are left out.
         /// </summary>
         public IEnumerable<Article> VisibleArticles
         {
@@ -45,7 +44,7 @@ namespace Evtevel.Core.Services
             {
                 if (FilteredArticles != null)
                 {
-                    return (FilteredArticles.Select(article => (article as ActiveArticle != null) ? (article as ActiveArticle).TheItem : null)).ToList();
+                    return FilteredArticles.OfType<ActiveArticle>().Select(article => article.TheItem).ToList();
                 }
                 return new List<Article>();
             }
