@@ -20,7 +20,7 @@ Options:
   --open URI          start the app from a link (an ACTION_VIEW intent) instead of its launcher icon
   --start-timeout S   seconds to wait for the app to leave its launcher activity (default 30)
 Commands: screen | click <id-name> | item <list-id-name> <n> | swipe <pager-id-name> <n> | pull <id-name> | open <uri>
-  | network off|on | back | wait <seconds> | quit";
+  | network off|on | push <file> [aid] | notification <n> | back | wait <seconds> | quit";
 
         public static int Main(string[] args)
         {
