@@ -422,6 +422,10 @@ namespace AndroidHost
         /// <summary>A tap on a row: the row's outermost view with a click handler (rows bound with "Click ..."), else the list's item click.</summary>
         static string Item(AdapterView list, int position)
         {
+            if (position < 0 || position >= list.Count)
+            {
+                return "item: the list has no row " + position + " (" + list.Count + " rows)\n";
+            }
             var row = list.GetChildAt(position - list.FirstVisiblePosition);
             var level = new List<View>();
             if (row != null)
