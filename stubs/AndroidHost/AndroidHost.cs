@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
@@ -283,7 +282,10 @@ namespace AndroidHost
                 case "item":
                     return Item(Need<AdapterView>(Arg(args, 0)), Number(args, 1));
                 case "pull":
-                    Pull(Need<View>(Arg(args, 0)));
+                    // A finger pulling the view down from near its top.
+                    var pulled = Need<View>(Arg(args, 0));
+                    Drag(pulled, pulled.Width / 2f, 50, pulled.Width / 2f, 300);
+                    Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
                     return "pull: " + args[0] + "\n";
                 case "open":
                     return Open(Arg(args, 0));
@@ -302,7 +304,8 @@ namespace AndroidHost
                     var target = Number(args, 1);
                     for (int step = 0; step < 20 && (int)setter.GetValue(pager) != target; step++)
                     {
-                        Drag(pager, (int)setter.GetValue(pager) < target ? -1 : 1);
+                        var direction = (int)setter.GetValue(pager) < target ? -1 : 1;
+                        Drag(pager, pager.Width / 2f, pager.Height / 2f, pager.Width / 2f + direction * pager.Width * 0.6f, pager.Height / 2f);
                         Settle(TimeSpan.FromMilliseconds(200), TimeSpan.FromSeconds(3));
                     }
                     return "swipe: page " + setter.GetValue(pager) + "\n";
@@ -350,42 +353,27 @@ namespace AndroidHost
             return "push: " + file + (aid == null ? string.Empty : " " + aid) + "\n";
         }
 
-        /// <summary>A finger dragged across most of the view's width (direction -1: to the left, the next page).</summary>
-        static void Drag(View view, int direction)
+        /// <summary>A finger dragged across the view from one point to another, the first move 20 px long.</summary>
+        static void Drag(View view, float fromX, float fromY, float toX, float toY)
         {
-            float y = view.Height / 2f, from = view.Width / 2f, to = from + direction * view.Width * 0.6f;
+            var step = 20 / (float)Math.Sqrt((toX - fromX) * (toX - fromX) + (toY - fromY) * (toY - fromY));
             var time = SystemClock.UptimeMillis();
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, from, y, 0));
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 10, MotionEventActions.Move, from + direction * 20, y, 0));
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 20, MotionEventActions.Move, to, y, 0));
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 30, MotionEventActions.Up, to, y, 0));
-        }
-
-        /// <summary>A finger pulling the view down from near its top.</summary>
-        void Pull(View view)
-        {
-            float x = view.Width / 2f;
-            var time = SystemClock.UptimeMillis();
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, x, 50, 0));
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 100, MotionEventActions.Move, x, 150, 0));
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 200, MotionEventActions.Move, x, 300, 0));
-            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 300, MotionEventActions.Up, x, 300, 0));
-            Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, fromX, fromY, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 10, MotionEventActions.Move, fromX + (toX - fromX) * step, fromY + (toY - fromY) * step, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 20, MotionEventActions.Move, toX, toY, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(time, time + 30, MotionEventActions.Up, toX, toY, 0));
         }
 
         /// <summary>A link from outside: an ACTION_VIEW intent to the app's activity whose manifest intent filter takes the link's scheme.</summary>
         string Open(string uri)
         {
             var link = new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri));
-            XNamespace android = "http://schemas.android.com/apk/res/android";
-            var activity = XDocument.Load(AppEnvironment.ManifestPath).Descendants("activity").FirstOrDefault(a => a.Elements("intent-filter").Any(f =>
-                f.Elements("action").Any(e => (string)e.Attribute(android + "name") == Intent.ActionView)
-                && f.Elements("data").Any(e => (string)e.Attribute(android + "scheme") == link.Scheme)));
+            var activity = AppEnvironment.ManifestComponents("activity", Intent.ActionView, link.Scheme).FirstOrDefault();
             if (activity == null)
             {
                 return "open: no activity of the app takes " + link.Scheme + " links\n";
             }
-            var type = AppAssembly.GetType((string)activity.Attribute(android + "name"), true);
+            var type = AppAssembly.GetType(activity, true);
             Activities.Launch(type, link);
             return "open: " + uri + " to " + type.Name + "\n";
         }

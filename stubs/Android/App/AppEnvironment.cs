@@ -134,8 +134,8 @@ namespace Android.App
             return (string)root.Attribute(android + name);
         }
 
-        /// <summary>Class names of the manifest's receivers with an intent-filter for the action.</summary>
-        internal static IEnumerable<string> ManifestReceivers(string action)
+        /// <summary>Class names of the manifest's components of a kind ("receiver", "activity") with an intent-filter for the action (and the data scheme, when given).</summary>
+        public static IEnumerable<string> ManifestComponents(string kind, string action, string scheme = null)
         {
             var root = Manifest == null ? null : Manifest.Root;
             if (root == null || action == null)
@@ -143,8 +143,9 @@ namespace Android.App
                 return Enumerable.Empty<string>();
             }
             XNamespace android = "http://schemas.android.com/apk/res/android";
-            return root.Descendants("receiver")
-                .Where(r => r.Elements("intent-filter").Elements("action").Any(a => (string)a.Attribute(android + "name") == action))
+            return root.Descendants(kind).Where(r => r.Elements("intent-filter").Any(f =>
+                    f.Elements("action").Any(a => (string)a.Attribute(android + "name") == action)
+                    && (scheme == null || f.Elements("data").Any(d => (string)d.Attribute(android + "scheme") == scheme))))
                 .Select(r => (string)r.Attribute(android + "name")).ToList();
         }
 

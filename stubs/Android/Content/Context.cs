@@ -326,7 +326,7 @@ namespace Android.Content
             {
                 targets = receivers.Where(r => r.Value == null || r.Value.Matches(intent)).Select(r => r.Key).ToList();
             }
-            targets.AddRange(AppEnvironment.ManifestReceivers(intent.Action).Select(Android.Views.LayoutInflater.FindType)
+            targets.AddRange(AppEnvironment.ManifestComponents("receiver", intent.Action).Select(Android.Views.LayoutInflater.FindType)
                 .Where(t => t != null).Select(t => (BroadcastReceiver)Activator.CreateInstance(t)));
             var context = this;
             foreach (var receiver in targets)
