@@ -92,6 +92,8 @@ namespace AndroidHost
             Android.Util.Log.Echo = options.Log != null;
             Looper.PrepareMainLooper();
             Looper.UnhandledException = OnUnhandled;
+            // The Java side of the vendor SDKs whose bindings the app calls (stubs/Vendors/Droid).
+            Com.Ooyala.Android.OoyalaPlayerSide.Register();
 
             ownDataDir = options.DataDir == null;
             DataDir = Path.GetFullPath(options.DataDir ?? Path.Combine(Path.GetTempPath(), "androidhost-" + Guid.NewGuid().ToString("N")));

@@ -1,11 +1,14 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Android.Webkit;
 using Android.Widget;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Views;
 using Evtevel.Core.Services;
 using Evtevel.Core.ViewModels;
+using Evtevel.Plugins.Analytics;
+using Evtevel.Plugins.Analytics.Droid;
 using Xunit;
 
 namespace LorleTo.Tests
@@ -111,19 +114,29 @@ namespace LorleTo.Tests
         }
 
         [Fact]
-        public void OoyalaLinkOpensTheFullScreenPlayerWhichTheBindingLeavesEmpty()
+        public void OoyalaLinkPlaysTheRowsEmbedCodeAndBackPausesThePlayer()
         {
             _app.Home();
             var result = _app.OnMain(host =>
             {
+                var tracking = (ProvidersTrackingService)Mvx.Resolve<IAnalyticsTrackingService>();
+                Func<bool> started = () => tracking.Providers.OfType<ProviderTrackingService>().SelectMany(p => p.Events)
+                    .Any(e => e.Name == "VIDEO_START" && e.Attributes["VideoUrl"].EndsWith("/0123456789abcdef0123456789abcdef"));
                 TapSportsRow(host, 4);
-                host.WaitUntil(() => Top(host) == "OoyalaFullScreenActivity", Wait);
-                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
-                return Top(host) + "|" + (host.FindView("ooyalaPlayer") != null);
+                host.WaitUntil(() => Top(host) == "OoyalaFullScreenActivity" && started(), Wait);
+                var activity = host.TopActivity;
+                var player = (Com.Jalralor.Android.OoyalaPlayer)activity.GetType()
+                    .GetField("player", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(activity);
+                CloseTip(host);
+                host.Run("back");
+                host.WaitUntil(() => Top(host) == "MainCanvasView", Wait);
+                var pausedAt = player.PlayheadTime;
+                host.RunFor(TimeSpan.FromMilliseconds(300));
+                return started() + "|" + (player.PlayheadTime == pausedAt) + "|" + TextOf(host, "sectionName");
             });
             HomeOnNews();
 
-            Assert.Equal("OoyalaFullScreenActivity|True", result);
+            Assert.Equal("True|True|Sports", result);
         }
 
         [Fact]

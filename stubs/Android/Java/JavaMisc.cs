@@ -423,6 +423,12 @@ namespace Java.Util
             }
         }
 
+        internal void NotifyChanged(Java.Lang.Object data)
+        {
+            SetChanged();
+            NotifyObservers(data);
+        }
+
         public virtual void NotifyObservers()
         {
             NotifyObservers(null);

@@ -49,6 +49,10 @@ namespace Android.Runtime
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
 
+        internal bool Boolean { get { return z; } }
+        internal int Int { get { return i; } }
+        internal IntPtr Reference { get { return l; } }
+
         public override string ToString()
         {
             return "JValue(0x" + j.ToString("x") + ")";
@@ -72,6 +76,8 @@ namespace Android.Runtime
         static readonly Dictionary<IntPtr, string> objectClasses = new Dictionary<IntPtr, string>();
         static readonly Dictionary<string, IntPtr> members = new Dictionary<string, IntPtr>();
         static readonly Dictionary<IntPtr, string> memberSignatures = new Dictionary<IntPtr, string>();
+        static readonly Dictionary<IntPtr, (string Class, string Name, string Signature)> methods = new Dictionary<IntPtr, (string, string, string)>();
+        static readonly Dictionary<string, JavaSide> sides = new Dictionary<string, JavaSide>();
         static readonly Dictionary<(IntPtr, IntPtr), object> fields = new Dictionary<(IntPtr, IntPtr), object>();
 
         /// <summary>When false, calls returning a Java object answer IntPtr.Zero (null) instead of a new object.</summary>
@@ -204,6 +210,12 @@ namespace Android.Runtime
                     id = NewHandle();
                     members[key] = id;
                     memberSignatures[id] = isField ? signature : ReturnOf(signature);
+                    if (!isField)
+                    {
+                        string className;
+                        classNames.TryGetValue(jclass, out className);
+                        methods[id] = (className, name, signature);
+                    }
                 }
                 return id;
             }
@@ -313,7 +325,7 @@ namespace Android.Runtime
 
         // ---- object creation
 
-        static IntPtr NewInstance(string className)
+        internal static IntPtr NewInstance(string className)
         {
             var handle = NewHandle();
             lock (sync)
@@ -345,12 +357,16 @@ namespace Android.Runtime
 
         public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
         {
-            return NewInstanceOfClass(jclass);
+            var instance = NewInstanceOfClass(jclass);
+            Route(instance, constructorId, constructorParameters, out _);
+            return instance;
         }
 
         public static unsafe IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* constructorParameters)
         {
-            return NewInstanceOfClass(jclass);
+            var instance = NewInstanceOfClass(jclass);
+            Route(instance, constructorId, Args(constructorId, constructorParameters), out _);
+            return instance;
         }
 
         static IntPtr NewInstanceOfClass(IntPtr jclass)
@@ -611,55 +627,146 @@ namespace Android.Runtime
             }
         }
 
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) { return ObjectResult(jmethod); }
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return ObjectResult(jmethod); }
-        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return ObjectResult(jmethod); }
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return ObjectResult(jmethod); }
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ObjectResult(jmethod); }
-        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return ObjectResult(jmethod); }
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) { return ObjectResult(jmethod); }
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ObjectResult(jmethod); }
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return ObjectResult(jmethod); }
+        // ---- Java sides: where a vendor SDK's Java code stands in (stubs/Vendors/Droid), it answers
 
-        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
-        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
-        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
-        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-        public static unsafe void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod) { }
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-        public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { }
+        /// <summary>Hands the calls on the Java class's objects and statics to the side (one side a class).</summary>
+        public static void RegisterJavaSide(string className, JavaSide side)
+        {
+            lock (sync)
+            {
+                sides[className] = side;
+            }
+        }
 
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) { return false; }
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return false; }
-        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return false; }
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return false; }
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return false; }
-        public static unsafe bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return false; }
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) { return false; }
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return false; }
-        public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return false; }
+        /// <summary>The side of the object's own class takes the call, else the side of the class the method was looked up on.</summary>
+        static bool Route(IntPtr self, IntPtr jmethod, JValue[] args, out object result)
+        {
+            result = null;
+            JavaSide side = null;
+            (string Class, string Name, string Signature) method;
+            lock (sync)
+            {
+                if (sides.Count == 0 || !methods.TryGetValue(jmethod, out method))
+                {
+                    return false;
+                }
+                string own;
+                if (self == IntPtr.Zero || !objectClasses.TryGetValue(self, out own) || !sides.TryGetValue(own, out side))
+                {
+                    sides.TryGetValue(method.Class ?? "", out side);
+                }
+            }
+            return side != null && side.Call(self, method.Name, args ?? new JValue[0], out result);
+        }
 
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) { return 0; }
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return 0; }
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod) { return 0; }
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
+        static unsafe JValue[] Args(IntPtr jmethod, JValue* parms)
+        {
+            (string Class, string Name, string Signature) method;
+            lock (sync)
+            {
+                if (parms == null || sides.Count == 0 || !methods.TryGetValue(jmethod, out method))
+                {
+                    return null;
+                }
+            }
+            var count = 0;
+            var signature = method.Signature;
+            for (int n = signature.IndexOf('(') + 1; n < signature.Length && signature[n] != ')'; n++, count++)
+            {
+                while (signature[n] == '[')
+                {
+                    n++;
+                }
+                if (signature[n] == 'L')
+                {
+                    n = signature.IndexOf(';', n);
+                }
+            }
+            var args = new JValue[count];
+            for (int n = 0; n < count; n++)
+            {
+                args[n] = parms[n];
+            }
+            return args;
+        }
 
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) { return 0; }
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return 0; }
-        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod) { return 0; }
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
+        static T Answer<T>(IntPtr self, IntPtr jmethod, JValue[] args, T otherwise)
+        {
+            object result;
+            return Route(self, jmethod, args, out result) && result != null ? (T)Convert.ChangeType(result, typeof(T)) : otherwise;
+        }
+
+        static IntPtr AnswerObject(IntPtr self, IntPtr jmethod, JValue[] args)
+        {
+            object result;
+            if (!Route(self, jmethod, args, out result))
+            {
+                return ObjectResult(jmethod);
+            }
+            if (result is string text)
+            {
+                return NewString(text);
+            }
+            if (result is IJavaObject peer)
+            {
+                return peer.Handle;
+            }
+            if (result is IEnumerable items)
+            {
+                return NewHandle(items);
+            }
+            return result is IntPtr handle ? handle : IntPtr.Zero;
+        }
+
+        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) { return AnswerObject(jobject, jmethod, null); }
+        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return AnswerObject(jobject, jmethod, parms); }
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return AnswerObject(jobject, jmethod, Args(jmethod, parms)); }
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return AnswerObject(jobject, jmethod, null); }
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AnswerObject(jobject, jmethod, parms); }
+        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return AnswerObject(jobject, jmethod, Args(jmethod, parms)); }
+        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) { return AnswerObject(IntPtr.Zero, jmethod, null); }
+        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AnswerObject(IntPtr.Zero, jmethod, parms); }
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return AnswerObject(IntPtr.Zero, jmethod, Args(jmethod, parms)); }
+
+        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { Route(jobject, jmethod, null, out _); }
+        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Route(jobject, jmethod, parms, out _); }
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { Route(jobject, jmethod, Args(jmethod, parms), out _); }
+        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Route(jobject, jmethod, null, out _); }
+        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Route(jobject, jmethod, parms, out _); }
+        public static unsafe void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Route(jobject, jmethod, Args(jmethod, parms), out _); }
+        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod) { Route(IntPtr.Zero, jmethod, null, out _); }
+        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Route(IntPtr.Zero, jmethod, parms, out _); }
+        public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { Route(IntPtr.Zero, jmethod, Args(jmethod, parms), out _); }
+
+        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) { return Answer(jobject, jmethod, null, false); }
+        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, false); }
+        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), false); }
+        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return Answer(jobject, jmethod, null, false); }
+        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, false); }
+        public static unsafe bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), false); }
+        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) { return Answer(IntPtr.Zero, jmethod, null, false); }
+        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(IntPtr.Zero, jmethod, parms, false); }
+        public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(IntPtr.Zero, jmethod, Args(jmethod, parms), false); }
+
+        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) { return Answer(jobject, jmethod, null, 0); }
+        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, 0); }
+        public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), 0); }
+        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return Answer(jobject, jmethod, null, 0); }
+        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, 0); }
+        public static unsafe int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), 0); }
+        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod) { return Answer(IntPtr.Zero, jmethod, null, 0); }
+        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(IntPtr.Zero, jmethod, parms, 0); }
+        public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(IntPtr.Zero, jmethod, Args(jmethod, parms), 0); }
+
+        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) { return Answer(jobject, jmethod, null, 0L); }
+        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, 0L); }
+        public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), 0L); }
+        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return Answer(jobject, jmethod, null, 0L); }
+        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, 0L); }
+        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), 0L); }
+        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod) { return Answer(IntPtr.Zero, jmethod, null, 0L); }
+        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(IntPtr.Zero, jmethod, parms, 0L); }
+        public static unsafe long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(IntPtr.Zero, jmethod, Args(jmethod, parms), 0L); }
 
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) { return 0; }
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
@@ -671,15 +778,15 @@ namespace Android.Runtime
         public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
         public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
 
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod) { return 0; }
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return 0; }
-        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
-        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod) { return 0; }
-        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
-        public static unsafe double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
+        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod) { return Answer(jobject, jmethod, null, 0.0); }
+        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, 0.0); }
+        public static unsafe double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), 0.0); }
+        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return Answer(jobject, jmethod, null, 0.0); }
+        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(jobject, jmethod, parms, 0.0); }
+        public static unsafe double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(jobject, jmethod, Args(jmethod, parms), 0.0); }
+        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod) { return Answer(IntPtr.Zero, jmethod, null, 0.0); }
+        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Answer(IntPtr.Zero, jmethod, parms, 0.0); }
+        public static unsafe double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return Answer(IntPtr.Zero, jmethod, Args(jmethod, parms), 0.0); }
 
         public static short CallShortMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
         public static short CallNonvirtualShortMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
@@ -739,6 +846,59 @@ namespace Android.Runtime
         public static IntPtr ExceptionOccurred()
         {
             return IntPtr.Zero;
+        }
+    }
+
+    /// <summary>
+    /// The Java code of a vendor SDK that a binding calls, written in C# where the SDK can't be had (its
+    /// stand-ins are in stubs/Vendors/Droid). Registered for a Java class with JNIEnv.RegisterJavaSide, it
+    /// takes the calls on that class's objects and statics.
+    /// </summary>
+    public abstract class JavaSide
+    {
+        /// <summary>
+        /// Answers the call of the method ("&lt;init&gt;" for a constructor) on self (IntPtr.Zero for a static);
+        /// false leaves the default answer. The result is a bool, a number, a string, an array or list (of handles), a Java object, a handle or null.
+        /// </summary>
+        public abstract bool Call(IntPtr self, string method, JValue[] args, out object result);
+
+        protected static string Text(JValue arg)
+        {
+            return JNIEnv.GetString(arg.Reference, JniHandleOwnership.DoNotTransfer);
+        }
+
+        protected static int Int(JValue arg)
+        {
+            return arg.Int;
+        }
+
+        /// <summary>The managed object behind a Java object argument (the app's own delegates and activities).</summary>
+        protected static object Peer(JValue arg)
+        {
+            return JNIEnv.GetPeer(arg.Reference);
+        }
+
+        /// <summary>A new Java object of the class, as the SDK's code would create it.</summary>
+        protected static IntPtr NewObject(string className)
+        {
+            return JNIEnv.NewInstance(className);
+        }
+
+        /// <summary>A static field of a class: an enum constant, the same object each time.</summary>
+        protected static IntPtr Constant(string className, string name)
+        {
+            var kls = JNIEnv.FindClass(className);
+            return JNIEnv.GetStaticObjectField(kls, JNIEnv.GetStaticFieldID(kls, name, "L" + className + ";"));
+        }
+
+        /// <summary>Marks the java.util.Observable changed and tells its observers, as the SDK's subclass of it does.</summary>
+        protected static void NotifyObservers(IntPtr observable, string data)
+        {
+            var peer = JNIEnv.GetPeer(observable) as Java.Util.Observable;
+            if (peer != null)
+            {
+                peer.NotifyChanged(data);
+            }
         }
     }
 
