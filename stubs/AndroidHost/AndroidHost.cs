@@ -94,6 +94,7 @@ namespace AndroidHost
             Looper.UnhandledException = OnUnhandled;
             // The Java side of the vendor SDKs whose bindings the app calls (stubs/Vendors/Droid).
             Com.Ooyala.Android.OoyalaPlayerSide.Register();
+            Com.Ixdevia.Android.PressPlusSide.Register();
 
             ownDataDir = options.DataDir == null;
             DataDir = Path.GetFullPath(options.DataDir ?? Path.Combine(Path.GetTempPath(), "androidhost-" + Guid.NewGuid().ToString("N")));
@@ -291,6 +292,10 @@ namespace AndroidHost
                     return "pull: " + args[0] + "\n";
                 case "open":
                     return Open(Arg(args, 0));
+                case "type":
+                    // The keyboard: the text (the rest of the line) replaces the field's.
+                    Need<TextView>(Arg(args, 0)).Text = string.Join(" ", args.Skip(1));
+                    return "type: " + args[0] + "\n";
                 case "network":
                     // What the device's connectivity reports (MvvmCross reachability asks it).
                     Android.Net.ConnectivityManager.Connected = Arg(args, 0) != "off";
@@ -338,7 +343,7 @@ namespace AndroidHost
                 case "quit":
                     return string.Empty;
                 default:
-                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, pull <id>, open <uri>, network off|on, push <file> [aid], notification <n>, back, wait <s>, quit)\n";
+                    return "unknown command '" + verb + "' (screen, click <id>, item <list-id> <n>, swipe <pager-id> <n>, pull <id>, open <uri>, type <id> <text>, network off|on, push <file> [aid], notification <n>, back, wait <s>, quit)\n";
             }
         }
 
@@ -589,6 +594,10 @@ namespace AndroidHost
             {
                 text.AppendLine("== popup ==");
                 Dump(popup.ContentView, 0, text, tickers);
+            }
+            foreach (var toast in Toast.Shown.Where(t => t.IsShowing))
+            {
+                text.Append("== toast \"").Append(Short(toast.Text)).AppendLine("\" ==");
             }
             foreach (var dialog in Dialog.Showing)
             {

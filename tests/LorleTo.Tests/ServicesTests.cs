@@ -105,9 +105,10 @@ namespace LorleTo.Tests
             Assert.Contains("#sectionName \"Business\"", (string)result[5]);
         }
 
-        // J16 (a): the paywall cover, as the PressPlus SDK starts it, leaves through CancelPressPlus.
+        // J16 (a): the metered paywall: past the free articles the PressPlus meter shows its cover; cancelling
+        // it tells the paywall service and the reading pane goes back to the canvas.
         [Fact]
-        public void PaywallCoverCancelTellsThePaywallServiceAndCloses()
+        public void ReadingPastTheFreeArticlesShowsTheCoverAndCancelReturnsToTheCanvas()
         {
             _app.Home();
             var result = _app.OnMain(host =>
@@ -115,23 +116,53 @@ namespace LorleTo.Tests
                 WaitForCanvas(host);
                 var canceled = 0;
                 var token = Mvx.Resolve<IMvxMessenger>().Subscribe<PressPlusCanceledMessage>(m => canceled++);
-                var cover = host.AppAssembly.GetType("LorleTo.PressPlusActivityes.Cover");
-                host.Activities.Launch(cover, new Intent());
-                host.WaitUntil(() => Top(host) == "Cover", Wait);
-                var shown = Top(host);
-                host.Settle(TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(8));
-                host.Run("click cover_cancel_button");
+                // The News articles, which the other tests read, come first, so the meter counts them before it closes.
+                OpenRow(host, "Storm closes the coast road");
+                host.Run("swipe pager 1");
+                host.Run("swipe pager 2");
+                BackToCanvas(host);
+                host.Run("click homeImageView");
                 host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                ChooseChannel(host, "Business");
+                OpenRow(host, "Bakery chain opens third shop");
+                BackToCanvas(host);
+                OpenRow(host, "Rates stay the same this month");
+                host.WaitUntil(() => Top(host) == "Cover" && host.Screen().Contains("free articles"), Wait);
+                var cover = host.Screen();
+                host.Run("click cover_cancel_button");
+                host.WaitUntil(() => Top(host) == "MainCanvasView", Wait);
+                var back = new object[] { cover, canceled, host.Screen() };
                 token.Dispose();
-                return new object[] { shown, canceled, Top(host), Mvx.Resolve<IPaywallService>().IsTicksLeft() };
+                host.Run("click homeImageView");
+                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                ChooseChannel(host, "News");
+                host.WaitUntil(() => host.Screen().Contains("#sectionName \"News\""), TimeSpan.FromSeconds(10));
+                return back;
             });
             _app.Home();
 
-            Assert.Equal("Cover", result[0]);
+            Assert.Contains("You have read the 4 free articles", (string)result[0]);
             Assert.Equal(1, result[1]);
-            Assert.NotEqual("Cover", result[2]);
-            // The sample's account keeps PressPlus off, so the meter leaves reads free.
-            Assert.True((bool)result[3]);
+            Assert.Contains("#sectionName \"Business\"", (string)result[2]);
+        }
+
+        private static void OpenRow(AndroidHost.AndroidHost host, string title)
+        {
+            host.WaitUntil(() => host.Screen().Contains(title), Wait);
+            var rows = host.Screen().Split('\n').Where(l => l.Contains("#title")).ToList();
+            host.Run("item main_canvas_list_view " + rows.FindIndex(l => l.Contains(title)));
+            host.WaitUntil(() => Top(host) != "MainCanvasView", Wait);
+            host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+        }
+
+        /// <summary>Back closes a first tip or the survey, then the reading pane.</summary>
+        private static void BackToCanvas(AndroidHost.AndroidHost host)
+        {
+            for (int i = 0; i < 5 && Top(host) != "MainCanvasView"; i++)
+            {
+                host.Run("back");
+                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+            }
         }
 
         // J16 (b): the server subscription: purchases offered by the content server, nothing bought.

@@ -199,7 +199,7 @@ namespace Evtevel.Plugin.Droid
 		public string PpActivityPackageName(){
 			// The SDK uses this package name to find the lightbox activity, so it must match where
 			// that activity is declared.
-			return "evtevel.droid.pressplusactivityes";
+			return "LorleTo.PressPlusActivityes";
 		}
 
 		/// <summary>

@@ -655,7 +655,8 @@ namespace Android.App
                 return;
             }
             FragmentManager.MoveTo(FragmentState.Initializing);
-            foreach (var dialog in managedDialogs.Values.Where(d => d.IsShowing).ToArray())
+            // The activity's dialogs go with its window, whether it manages them or not.
+            foreach (var dialog in managedDialogs.Values.Concat(Dialog.Showing.Where(d => d.OwnerActivity == this)).Where(d => d.IsShowing).Distinct().ToArray())
             {
                 dialog.Dismiss();
             }

@@ -209,6 +209,7 @@ namespace Android.App
             Create();
             OnStart();
             IsShowing = true;
+            Android.Util.Log.Info("Dialog", ToString());
             lock (showing)
             {
                 showing.Add(this);
@@ -324,6 +325,11 @@ namespace Android.App
         }
 
         public string Message { get; private set; }
+
+        public override string ToString()
+        {
+            return base.ToString() + (Message == null ? string.Empty : ": " + Message);
+        }
         public View CustomView { get; private set; }
         public Drawable Icon { get; private set; }
         internal string[] Items { get; set; }

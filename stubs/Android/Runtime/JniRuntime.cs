@@ -49,7 +49,6 @@ namespace Android.Runtime
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
 
-        internal bool Boolean { get { return z; } }
         internal int Int { get { return i; } }
         internal IntPtr Reference { get { return l; } }
 
