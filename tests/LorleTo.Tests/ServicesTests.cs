@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Content;
 using Android.Views;
 using Android.Webkit;
 using Cheesebaron.MvxPlugins.Settings.Interfaces;
@@ -72,20 +71,14 @@ namespace LorleTo.Tests
                 host.Run("click homeImageView");
                 host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
                 ChooseChannel(host, "Business");
-                host.WaitUntil(() => host.Screen().Contains("Harbour plan: the full numbers"), Wait);
-                var rows = host.Screen().Split('\n').Where(l => l.Contains("#title")).ToList();
-                host.Run("item main_canvas_list_view " + rows.FindIndex(l => l.Contains("Harbour plan")));
+                OpenRow(host, "Harbour plan: the full numbers");
                 host.WaitUntil(() => Top(host) == "InAppBillingView", Wait);
                 var offered = host.Screen();
                 host.Run("item inapp_billing_prices_layout 0");
                 host.Settle(TimeSpan.FromMilliseconds(500), TimeSpan.FromSeconds(5));
                 var answered = new object[] { offered, host.Screen(), Top(host), host.Server.State.Purchases.Count, billing.IsSubscribed };
                 // A tooltip the canvas shows meanwhile takes the first back.
-                for (int i = 0; i < 3 && Top(host) != "MainCanvasView"; i++)
-                {
-                    host.Run("back");
-                    host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
-                }
+                BackToCanvas(host);
                 var back = host.Screen();
                 // The canvas is left on the first channel again.
                 host.Run("click homeImageView");

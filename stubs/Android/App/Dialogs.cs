@@ -325,15 +325,15 @@ namespace Android.App
         }
 
         public string Message { get; private set; }
+        public View CustomView { get; private set; }
+        public Drawable Icon { get; private set; }
+        internal string[] Items { get; set; }
+        internal EventHandler<DialogClickEventArgs> ItemsHandler { get; set; }
 
         public override string ToString()
         {
             return base.ToString() + (Message == null ? string.Empty : ": " + Message);
         }
-        public View CustomView { get; private set; }
-        public Drawable Icon { get; private set; }
-        internal string[] Items { get; set; }
-        internal EventHandler<DialogClickEventArgs> ItemsHandler { get; set; }
 
         public void SetMessage(string message)
         {

@@ -96,14 +96,10 @@ namespace Com.Ixdevia.Android
                     result = activeZone == null ? IntPtr.Zero : border;
                     return true;
                 case "getActiveZoneID":
-                case "getID":
                     result = activeZone;
                     return true;
                 case "getCurrentLightboxMessage":
                     result = "<p>You have read the " + FreeReads + " free articles this zone gives.</p><p>Subscribe to read on.</p>";
-                    return true;
-                case "getName":
-                    result = "Digital access";
                     return true;
                 case "getProducts":
                     result = products.Keys.ToList();
@@ -113,10 +109,6 @@ namespace Com.Ixdevia.Android
                     result = SecurityQuestions;
                     return true;
                 case "getProductList":
-                case "logOut":
-                    return true;
-                case "loggedIn":
-                    result = false;
                     return true;
                 case "getActiveUserEmail":
                 case "getCurrentUser":
@@ -152,9 +144,6 @@ namespace Com.Ixdevia.Android
                     return true;
                 case "getDescription":
                     result = product.Description;
-                    return true;
-                case "isFree":
-                    result = false;
                     return true;
             }
             result = null;
