@@ -49,7 +49,7 @@ namespace Evtevel.Ads.Core.Objects
             // AdSize is expected as "<width>x<height>", e.g. "300x250" gives Width 300 and Height
             // 250. Any other number of parts leaves the size unset, and a non-numeric part makes
             // int.Parse throw.
-            var adSizeCoordinates = adUnit.AdSize.Split('x');
+            var adSizeCoordinates = (adUnit.AdSize ?? string.Empty).Split('x');
             if (adSizeCoordinates.Length == 2)
             {
                 AdUnitAttributes.Width = int.Parse(adSizeCoordinates[0]);
