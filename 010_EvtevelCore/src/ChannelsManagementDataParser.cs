@@ -39,7 +39,7 @@ namespace Evtevel.Core
             var index = jsonString.IndexOf("data") + 7;
             var dataString = jsonString.Substring(index);
             var endOfDataIndex = dataString.IndexOf("]");
-            var channelsManagementWithData = dataString.Substring(0, endOfDataIndex);
+            var channelsManagementWithData = dataString.Substring(0, endOfDataIndex).TrimStart('{');
             var data = ChannelsManagementDataParser.Parse(channelsManagementWithData);
             result.Data = data;
         }
