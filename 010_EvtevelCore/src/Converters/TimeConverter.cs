@@ -73,6 +73,7 @@ namespace Evtevel.Core.Converters
                 DateTime nowTime = DateTime.Now;
                 TimeSpan ts = new TimeSpan(nowTime.Ticks - sentTime.Ticks);
                 double delta = Math.Abs(ts.TotalSeconds);
+                ts = ts.Duration();
 
                 _inFuture = (nowTime.Ticks <= sentTime.Ticks) ? "In " : String.Empty;
                 // This is a reference comparison, so a copy of RELATIVE_SHORT_STYLE with the same
