@@ -20,6 +20,13 @@ namespace Evtevel.Core
         {
             List<DemandManagerAttributesDto> result = new List<DemandManagerAttributesDto>();
             
+            // Starts just inside the first "{" so each pass reads its own object.
+            if (!string.IsNullOrEmpty(jsonString))
+            {
+                int firstPosition = jsonString.IndexOf("{");
+                jsonString = firstPosition == -1 ? null : jsonString.Substring(firstPosition + 1);
+            }
+            
             while (!string.IsNullOrEmpty(jsonString))
             {
                 var demandManagerAttributesDto = new DemandManagerAttributesDto();
