@@ -46,7 +46,7 @@ namespace Evtevel.Core
             }
 
             // Uses the same scan as the other parsers: fields come from the first key match in the
-            // remaining text, then the text moves past the next '{'.
+            // remaining text, then the text moves past the next '{' after the video galleries list.
             while (!string.IsNullOrEmpty(jsonString))
             {
                 var itemData = new GalleriesChannelResponse();
@@ -58,7 +58,7 @@ namespace Evtevel.Core
 
                 result.Add(itemData);
 
-                int indexOfBegginingOfItem = jsonString.IndexOf("{");
+                int indexOfBegginingOfItem = jsonString.IndexOf("{", jsonString.IndexOf("]", jsonString.IndexOf("videogalleries")));
                 if (indexOfBegginingOfItem == -1)
                 {
                     jsonString = null;
@@ -85,9 +85,10 @@ namespace Evtevel.Core
 
         static void UpdateVideoGalleries(string galleriesChannelResponse, GalleriesChannelResponse galChannelResponse)
         {
-            // The +18 skips "videogalleries" (14) and 4 more characters, such as `":[{`.
+            // The +18 skips "videogalleries" (14) and 4 more characters, such as `":[{`. The slice
+            // runs through the videos list's ']' and the '}' after it; an empty list `":[]` gives none.
             var videogalleriesIndex = galleriesChannelResponse.IndexOf("videogalleries") + 18;
-            var endIndex = galleriesChannelResponse.IndexOf("]");
+            var endIndex = galleriesChannelResponse[videogalleriesIndex - 1] == ']' ? videogalleriesIndex : galleriesChannelResponse.IndexOf("]", videogalleriesIndex) + 2;
             var vidgalleriesString = galleriesChannelResponse.Substring(videogalleriesIndex, endIndex - videogalleriesIndex);
             galChannelResponse.videogalleries = VideoGalleryDtoParser.Parse(vidgalleriesString);
             galleriesChannelResponse = galleriesChannelResponse.Substring(endIndex);
@@ -104,6 +105,12 @@ namespace Evtevel.Core
         public static GalleryDto[] Parse(string jsonString)
         {
             List<GalleryDto> result = new List<GalleryDto>();
+
+            // An empty list holds no '{' and gives no galleries.
+            if (jsonString.IndexOf("{") == -1)
+            {
+                return result.ToArray();
+            }
 
             while (!string.IsNullOrEmpty(jsonString))
             {
@@ -123,7 +130,7 @@ namespace Evtevel.Core
 
                 result.Add(itemData);
 
-                int indexOfBegginingOfItem = jsonString.IndexOf("{");
+                int indexOfBegginingOfItem = jsonString.IndexOf("{", jsonString.IndexOf("]", jsonString.IndexOf("images")));
                 if (indexOfBegginingOfItem == -1)
                 {
                     jsonString = null;
@@ -140,9 +147,8 @@ namespace Evtevel.Core
         static void UpdateImages(string galleryDto, GalleryDto gal)
         {
             var imagesIndex = galleryDto.IndexOf("images");
-            // The slice runs from "images" through the first ']' in the text, bracket included, so
-            // that ']' must come after the key.
-            var endIndex = galleryDto.IndexOf("]") + 1;
+            // The slice runs from "images" through the first ']' after the key, bracket included.
+            var endIndex = galleryDto.IndexOf("]", imagesIndex) + 1;
             var imagesString = galleryDto.Substring(imagesIndex, endIndex - imagesIndex);
             gal.images = ImageGalleryDtoParser.Parse(imagesString);
             galleryDto = galleryDto.Substring(endIndex);
