@@ -23,6 +23,7 @@ namespace Evtevel.Core
                 return list.ToArray();
             }
             
+            jsonString = jsonString.Substring(jsonString.IndexOf("{") + 1);
             while (!string.IsNullOrEmpty(jsonString))
             {
                 var galleryDto = new ImageGalleryDto();
