@@ -147,6 +147,8 @@ namespace Evtevel.Core
             _isOpened = false;
             _showedInThisSession = false;
             var inAppMessages = _inAppMessages;
+            if (inAppMessages == null || inAppMessages.surveys == null)
+                return;
             foreach (SurveyDto survey in inAppMessages.surveys)
             {
                 // Compared by reference, so a poll that replaced the array since opening finds no
