@@ -138,9 +138,8 @@ namespace Evtevel.Core
 
         public int GetHashCode(ITemplateItem obj)
         {
-            // Uses reference hashing, so only the same instance lands in the same bucket even when
-            // Equals says true.
-            return obj.GetHashCode();
+            // Hashes by runtime type, so every pair that Equals says true lands in the same bucket.
+            return obj.GetType().GetHashCode();
         }
     }
 }
