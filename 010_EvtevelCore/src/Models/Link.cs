@@ -31,8 +31,8 @@ namespace Evtevel.Core.Models
 		public int Order{ get; set;}
 
 		/// <summary>
-		/// ForeignId is not compared. If Url, ExternalUrl or DisplayText is null on this link, the
-		/// comparison throws. GetHashCode is not overridden to match.
+		/// ForeignId is not compared. Null Url, ExternalUrl or DisplayText values are compared
+		/// without throwing. GetHashCode is not overridden to match.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
@@ -42,9 +42,9 @@ namespace Evtevel.Core.Models
 				return false;
 			}
 
-			var result = Url.Equals(otherLink.Url) && 
-				ExternalUrl.Equals(otherLink.ExternalUrl) && 
-				DisplayText.Equals(otherLink.DisplayText) && 
+			var result = string.Equals(Url, otherLink.Url) && 
+				string.Equals(ExternalUrl, otherLink.ExternalUrl) && 
+				string.Equals(DisplayText, otherLink.DisplayText) && 
 				Order == otherLink.Order;
 
 			return result;
