@@ -580,9 +580,10 @@ namespace Evtevel.Core.Services
 			if (rectTop.Any())
 			{
 				matches = Regex.Matches(html, "</p>");
-				// This assumes the html has at least one closing paragraph tag. If it has none,
-				// indexing matches[-1] throws.
-				html = insertAdInsideHTML(rectTop[0], html, matches[matches.Count - 1].Index);
+				// This needs at least one closing paragraph tag. If the html has none, the unit
+				// is not inserted.
+				if (matches.Count > 0)
+					html = insertAdInsideHTML(rectTop[0], html, matches[matches.Count - 1].Index);
 			}
 
 			if (rectBottom.Any())
@@ -1197,7 +1198,7 @@ namespace Evtevel.Core.Services
 
 		/// <summary>
 		/// Queues background loads for navigation interstitials whose counters say the next show is
-		/// near. Loads run on the thread pool while _interstitials is also changed elsewhere.
+		/// near. Loads are queued on the main thread, where _interstitials is also changed.
 		/// </summary>
 		private void LoadNextInterstitialsIfNeeded(AdsEvent adsEvent)
 		{
@@ -1211,7 +1212,7 @@ namespace Evtevel.Core.Services
 			// Queue demands call
 			foreach (var adUnit in adUnits.Where(adUnit => adUnit.Demands != null && adUnit.Demands.Count > 0))
 			{
-				Task.Factory.StartNew(() => LoadInterstitialAd(adUnit, ChooseDemand(adUnit)));
+				MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() => LoadInterstitialAd(adUnit, ChooseDemand(adUnit)));
 			}
 		}
 
