@@ -205,8 +205,8 @@ namespace Evtevel.Core.Services
         }
 
         /// <summary>
-        /// On failure this returns a new empty ArticleDetail rather than null or the entry passed
-        /// in, so callers lose the ArticleId.
+        /// On failure this returns the entry passed in rather than null, so callers keep the
+        /// ArticleId.
         /// </summary>
         private async Task<ArticleDetail> LoadArticleDetails(ArticleDetail articleDetail, bool waitForLoad)
         {
@@ -245,14 +245,15 @@ namespace Evtevel.Core.Services
 
                     // A fresh CancellationToken is never cancelled, so each request runs until the
                     // rest service returns or throws.
-                    articleDetail.ArticleContent = await _restService
+                    var articleContent = await _restService
                         .GetAsync<Synolor.Content.DomainElements.Article>(
                             erssArticleDetailsUri, new CancellationToken())
                         .ConfigureAwait(false);
 
 
-                    if (articleDetail.ArticleContent != null)
+                    if (articleContent != null)
                     {
+                        articleDetail.ArticleContent = articleContent;
                         break;
                     }
 
@@ -315,7 +316,7 @@ namespace Evtevel.Core.Services
                 }
             }
 
-            return new ArticleDetail();
+            return articleDetail;
         }
 
         /// <summary>
