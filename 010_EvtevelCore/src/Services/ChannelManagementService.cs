@@ -432,7 +432,7 @@ namespace Evtevel.Core.Services
                 if (didSectionsChange)
                 {
                     // Update Sections in MemoryCache and DataStore
-                    _sections = getChannelsManagementResponseDto.Sections;
+                    _sections = getChannelsManagementResponseDto.Sections ?? new List<SubSection>();
 
                     // convert null texts to empty strings
                     foreach (var section in Sections)
