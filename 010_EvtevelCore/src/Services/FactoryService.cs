@@ -169,7 +169,16 @@ namespace Evtevel.Core.Services
 	    {
 		    IsLoading = true;
 
-		    InitServices();
+		    // A service that throws ends the loading, so the retries that wait for it can run.
+		    try
+		    {
+			    InitServices();
+		    }
+		    catch (Exception e)
+		    {
+			    Logger.Error(e, "Init");
+			    IsLoading = false;
+		    }
 
 		    bool isReady = IsInit;
 
@@ -226,10 +235,9 @@ namespace Evtevel.Core.Services
 			{
 				if (_isLoading != value)
 				{
+					_isLoading = value;
 					FireLoadingChanged();
 				}
-
-				_isLoading = value;
 			}
 		}
 		
