@@ -174,7 +174,7 @@ namespace Evtevel.Core.Services
             set
             {
                 _serversList = value;
-                if (_pmToken != null)
+                if (_auResponseDto != null)
                     _messenger.Publish(new PmTokenReceivedMessage(this));
             }
         }
@@ -194,6 +194,9 @@ namespace Evtevel.Core.Services
                 _postInited = true;
                 return false;
             }
+
+            if (_serversList == null)
+                return false;
 
             await LoadGetMyApps().ConfigureAwait(false);
 
@@ -997,7 +1000,7 @@ namespace Evtevel.Core.Services
         public async Task<int> GetFaceBookLikes(string articleUri)
         {
             string apiUrlStr = "https://graph.facebook.com/fql?q=SELECT%20total_count%20FROM%20link_stat%20WHERE%20url=%27" + "[%ART_URI%]" + "%27";
-            Uri uri = new Uri(apiUrlStr.Replace("[%ART_URI%]", articleUri));
+            Uri uri = new Uri(apiUrlStr.Replace("[%ART_URI%]", Uri.EscapeDataString(articleUri)));
             FaceBookLikesResponseDto result =
                 await _restService.GetAsyncJsonP<FaceBookLikesResponseDto>(uri).ConfigureAwait(false);
             return result.data[0].total_count;
