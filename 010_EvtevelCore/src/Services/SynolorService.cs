@@ -605,7 +605,10 @@ namespace Evtevel.Core.Services
                 rumbletitle3 = "<br/>";
             }
 
-            string topEmbedPos = ApplicationAttributes.ReadingPane.Attribute.TopEmbedPosition;
+            string topEmbedPos = ApplicationAttributes != null && ApplicationAttributes.ReadingPane != null
+                                 && ApplicationAttributes.ReadingPane.Attribute != null
+                ? ApplicationAttributes.ReadingPane.Attribute.TopEmbedPosition
+                : null;
             bool showPhotoDescription = topEmbedPos == null
                                          || ApplicationAttributes.ReadingPane.Attribute.ImageCaption;
 
@@ -710,7 +713,8 @@ namespace Evtevel.Core.Services
                 //if parameters do not exist
                 if (frame.Parameters.Count == 0)
                 {
-                    if (frame.SrcLink.Url.Contains("brightcove"))
+                    if (frame.SrcLink != null && !string.IsNullOrEmpty(frame.SrcLink.Url) &&
+                        frame.SrcLink.Url.Contains("brightcove"))
                     {
                         result += AddBrightcoveScriptToHTML(frame);
                         newFrames.Remove(frame);
@@ -815,7 +819,8 @@ namespace Evtevel.Core.Services
             {
                 if (!string.IsNullOrEmpty(frame.HtmlCode) &&
                     frame.HtmlCode.IndexOf("<iframe", StringComparison.OrdinalIgnoreCase) < 0
-                    && !frame.SrcLink.Url.Contains("extras.partner-widgets.example"))
+                    && (frame.SrcLink == null || frame.SrcLink.Url == null ||
+                        !frame.SrcLink.Url.Contains("extras.partner-widgets.example")))
                 {
                     continue;
                 }
@@ -823,7 +828,8 @@ namespace Evtevel.Core.Services
                 int width = frame.Width;
                 int height = frame.Height;
                 if (width != 0 && height != 0 &&
-                    !string.IsNullOrEmpty(frame.HtmlCode) && !frame.SrcLink.Url.Contains("youtube.com"))
+                    !string.IsNullOrEmpty(frame.HtmlCode) &&
+                    (frame.SrcLink == null || frame.SrcLink.Url == null || !frame.SrcLink.Url.Contains("youtube.com")))
                 {
                     resultFrames += frame.HtmlCode;
                     continue;
