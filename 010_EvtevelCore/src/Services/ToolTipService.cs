@@ -249,13 +249,16 @@ namespace Evtevel.Core.Services
         }
 
         /// <summary>
-        /// Expects RequestTipFor to have returned a tip first; _currentTip and a loaded repository
-        /// are both dereferenced.
+        /// Expects RequestTipFor to have returned a tip first; _currentTip is dereferenced, and the
+        /// stored click is skipped when the repository is not loaded.
         /// </summary>
         public void ToolTipClick()
         {
-            _toolTipsDb.Repository[_currentTip.TipType].Clicked = true;
-            _toolTipsDb.Update(_toolTipsDb.Repository[_currentTip.TipType]);
+            if (_toolTipsDb.Repository != null)
+            {
+                _toolTipsDb.Repository[_currentTip.TipType].Clicked = true;
+                _toolTipsDb.Update(_toolTipsDb.Repository[_currentTip.TipType]);
+            }
             _currentTip.Active = false;
             ToolTipIsVisibleNow = false;
 
