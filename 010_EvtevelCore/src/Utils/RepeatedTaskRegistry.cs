@@ -80,6 +80,7 @@ namespace Evtevel.Core.Utils
 		{
 			PauseAllTasks();
 			ClearAllRegisteredTasks();
+			_pauseON = false;
 		}
 		public static bool IsPaused()
 		{
