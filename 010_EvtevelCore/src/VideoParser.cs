@@ -38,7 +38,7 @@ namespace Evtevel.Core
                 result.Add(video);
                 
                 // This advances on "}" and not on "{", unlike the gallery parsers. Text left after
-                // the last "}" still runs one more pass.
+                // the last "}" runs one more pass only if it still holds a "{".
                 int currentPosition = jsonString.IndexOf("}");
                 if (currentPosition == -1)
                 {
@@ -47,6 +47,10 @@ namespace Evtevel.Core
                 else
                 {
                     jsonString = jsonString.Substring(currentPosition + 1);
+                    if (jsonString.IndexOf("{") == -1)
+                    {
+                        jsonString = null;
+                    }
                 }
             }
             
