@@ -192,9 +192,8 @@ namespace Evtevel.Core.ViewModels
             {
                 return;
             }
-            // Channel can be null when no channel id matched, and then reading Channel.Name
-            // throws.
-            _eventCollectionService.LogSocialEvent(EventNames.ArticleShared, appSocialNetworksEventArgs, TheItem,Channel.Name);
+            // Channel can be null when no channel id matched, and then no channel name is passed.
+            _eventCollectionService.LogSocialEvent(EventNames.ArticleShared, appSocialNetworksEventArgs, TheItem,Channel != null ? Channel.Name : null);
         }
         private IEventCollectionService _eventCollectionService;
 
