@@ -206,7 +206,7 @@ namespace LorleTo.Tests
 
             Assert.NotNull(url);
             Assert.StartsWith("http://comments.example/disqus.html?forum=lorleto-sample&identifier=", url);
-            Assert.Matches("&url=http://127\\.0\\.0\\.1:\\d+/articles/a101\\.html", url);
+            Assert.Matches("&url=http%3A%2F%2F127\\.0\\.0\\.1%3A\\d+%2Farticles%2Fa101\\.html", url);
         }
 
         private static void OpenArticle(AndroidHost.AndroidHost host, int row)

@@ -125,8 +125,8 @@ namespace Evtevel.Core.ViewModels
                 case CommentsProvider.Disqus:
                     // Example: with the forum URL "x?f=1", an article id of "42" and the
                     // article-id option on, this gives "x?f=1&identifier=42&url=&title=". The
-                    // values are not URL-encoded.
-                    CommentUrl = string.Format(_forumUrl + "&identifier={0}&url={1}&title={2}", thread_identifier2, thread_identifier, string.Empty);
+                    // values are URL-encoded.
+                    CommentUrl = string.Format(_forumUrl + "&identifier={0}&url={1}&title={2}", Uri.EscapeDataString(thread_identifier2 ?? string.Empty), Uri.EscapeDataString(thread_identifier ?? string.Empty), string.Empty);
                     break;
                 case CommentsProvider.LiveFyre:
                     break;
