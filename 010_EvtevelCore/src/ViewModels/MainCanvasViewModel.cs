@@ -1025,6 +1025,11 @@ namespace Evtevel.Core.ViewModels
         private IEnumerable<ITemplateItem> SetBookMarkedArticleList()
         {
             string sectionName = MenuViewModel.SelectedSectionName;
+            if (Services.UserService.BookMarkedArticles == null)
+            {
+                return new List<ITemplateItem>();
+            }
+
             foreach (var activeArticle in Services.UserService.BookMarkedArticles)
             {
                 Article article = activeArticle.TheItem;
