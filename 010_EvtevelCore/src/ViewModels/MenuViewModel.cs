@@ -79,9 +79,9 @@ namespace Evtevel.Core.ViewModels
                 MvxSubscriptionToken channelsManagementToken = Services.Messenger.SubscribeOnMainThread<ChannelsManagementMessage>(OnChannelsManagementMessageReceieved);
                 _messageTokens.Add(channelsManagementToken);
 
-                // This subscription runs on a pool thread, while the others use the main thread.
-                // Its handler can rebuild the menu off the UI thread through EnableBookmarks.
-                MvxSubscriptionToken accountInfoManagementToken = Services.Messenger.SubscribeOnThreadPoolThread<AccountInfoManagementMessage>(OnAccountInfoMessageReceived);
+                // Like the others, this subscription runs on the main thread, because its
+                // handler can rebuild the menu through EnableBookmarks.
+                MvxSubscriptionToken accountInfoManagementToken = Services.Messenger.SubscribeOnMainThread<AccountInfoManagementMessage>(OnAccountInfoMessageReceived);
                 _messageTokens.Add(accountInfoManagementToken);
 
                 MvxSubscriptionToken widgetManagementSubscriptionToken = Services.Messenger.SubscribeOnMainThread<WidgetManagementMessage>(OnWidgetManagementMessageRecieved);
