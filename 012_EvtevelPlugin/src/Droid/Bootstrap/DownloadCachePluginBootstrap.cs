@@ -8,7 +8,7 @@ namespace Evtevel.Plugin.Droid.Bootstrap
 	/// used.
 	/// </summary>
 	public class DownloadCachePluginBootstrap
-		: MvxPluginBootstrapAction<PluginLoader>
+		: MvxPluginBootstrapAction<Cirrious.MvvmCross.Plugins.DownloadCache.PluginLoader>
 	{
 	}
 }
