@@ -7,7 +7,7 @@ namespace Evtevel.Plugin.Droid.Bootstrap
     /// Bootstrap for the MvvmCross File plugin, found and run by MvvmCross at setup.
     /// </summary>
     public class FilePluginBootstrap
-        : MvxPluginBootstrapAction<PluginLoader>
+        : MvxPluginBootstrapAction<Cirrious.MvvmCross.Plugins.File.PluginLoader>
     {
     }
 }
