@@ -8,7 +8,7 @@ namespace Evtevel.Plugin.Droid.Bootstrap
     /// bootstrap action at setup.
     /// </summary>
     public class ThreadUtilsPluginBootstrap
-        : MvxPluginBootstrapAction<PluginLoader>
+        : MvxPluginBootstrapAction<Cirrious.MvvmCross.Plugins.ThreadUtils.PluginLoader>
     {
     }
 }
