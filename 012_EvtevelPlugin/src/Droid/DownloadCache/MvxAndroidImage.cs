@@ -24,7 +24,7 @@ namespace Evtevel.Plugin.Droid.DownloadCache
 		/// </summary>
 		public override int GetSizeInBytes()
         {
-            if (RawImage == null)
+            if (RawImage == null || RawImage.Bytes == null)
             {
                 return 0;
             }
