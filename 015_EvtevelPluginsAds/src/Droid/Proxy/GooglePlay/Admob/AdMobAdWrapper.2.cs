@@ -129,9 +129,9 @@ namespace Evtevel.Plugins.Ads.Droid.Proxy.GooglePlay.Admob
                     requestbuilder.SetContentUrl(param.Value as string);
                     continue;
                 }
-                // ToString on the value throws if a value is null; only the URL entry, read with
-                // "as", tolerates a null or non-string value.
-                adMobExtrasValues.PutString(param.Key, param.Value.ToString());
+                // A null value is stored as a null string extra; the URL entry, read with
+                // "as", also tolerates a non-string value.
+                adMobExtrasValues.PutString(param.Key, param.Value?.ToString());
             }
 
             // The request built here is discarded; only the builder state matters, and LoadAd
