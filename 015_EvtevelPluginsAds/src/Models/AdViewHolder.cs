@@ -94,6 +94,14 @@ namespace Evtevel.Plugins.Ads.Models
             // waiting for AdReceived.
             _isReady = (_adView != null) && _adView.IsReady;
             _isFailed = false;
+
+            if ((_adView != null) && !_isReady && (timeout > 0))
+            {
+                lock (_timersSync)
+                {
+                    _timeoutTimer = new Timer(OnTimeOut, null, timeout, Timeout.Infinite);
+                }
+            }
         }
 
         /// <summary>
@@ -121,19 +129,20 @@ namespace Evtevel.Plugins.Ads.Models
         {
             RunOnUiThread(() =>
             {
-                // Clean sets _adView to null, so both null checks below are false after it and
-                // neither event is raised in this order.
+                // The request is taken before Clean, which sets _adView to null, so listeners
+                // still hear of the timeout.
+                var adRequest = AdRequest;
                 Clean();
 
-                if ((_adView != null) && (AdFailed != null))
+                if ((adRequest != null) && (AdFailed != null))
                 {
-                    AdFailed(this, new AdFailedEventArgs(_adView.AdRequest, RecieveAdFailedCode.Timeout,
+                    AdFailed(this, new AdFailedEventArgs(adRequest, RecieveAdFailedCode.Timeout,
                                                          RecieveAdFailedCode.Timeout.ToString()));
                 }
 
-                if ((_adView != null) && (AdTimeout != null))
+                if ((adRequest != null) && (AdTimeout != null))
                 {
-                    AdTimeout(this, new AdsEventArgs(_adView.AdRequest));
+                    AdTimeout(this, new AdsEventArgs(adRequest));
                 }
             });
         }
