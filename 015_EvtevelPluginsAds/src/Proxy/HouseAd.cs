@@ -65,9 +65,9 @@ namespace Evtevel.Plugins.Ads.Proxy
                 if (data == null)
                     return;
 
-                // ConfigureAwait(false) lets SetImageBitmap run off the UI thread; any exception,
+                // The continuation stays on the calling context; any exception,
                 // including a decode failure, is swallowed.
-                var image = await BitmapFactory.DecodeByteArrayAsync(data, 0, data.Length).ConfigureAwait(false);
+                var image = await BitmapFactory.DecodeByteArrayAsync(data, 0, data.Length);
                 SetImageBitmap(image);
             }
             catch (System.Exception)
