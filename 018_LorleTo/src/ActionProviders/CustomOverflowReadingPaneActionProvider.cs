@@ -251,7 +251,7 @@ namespace LorleTo.ActionProviders
                     }
                     items.Add(textResizeItem);
                 }
-                else if (ViewModel.ShowLike)
+                else
                 {
                     if (ViewModel.UseComment)
                     {
