@@ -81,7 +81,8 @@ namespace LorleTo.Activities
                     {
                         RunOnUiThread(() =>
                         {
-
+                            App.Current.Initialized -= InitializedEventHandler;
+                            InitializedEventHandler = null;
                             FinishedInitializing();
                             if (_progress != null)
                                 _progress.Dismiss();
@@ -96,6 +97,9 @@ namespace LorleTo.Activities
             else
             {
                 Logger.Debug("CustomMvxActionBarActivity.App is initialized");
+                // Initialization finished while paused: run the pending handler now.
+                if (InitializedEventHandler != null)
+                    InitializedEventHandler(this, EventArgs.Empty);
             }
         }
 
