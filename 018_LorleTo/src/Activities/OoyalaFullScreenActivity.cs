@@ -157,7 +157,8 @@ namespace LorleTo.Activities
         protected override void OnPause ()
         {
             base.OnPause ();
-            player.Pause ();
+            if (player != null)
+                player.Pause ();
         }
 
         protected override void OnSaveInstanceState(Android.OS.Bundle outState)
@@ -165,7 +166,8 @@ namespace LorleTo.Activities
             base.OnSaveInstanceState(outState);
             // Saves the playhead so playback resumes from the same point. The bundle is also kept,
             // so returning without recreation seeks too.
-            outState.PutInt("seekOffset", player.PlayheadTime);
+            if (player != null)
+                outState.PutInt("seekOffset", player.PlayheadTime);
             bundle = outState;
         }
 
@@ -180,7 +182,7 @@ namespace LorleTo.Activities
         {
             base.OnResume();
 
-            if (bundle != null && bundle.ContainsKey("seekOffset"))
+            if (player != null && bundle != null && bundle.ContainsKey("seekOffset"))
             {
                 int seekOffset = bundle.GetInt("seekOffset");
                 player.Seek(seekOffset);
