@@ -91,8 +91,8 @@ namespace LorleTo.Adapters
 
         /// <summary>
         /// Set on every SetPrimaryItem call, which the pager repeats often, so equal fragments and
-        /// null are ignored. The first fragment is only recorded and never triggers a channel
-        /// change.
+        /// null are ignored. The first fragment, or one replacing a fragment with no channel, is
+        /// only recorded and never triggers a channel change.
         /// </summary>
         private MainCanvasChannelFragment ActiveFragment
         {
@@ -101,7 +101,7 @@ namespace LorleTo.Adapters
             {
                 if (value == null) return;
                 if (_activeFragment != null && _activeFragment.Equals(value)) return;
-                if (_activeFragment == null)
+                if (_activeFragment == null || _activeFragment.FragmentChannel == null)
                     _activeFragment = value;
                 else if (_activeFragment.FragmentChannel != null &&
                          !_activeFragment.FragmentChannel.Equals(value.FragmentChannel))
