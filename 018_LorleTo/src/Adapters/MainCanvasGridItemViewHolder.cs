@@ -119,6 +119,10 @@ namespace LorleTo.Adapters
 
         public override void DoBind(ActiveArticle activeArticle)
         {
+            if (_activeArticle != null)
+            {
+                _activeArticle.PropertyChanged -= OnPropertyChanged;
+            }
             _activeArticle = activeArticle;
             BuildAnnotations(activeArticle);
             // Hides the annotation row when BuildAnnotations added no children.
@@ -156,8 +160,8 @@ namespace LorleTo.Adapters
             // The premium marker shows as locked while the article is not subscribed.
             _premiumIcon.Unlock(!activeArticle.Subscribed);
 
-            // Keeps the lock state live while the article is shown. Dispose detaches only the
-            // handler on the last article bound.
+            // Keeps the lock state live while the article is shown. The previous article's handler
+            // is removed at the top of DoBind, so Dispose has only the last one to detach.
             _activeArticle.PropertyChanged += OnPropertyChanged;
         }
 
