@@ -122,7 +122,7 @@ namespace LorleTo.Adapters
 		        _itemAttributes.Width = Context.Resources.DisplayMetrics.WidthPixels;
 
             // Without General settings the fit factor defaults to 100.
-            _itemAttributes.ImageSizeMaxFitFactor = application.General == null ? 100 : application.General.GeneralAttrs.ImageSizeMaxFitFactor;
+            _itemAttributes.ImageSizeMaxFitFactor = application == null || application.General == null ? 100 : application.General.GeneralAttrs.ImageSizeMaxFitFactor;
 
             // Headline image keeps a 4:3 ratio on the shorter screen side, e.g. width 1080 gives
             // height 810.
@@ -149,7 +149,7 @@ namespace LorleTo.Adapters
             // CellType is known.
             SetImageSizeAttributes();
 
-            _itemAttributes.ImagePosition = application.MobileLayout.ColumnAttributes.ImagePosition;
+            _itemAttributes.ImagePosition = application == null ? null : application.MobileLayout.ColumnAttributes.ImagePosition;
 
             // Exactly one of the two init paths runs. Each sets CellType and AnnotationType, which
             // GetArticleView, GetViewHolderType and GetViewTypeResource branch on.
@@ -234,9 +234,10 @@ namespace LorleTo.Adapters
 	    /// </summary>
 	    private void SetPackageType()
 	    {
-		    if (_viewModel == null)
+		    if (_viewModel == null || _viewModel.ApplicationAttributes == null)
 		    {
 			    PackageType = PackageType.None;
+			    return;
 		    }
 
 		    switch (_viewModel.ApplicationAttributes.MobileLayout.MobileLayoutAttributes.PackageType)
