@@ -148,7 +148,7 @@ namespace LorleTo.Adapters
                 string groupHeader = GetGroupHeader(group);
                 sectionheaders.Add(groupHeader);
 
-                for (int i = 0; i <= group.Items.Count; i++)
+                for (int i = 0; i < group.Items.Count + (string.IsNullOrEmpty(groupHeader) ? 0 : 1); i++)
                 {
                     _reverseSectionLookup.Add(sectionCounter);
                 }
