@@ -91,10 +91,10 @@ namespace LorleTo.Controls.MainCanvas
         private void DrawBottomBorder(Canvas canvas)
         {
             // Left and Right are positions in the parent, while drawing uses this view's own
-            // coordinates.
-            var startx = Left;
+            // coordinates, so the border spans 0 to Width.
+            var startx = 0;
             var starty = Height - BottomBorderSize / 2;
-            var finishx = Right;
+            var finishx = Width;
             var finishy = starty;
 
             canvas.DrawRect(startx, starty, finishx, finishy + BottomBorderSize, _paint);
