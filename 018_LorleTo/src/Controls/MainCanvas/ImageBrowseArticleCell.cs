@@ -242,7 +242,7 @@ namespace LorleTo.Controls.MainCanvas
         private void SetArticleText()
         {
             // The line break keeps the appended article text apart from the subtitle above it.
-            _subtitle.Text = "\r\n"+ _activeArticle.ArticleText ;
+            _subtitle.Text = _subtitle.Text + "\r\n"+ _activeArticle.ArticleText ;
         }
         /// <summary>
         /// Builds the whole cell. LayoutParameters must already be set, because their width and
@@ -446,6 +446,8 @@ namespace LorleTo.Controls.MainCanvas
             {
                 view.AddView(_category, AlignStandardCategory());
             }
+            _imageContainer = new FrameLayout(Context) { LayoutParameters = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) };
+            view.AddView(_imageContainer);
             AddView(view);
 
             if (_activeArticle.TheItem.HasVideo) 
