@@ -49,14 +49,14 @@ namespace LorleTo.Controls.MainCanvas
 
         void InitAttributes(IAttributeSet attrs)
         {
-            // Reads the custom stroke attributes; any that are unset default to zero, including a
-            // fully transparent stroke color.
+            // Reads the custom stroke attributes; any that are unset default to zero, except the
+            // stroke color, which keeps the color set in SetupPaint.
             var attrsArray = Context.ObtainStyledAttributes(attrs, Resource.Styleable.LineStrokedTextView);
 
             StrokeBorderPadding = attrsArray.GetDimensionPixelSize(Resource.Styleable.LineStrokedTextView_strokeBorderPadding, 0);
             StrokeTextPadding = attrsArray.GetDimensionPixelSize(Resource.Styleable.LineStrokedTextView_strokeTextPadding, 0);
             StrokeWidth = attrsArray.GetDimensionPixelSize(Resource.Styleable.LineStrokedTextView_strokeWidth, 0);
-            StrokeColor = attrsArray.GetColor(Resource.Styleable.LineStrokedTextView_strokeColor, 0);
+            StrokeColor = attrsArray.GetColor(Resource.Styleable.LineStrokedTextView_strokeColor, StrokeColor.ToArgb());
 
             // The typed array must be recycled after reading.
             attrsArray.Recycle();
