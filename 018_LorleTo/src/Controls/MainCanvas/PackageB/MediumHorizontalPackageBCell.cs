@@ -94,9 +94,6 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             _runningText.SetMaxLines(int.MaxValue);
             DroidViewUtilities.SetTextViewMaxLines(new List<TextView> { _title, _timeStamp, _category }, _runningText, _netWidth, height);
             _runningText.Text = _activeArticle.ArticleText;
-            // Subscribes only when an excerpt view exists, so the "ArticleText" case in the
-            // handler always has a non-null _runningText.
-            _activeArticle.PropertyChanged += OnActiveArticlePropertyChanged;
         }
         #region EventHandlers
         protected override void OnActiveArticlePropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -104,7 +101,10 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             switch (e.PropertyName)
             {
                 case "ArticleText":
-                    _runningText.Text = _activeArticle.ArticleText;
+                    // Build subscribes this handler for every tile, so _runningText is null on a
+                    // tile without an excerpt.
+                    if (_runningText != null)
+                        _runningText.Text = _activeArticle.ArticleText;
                     break;
                 case "IsBookmarkedArticle":
                     IsBookmarkedArticlePropertyChanged();
@@ -156,10 +156,10 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             socialLayout.AddRule(LayoutRules.AlignParentBottom);
             _frame.AddView(_social, socialLayout);
 
-            // When there is no room for an excerpt, this returns before AddView(_frame), so the
-            // frame is never attached to the cell.
+            // When there is no room for an excerpt, the frame is attached to the cell without it.
             if (_runningText == null)
             {
+                AddView(_frame);
                 return;
             }
             RelativeLayout.LayoutParams runningTextLayout = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
