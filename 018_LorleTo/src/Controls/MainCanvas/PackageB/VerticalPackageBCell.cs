@@ -74,13 +74,16 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             socialLayout.AddRule(LayoutRules.AlignParentBottom);
             _frame.AddView(_social, socialLayout);
 
-            // If BuildRunningText returns early, _runningText stays null and is passed to
-            // _frame.AddView as is.
+            // If BuildRunningText returns early, _runningText stays null and is not added to
+            // _frame.
             BuildRunningText();
             RelativeLayout.LayoutParams runningTextLayout = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             runningTextLayout.SetMargins(0, _runningTopBottomMargin, 0, _runningTopBottomMargin);
             runningTextLayout.AddRule(LayoutRules.Below, _title.Id);
-            _frame.AddView(_runningText, runningTextLayout);
+            if (_runningText != null)
+            {
+                _frame.AddView(_runningText, runningTextLayout);
+            }
             AddView(_frame);
 
         }
@@ -119,7 +122,6 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             _runningText.SetMaxLines(int.MaxValue);
             DroidViewUtilities.SetTextViewMaxLines(new List<TextView> { _title, _timeStamp, _category }, _runningText, _netWidth, height);
             _runningText.Text = _activeArticle.ArticleText;
-            _activeArticle.PropertyChanged += OnActiveArticlePropertyChanged;
         }
         protected void AlignImageView()
         {
@@ -191,7 +193,6 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             _runningText.SetMaxLines(int.MaxValue);
             DroidViewUtilities.SetTextViewMaxLines(new List<TextView> { _title, _timeStamp, _category }, _runningText, _netWidth, height);
             _runningText.Text = _activeArticle.ArticleText;
-            _activeArticle.PropertyChanged += OnActiveArticlePropertyChanged;
             RelativeLayout.LayoutParams runningTextLayout = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             runningTextLayout.SetMargins(0, _runningTopBottomMargin, 0, _runningTopBottomMargin);
             runningTextLayout.AddRule(LayoutRules.Below, _title.Id );
@@ -206,9 +207,10 @@ namespace LorleTo.Controls.MainCanvas.PackageB
             switch (e.PropertyName)
             {
                 case "ArticleText":
-                    // Only the paths that created _runningText subscribe to this handler, so it is
-                    // not null here.
-                    _runningText.Text = _activeArticle.ArticleText;
+                    // Build subscribes this handler for every tile, so _runningText is null on a
+                    // tile without an excerpt.
+                    if (_runningText != null)
+                        _runningText.Text = _activeArticle.ArticleText;
                     break;
                 case "IsBookmarkedArticle":
                     IsBookmarkedArticlePropertyChanged();
