@@ -187,9 +187,10 @@ namespace LorleTo.Controls.MainCanvas.PackageD
                 // The greying is one-way: nothing here restores the views if IsViewed becomes
                 // false again.
                 case "IsViewed":
-                    // _image is null for tiles built without an image, so this line throws for
+                    // _image is null for tiles built without an image, so it is skipped for
                     // such a tile.
-                    _image.SetImageSaturation(DroidAttributes.SINGLE_UNIT_IMAGE_GREY_OUT_SATURATION_LEVEL);
+                    if (_image != null)
+                        _image.SetImageSaturation(DroidAttributes.SINGLE_UNIT_IMAGE_GREY_OUT_SATURATION_LEVEL);
                     // In the image layout _runningText is null and is passed in the list as it is.
                     var views = new List<View> { _title, _annotations, _runningText };
                     DroidViewUtilities.GreyOutViews(views, DroidAttributes.SINGLE_UNIT_GREY_OUT_OPACITY_LEVEL);
@@ -242,8 +243,9 @@ namespace LorleTo.Controls.MainCanvas.PackageD
             {
                 case "ArticleText":
                     // _runningText exists only in the no-image layout, so a text change on an
-                    // image tile would throw here.
-                    _runningText.Text = _activeArticle.ArticleText;
+                    // image tile is ignored here.
+                    if (_runningText != null)
+                        _runningText.Text = _activeArticle.ArticleText;
                     break;
                 case "IsBookmarkedArticle":
                     IsBookmarkedArticlePropertyChanged();
