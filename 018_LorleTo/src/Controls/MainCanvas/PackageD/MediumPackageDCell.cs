@@ -132,8 +132,11 @@ namespace LorleTo.Controls.MainCanvas.PackageD
                 _annotations.SetPadding(0, 0, 0, 0);
                 imageLayoutParams.SetMargins(0, 0, 0, 0);
             }
-            // AddView is called on every bookmark toggle. A view that already has a parent makes
-            // AddView throw, and the caller catches and logs that exception.
+            // AddView is called on every bookmark toggle, so the views are first removed from
+            // this layout; RemoveView does nothing for a view that is not a child yet.
+            RemoveView(_image);
+            RemoveView(_title);
+            RemoveView(_annotations);
             AddView(_image, imageLayoutParams);
 
             var titleLayoutParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent,
@@ -218,6 +221,9 @@ namespace LorleTo.Controls.MainCanvas.PackageD
                 _title.SetPadding(0, 0, 0, 0);
                 _annotations.SetPadding(0, 0, 0, 0);
             }
+            RemoveView(_title);
+            RemoveView(_annotations);
+            RemoveView(_runningText);
             var titleLayoutParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent,
                 ViewGroup.LayoutParams.WrapContent);
             // Margins come from InitResourceValues, so that method must have run first.
