@@ -118,7 +118,8 @@ namespace LorleTo.Controls.MainCanvas.PackageQ
 			{
 				case "IsViewed":
 					// Only the change to read is handled here, always applying the greyed levels.
-					_image.SetImageSaturation(DroidAttributes.SINGLE_UNIT_IMAGE_GREY_OUT_SATURATION_LEVEL);
+					if (_image != null)
+						_image.SetImageSaturation(DroidAttributes.SINGLE_UNIT_IMAGE_GREY_OUT_SATURATION_LEVEL);
 					DroidViewUtilities.GreyOutViews(new List<View> { _title, _annotations },
 						DroidAttributes.SINGLE_UNIT_GREY_OUT_OPACITY_LEVEL);
 					break;
