@@ -136,6 +136,7 @@ namespace LorleTo.Controls.MainCanvas.PackageQ
 
             // These handlers stay subscribed until Dispose removes them. A cell that is never
             // disposed stays reachable from the article and the view model.
+            this._activeArticle.PropertyChanged -= OnActiveArticlePropertyChanged;
             this._activeArticle.PropertyChanged += OnActiveArticlePropertyChanged;
             this._activeArticle.TheItem.PropertyChanged += OnArticleItemPropertyChanged;
             AddBookmarkIcon ();
@@ -304,8 +305,8 @@ namespace LorleTo.Controls.MainCanvas.PackageQ
 			_runningText.Text = this._activeArticle.ArticleText;
 			_runningText.SetHeight (imageLayout);
 
-            // This is a second subscription to the same handler. Build adds one already, so each
-            // ArticleText change sets the text twice, and Dispose removes only one of the two.
+            // Build removes this subscription before adding its own, so the handler stays
+            // subscribed once and Dispose removes it.
             this._activeArticle.PropertyChanged += OnActiveArticlePropertyChanged;
 		}
        
@@ -375,9 +376,9 @@ namespace LorleTo.Controls.MainCanvas.PackageQ
             switch (e.PropertyName)
             {
                 case "IsViewed":
-                    // _image is null for cells without an image. What happens then depends on
-                    // SetImageSaturation.
-                    DroidViewUtilities.SetImageSaturation(_image,
+                    // _image is null for cells without an image, so it is skipped then.
+                    if (_image != null)
+                        DroidViewUtilities.SetImageSaturation(_image,
                                                           DroidAttributes
                                                               .SINGLE_UNIT_IMAGE_GREY_OUT_SATURATION_LEVEL);
                     DroidViewUtilities.GreyOutViews(
@@ -394,9 +395,8 @@ namespace LorleTo.Controls.MainCanvas.PackageQ
             switch (e.PropertyName)
             {
 				case "ArticleText":
-					// _runningText exists only in no-image cells, so an ArticleText change on an
-					// image cell dereferences null.
-					_runningText.Text = this._activeArticle.ArticleText;
+					// _runningText exists only in no-image cells.
+					if (_runningText != null) _runningText.Text = this._activeArticle.ArticleText;
 					break;
                 case "IsBookmarkedArticle":
                     this.IsBookmarkedArticlePropertyChanged();
