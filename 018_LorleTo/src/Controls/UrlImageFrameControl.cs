@@ -56,6 +56,7 @@ namespace LorleTo.Controls
         public UrlImageFrameControl(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
             : base(handle, transfer)
         {
+            _context = Context;
             SetAnimation();
             InitImageHelper();
         }
@@ -339,6 +340,10 @@ namespace LorleTo.Controls
                 else if (_useCache)
                 {
                     Logger.DebugFormat("Failed loading image bitmap url:{0} width:{1} height:{2}", mvxValueEventArgs.Value.Url, Width, Height);
+                }
+                if (mvxValueEventArgs.Value.Url != _imageUrl)
+                {
+                    return;
                 }
                 SetImage(result);
             }
