@@ -32,6 +32,8 @@ namespace LorleTo.Controls
         private int _id;
 
         private Animation _anim;
+
+        private IAttributeSet _attrs;
         #endregion
 
         #region Properties
@@ -128,6 +130,7 @@ namespace LorleTo.Controls
         #region Methods
 		private void Init(Context context, IAttributeSet attrs = null, int defStyle=0)
         {
+            _attrs = attrs;
 			if (defStyle != 0)
 			{
                 // The constructor overload used follows whichever attributes and style were passed
@@ -211,8 +214,8 @@ namespace LorleTo.Controls
         /// </summary>
         private Boolean GalleryCheck(Context context)
         {
-            // With null attributes, only theme values are read.
-            var a = context.ObtainStyledAttributes(null, Resource.Styleable.UrlImageFrameControl);
+            // The element's attributes, when given, are read along with theme values.
+            var a = context.ObtainStyledAttributes(_attrs, Resource.Styleable.UrlImageFrameControl);
             var gallery = a.GetBoolean(Resource.Styleable.UrlImageFrameControl_isGallery, false);
             
             if (gallery == true || _isGallery)
