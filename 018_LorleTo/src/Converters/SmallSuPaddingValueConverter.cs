@@ -16,9 +16,9 @@ namespace LorleTo.Converters
 			if (string.IsNullOrEmpty (value)) {
 				return padding;
 			}
-			// The dimension is read from Resources.System and converted to pixels, and only the
+			// The dimension is read from the application's resources and converted to pixels, and only the
 			// left side receives it.
-			int dimension = Resources.System.GetDimensionPixelSize (Resource.Dimension.su_small_padding);
+			int dimension = Android.App.Application.Context.Resources.GetDimensionPixelSize (Resource.Dimension.su_small_padding);
 			padding.PaddingLeft = dimension;
 			return padding;
 		}
