@@ -36,6 +36,9 @@ namespace LorleTo.Fragments
 		private MenuListFragment _channelSelectFragment;
 		private MenuInfoFragment _menuInfoFragment;
 
+		private MvxListView _listView;
+		private Button _backButton;
+
 		public EditChannelsFragment()
 			:base()
 		{
@@ -140,6 +143,11 @@ namespace LorleTo.Fragments
 			// rows in the vertical layout.
 			BuildBackButton(width);
 
+			if (_listView != null)
+			{
+				_editChannelsMenu.RemoveView(_listView);
+			}
+			_listView = listView;
 			_editChannelsMenu.AddView(listView);
 		}
 
@@ -206,6 +214,11 @@ namespace LorleTo.Fragments
 			backButton.SetTextSize(ComplexUnitType.Px, DroidUtils.ConvertDpToPixel(backAttrs.Size));
 			backButton.SetTypeface(DroidUtils.GetSimpleTypeface(_viewModel.ApplicationAttributes.General.GeneralAttrs.FontType), TypefaceStyle.Normal);
 
+			if (_backButton != null)
+			{
+				backBttn.RemoveView(_backButton);
+			}
+			_backButton = backButton;
 			backBttn.AddView(backButton);
 		}
 
