@@ -229,10 +229,17 @@ namespace LorleTo.Fragments
             // Unknown section types get a blank view.
             if (section == null) return CreateMainCanvasEmptyChannel();
             if (section is ArticleSection) return CreateMainCanvasUnit(section as ArticleSection, viewLayoutParams);
-            // Blocks the UI thread on the async ad lookup through .Result, so the caller always
-            // gets a finished view back. Whatever GetBannerView awaits is waited on synchronously
-            // here.
-            if (section is AdsSection) return CreateAdsSection(section as AdsSection, viewLayoutParams).Result;
+            // The caller gets a holder of the slot's size at once. The ad view is added to it on
+            // the UI thread when the async ad lookup completes.
+            if (section is AdsSection)
+            {
+                var adsHolder = new FrameLayout(_inflater.LayoutInflater.Context) { LayoutParameters = viewLayoutParams };
+                CreateAdsSection(section as AdsSection, viewLayoutParams).ContinueWith(t =>
+                {
+                    if (t.Status == TaskStatus.RanToCompletion && t.Result != null) adsHolder.AddView(t.Result);
+                }, TaskScheduler.FromCurrentSynchronizationContext());
+                return adsHolder;
+            }
             if (section is WidgetSection) return CreateWidgetSection(section as WidgetSection, viewLayoutParams);
             if (section is GallerySection) return CreateGallerySection(section as GallerySection, viewLayoutParams);
             if (section is VideoSection) return CreateVideoSection(section as VideoSection, viewLayoutParams);
