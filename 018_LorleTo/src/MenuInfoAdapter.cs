@@ -142,16 +142,16 @@ namespace LorleTo
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var item = GetRawItem(position);
-            View bindableView = convertView;
-            // A row is inflated and bound only when there is no recycled view. A recycled view is
-            // returned as it is, without being rebound to the item at this position.
-            if (convertView == null)
+            View bindableView = null;
+            // A row is inflated and bound for every position. A recycled view is not reused, as its
+            // holder keeps the item and row type it was first made for.
+            if (bindableView == null)
             {
                 // Settings rows get their own layouts and holders. Every other raw item, such as a
                 // header string, is drawn as a section header.
                 if (item is ActiveSettingsMenuItem)
-                    return GetSettingsView(convertView, bindableView, item);
-                return GetSectionView(convertView, bindableView, item);
+                    return GetSettingsView(null, bindableView, item);
+                return GetSectionView(null, bindableView, item);
                 
             }
             return convertView;
