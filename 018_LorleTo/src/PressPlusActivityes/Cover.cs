@@ -32,6 +32,7 @@ namespace LorleTo.PressPlusActivityes
 
 		private string coverHTML;
 		private int accessStatus;
+		private EventHandler switchUserClick;
 
 		/// <summary>
 		/// Waits on a worker thread for an active border, then hands its lightbox message to the
@@ -107,17 +108,18 @@ namespace LorleTo.PressPlusActivityes
 
 		private void ShowCover ()
 		{
-			// Each redraw adds another Click handler to the switch-user view, so repeated
-			// sign-outs stack handlers.
+			// Each redraw replaces the Click handler on the switch-user view, so repeated
+			// sign-outs keep a single handler.
 			var titleView = FindViewById<TextView>(Resource.Id.cover_cancel_button);
 			titleView.Text = GetString (Resource.String.signin_title);
 
 			string userHTML = string.Empty;
 			var switchUserView = FindViewById<TextView>(Resource.Id.cover_switch_user);
+			switchUserView.Click -= switchUserClick;
 			string userEmail = PressPlus.Instance.ActiveUserEmail;
 			if (userEmail == null) {
 				switchUserView.Text = GetString (Resource.String.signin_option1_title);				
-				switchUserView.Click += delegate(object sender, EventArgs e) {
+				switchUserView.Click += switchUserClick = delegate(object sender, EventArgs e) {
 					var intent = new Intent (this, typeof(SignIn));
 					intent.PutExtra (PPAbstractActivity.ContentId, contentID);
 					StartActivityForResult (intent, SIGN_IN);
@@ -138,7 +140,7 @@ namespace LorleTo.PressPlusActivityes
 
 				userHTML += "<P>" + status + "</P><HR/>";				
 				switchUserView.Text = GetString(Resource.String.signin_option2_title);
-				switchUserView.Click += delegate {
+				switchUserView.Click += switchUserClick = delegate {
 					PressPlus.Instance.LogOut ();
 					Toast.MakeText(this, GetString (Resource.String.signed_out_message), ToastLength.Long).Show();
 					// Redraws so the view now offers sign-in, since ActiveUserEmail is expected to
