@@ -94,13 +94,15 @@ namespace LorleTo.PressPlusActivityes
 			};
 			var termsButton = FindViewById(Resource.Id.terms);
 			termsButton.Click += delegate(object sender, EventArgs e) {
-				// The intent is built but never started, so tapping does not open a browser.
+				// Opens the terms page in a browser.
 				Intent browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("http://www.mypressplus.com/readers/terms"));
+				StartActivity(browserIntent);
 			};
 
 			var privacyButton = FindViewById(Resource.Id.privacy_policy);
 			privacyButton.Click += delegate(object sender, EventArgs e) {
 				Intent browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("http://www.mypressplus.com/readers/privacy"));
+				StartActivity(browserIntent);
 			};
 				
 			// Falls back to the default questions when there is no active border.
