@@ -171,10 +171,16 @@ namespace LorleTo.PressPlusActivityes
                 return;
 			try {
 				URL headerImgUrl = new URL(border.LogoURL);
-				// Downloads the logo synchronously on the calling thread; failures only print a
+				// Downloads the logo on a background thread; failures only print a
 				// stack trace and leave the default header.
-				Bitmap headerImg = BitmapFactory.DecodeStream(headerImgUrl.OpenStream());
-				headerImageView.SetImageBitmap(headerImg);
+				new System.Threading.Thread (() => {
+					try {
+						Bitmap headerImg = BitmapFactory.DecodeStream(headerImgUrl.OpenStream());
+						RunOnUiThread (() => headerImageView.SetImageBitmap(headerImg));
+					} catch (Java.Lang.Exception ex) {
+						ex.PrintStackTrace();
+					}
+				}).Start ();
 			} catch (Java.Lang.Exception e) {
 				e.PrintStackTrace();
 			}			
