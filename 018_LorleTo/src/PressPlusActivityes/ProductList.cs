@@ -102,6 +102,16 @@ namespace LorleTo.PressPlusActivityes
 			       // Rows are inflated with no parent, so the root layout params from the row XML
 			       // are not applied.
 			       v = ( (Activity)_productList).LayoutInflater.Inflate(Resource.Layout.product_list_row, null);
+			       v.FindViewById<RadioButton>(Resource.Id.product_select).Click += delegate(object b, EventArgs d) {
+			       		_productList.SelectProduct((int)((View)b).Tag);
+			       };
+			       v.FindViewById(Resource.Id.product_menu_next).Click += delegate(object b, EventArgs d) {
+			       		Product p = _productList.products[(int)((View)b).Tag];
+			       		Intent i = new Intent(_productList, typeof(ProductDetails));
+			       		i.PutExtra (PPAbstractActivity.ContentId, _productList.contentID );
+			       		i.PutExtra (PPAbstractActivity.ProductId, p.ID );
+			       		((Activity)_productList).StartActivityForResult (i, 0);
+			       };
 			    }
 			    
 			    Product product = _productList.products[position];
@@ -114,19 +124,13 @@ namespace LorleTo.PressPlusActivityes
 			    tt.Text = nf.Format(product.Fee);
 			    
 			    RadioButton rb = v.FindViewById<RadioButton>(Resource.Id.product_select);
-			    // Recycled rows keep their old handlers, so one view can build up several Click
-			    // delegates, each holding a different position.
-			    rb.Click += delegate(object b, EventArgs d) {
-			    		_productList.SelectProduct(position);
-			    };
+			    // Handlers are attached once per inflated row and read the current position from
+			    // the view's tag, so recycled rows act for the product they now show.
+			    rb.Tag = position;
+			    rb.Checked = position == _productList.selected;
 			    
 			    View im = v.FindViewById(Resource.Id.product_menu_next);
-			    im.Click += delegate(object b, EventArgs d) {
-			    		Intent i = new Intent(_productList, typeof(ProductDetails));
-			    		i.PutExtra (PPAbstractActivity.ContentId, _productList.contentID );
-			    		i.PutExtra (PPAbstractActivity.ProductId, product.ID );
-						 ((Activity)_productList).StartActivityForResult (i, 0);
-			    };
+			    im.Tag = position;
 			
 				 return v;
 			}
