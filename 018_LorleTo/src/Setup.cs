@@ -88,10 +88,10 @@ namespace LorleTo
 
 			Mvx.RegisterSingleton<ILruCache<string, Bitmap>>(new SoftReferenceHashTable<string, Bitmap>(100));
 
-			// This replaces the lazy crash report registration made in RegisterCrashReportService
-			// with a new instance, so the instance attached to the API key there is no longer the
+			// This re-registers the instance created by the lazy registration in
+			// RegisterCrashReportService, so the instance attached to the API key there stays the
 			// one resolved afterwards.
-			Mvx.RegisterSingleton<ICrashReportService>(new RayGunServiceDroid());
+			Mvx.RegisterSingleton<ICrashReportService>(Mvx.Resolve<ICrashReportService>());
 
 			// Base initialization runs last so the singletons above already exist when MvvmCross
 			// continues setup.
@@ -329,8 +329,9 @@ namespace LorleTo
 				try
 				{
 					WifiManager wifiMgr = (WifiManager)_context.GetSystemService(Context.WifiService);
-					WifiInfo wifiInfo = wifiMgr.ConnectionInfo;
-					deviceId = wifiInfo.MacAddress.Replace(":", string.Empty);
+					WifiInfo wifiInfo = wifiMgr != null ? wifiMgr.ConnectionInfo : null;
+					if (wifiInfo != null && wifiInfo.MacAddress != null)
+						deviceId = wifiInfo.MacAddress.Replace(":", string.Empty);
 				}
 				catch (Java.Lang.Exception ex)
 				{
