@@ -37,10 +37,9 @@ namespace LorleTo.Utils
                 FontType = viewModel.ApplicationAttributes != null ? viewModel.ApplicationAttributes.General.GeneralAttrs.FontType : "Serif"
             };
 
-            // This local is never read; the factor handed to ValidateImageSize is read again
-            // without the null checks.
-            double imageFitSizeFactor = viewModel?.ApplicationAttributes.General.GeneralAttrs.ImageSizeMaxFitFactor ?? 0;
-            var hasImage = ValidateImageSize(netContainerWidth, remainingHeight, viewModel.ApplicationAttributes.General.GeneralAttrs.ImageSizeMaxFitFactor, article);
+            // The factor falls back to 0 when no application attributes are set.
+            double imageFitSizeFactor = viewModel?.ApplicationAttributes?.General.GeneralAttrs.ImageSizeMaxFitFactor ?? 0;
+            var hasImage = ValidateImageSize(netContainerWidth, remainingHeight, imageFitSizeFactor, article);
 
             singleUnitAttributes.HasImage = hasImage;
 
