@@ -129,6 +129,11 @@ namespace LorleTo.ViewHolders
             {
                 // A bookmarked article shows only the bookmark icon and hides the premium badge.
                 // When the bookmark is removed, the badge returns only for subscribed articles.
+                if (!Article.IsBookmarkedArticle && _bookmarkIcon != null)
+                {
+                    _bookmarkIcon.Visibility = ViewStates.Gone;
+                }
+
                 if (Article.IsBookmarkedArticle && _bookmarkIcon != null)
                 {
                     _bookmarkIcon.Visibility = Article.IsBookmarkedArticle ? ViewStates.Visible : ViewStates.Gone;
