@@ -78,10 +78,11 @@ namespace LorleTo.ViewHolders
 
 			// Assumes every bound article has a Channel.
 			_category.Text = Article.Channel.Name;
+			_runningText.Text = Article.ArticleText;
 		}
 
 		/// <summary>
-		/// The excerpt arrives after binding, so it is set from the change event, not in DoBind.
+		/// The excerpt may arrive after binding, so it is also set from the change event.
 		/// </summary>
 		protected override void OnActiveArticlePrpertyChanged(object sender, PropertyChangedEventArgs e)
 		{
