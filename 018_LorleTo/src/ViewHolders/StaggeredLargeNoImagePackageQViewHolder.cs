@@ -110,11 +110,12 @@ namespace LorleTo.ViewHolders
 			DroidViewUtilities.GreyOutViews (_title, _timeStamp, Article.TheItem.IsViewed ? DroidAttributes.SINGLE_UNIT_GREY_OUT_OPACITY_LEVEL : DroidAttributes.SINGLE_UNIT_NORMAL_OPACITY_LEVEL);
 
 			_category.Text = Article.Channel.Name;
+			_runningText.Text = Article.ArticleText;
 		}
 
 		/// <summary>
-		/// Article text arrives later through a property change, so the running text is filled here
-		/// and not in DoBind.
+		/// Article text may arrive later through a property change, so the running text is also
+		/// filled here, not only in DoBind.
 		/// </summary>
 		protected override void OnActiveArticlePrpertyChanged (object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
