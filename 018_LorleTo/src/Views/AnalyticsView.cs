@@ -100,8 +100,9 @@ namespace LorleTo.Views
 			_ok.BorderSize = headerHeight;
 			_ok.BorderColor = borderColor;
 
-			// Runs on every tablet configuration change, so one more Click handler is attached
-			// each time.
+			// Runs on every tablet configuration change, so the Click handler is detached before
+			// being attached again.
+			_checkboxIcon.Click -= CheckboxIconOnClick;
 			_checkboxIcon.Click += CheckboxIconOnClick;
 
 			InitCheckbox();
