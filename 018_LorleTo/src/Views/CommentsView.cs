@@ -157,7 +157,7 @@ namespace LorleTo.Views
 
         private void BindActionBar()
         {
-            if (ViewModel.ApplicationAttributes == null || ViewModel.ApplicationAttributes.Header.Attributes == null)
+            if (ViewModel.ApplicationAttributes == null || ViewModel.ApplicationAttributes.Header == null || ViewModel.ApplicationAttributes.Header.Attributes == null)
                 return;
             var attributes = ViewModel.ApplicationAttributes.Header.Attributes;
             this.ActionBar.SetBackgroundDrawable(attributes.BuildHeaderDrawable());
@@ -230,8 +230,8 @@ namespace LorleTo.Views
                 webComments.LoadUrl(ViewModel.CommentUrl);
                 _commentsWebViewClient.InitialUrl = ViewModel.CommentUrl;
             }
-            // Header is checked here because BindActionBar reads Header.Attributes without
-            // checking Header.
+            // Header is checked here as well as in BindActionBar before Header.Attributes is
+            // read.
             if (propertyChangedEventArgs.PropertyName.Equals("ApplicationAttributes") && ViewModel.ApplicationAttributes.Header != null)
             {
                 BindActionBar();
