@@ -607,9 +607,10 @@ namespace LorleTo.Views
         {
             // When the header shows the logo, either always or on the default channel, an empty
             // channel name is saved so no section title is restored.
-            var isDefaultChannel = ViewModel.ApplicationAttributes.Header.Attributes.DisplayLogoOnHeader == "Always"
+            var isDefaultChannel = ViewModel.ApplicationAttributes != null
+                                   && (ViewModel.ApplicationAttributes.Header.Attributes.DisplayLogoOnHeader == "Always"
                                    || (MenuViewModel.IsSelectedChannelDefault 
-                                       && ViewModel.ApplicationAttributes.Header.Attributes.DisplayLogoOnHeader == "DefaultChannel");
+                                       && ViewModel.ApplicationAttributes.Header.Attributes.DisplayLogoOnHeader == "DefaultChannel"));
 
             if (_sectionName != null)
             {
@@ -764,7 +765,7 @@ namespace LorleTo.Views
         void BreakingNewsTickerClick(object sender, EventArgs e)
         {
             // A tap opens the article currently shown, at index _breakingNewsCounter.
-            if (ViewModel != null && ViewModel.BreakingNewsArticleList != null &&  ViewModel.BreakingNewsArticleList.Count > 0
+            if (ViewModel != null && ViewModel.BreakingNewsArticleList != null &&  ViewModel.BreakingNewsArticleList.Count > _breakingNewsCounter
                 && ViewModel.BreakingNewsArticleList[_breakingNewsCounter] != null)
             {
                 ViewModel.BreakingNewsArticleList[_breakingNewsCounter].ClickCommand.Execute();
@@ -1922,8 +1923,11 @@ namespace LorleTo.Views
 
             settingsBtn.SetImageResource(Resource.Drawable.settings);
             settingsBtn.SetScaleType(ImageView.ScaleType.CenterInside);
-            settingsBtn.SetBackgroundColor(
-                Color.ParseColor(_attributes.ItemBackgroundColor));
+            if (_attributes != null)
+            {
+                settingsBtn.SetBackgroundColor(
+                    Color.ParseColor(_attributes.ItemBackgroundColor));
+            }
             settingsBtn.Click += OnLogoClicked;
 
             var sidebarIcon = FindViewById<ImageView>(Resource.Id.appIcon);
