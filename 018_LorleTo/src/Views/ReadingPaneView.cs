@@ -192,9 +192,9 @@ namespace LorleTo.Views
 
         protected override void OnRestoreInstanceState(Bundle savedInstanceState)
         {
-            // Passing null keeps the base from restoring view hierarchy state, matching the null
-            // given to base.OnCreate; the pager is rebuilt from the view model instead.
-            base.OnRestoreInstanceState(null);
+            // Passing an empty bundle keeps the base from restoring view hierarchy state, matching
+            // the null given to base.OnCreate; the pager is rebuilt from the view model instead.
+            base.OnRestoreInstanceState(new Bundle());
         }
 
 
@@ -257,6 +257,7 @@ namespace LorleTo.Views
                 // Reassigning the adapter makes the pager rebuild its pages against the refreshed
                 // data set.
                 _viewPager.Adapter = _pagerAdapter;
+                _viewPager.SetCurrentItem(ViewModel.InitialArticleIndex, false);
             }
             catch (ArgumentException ex) //ignore _viewPager.SetCurrentItem(index MvxList.Count)
             {
@@ -280,8 +281,8 @@ namespace LorleTo.Views
             {
                 Android.Util.Log.Error("ReadingPaneView", "ViewModel.CurrentArticle is null in InitViewModelStuff");
                 var intent = new Intent(this, typeof(MainCanvasView));
-                Dispose(true);
                 StartActivity(intent);
+                Finish();
                 return;
             }
             // ActiveArticle is static, so it is shared by every instance of this screen and
