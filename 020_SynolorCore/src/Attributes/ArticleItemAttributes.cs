@@ -604,7 +604,7 @@ namespace Synolor.Core.Attributes
             temp.TitleFontAttributes = "17,#ffffff,Bold";
             temp.Timestamp = true;
             temp.TimestampFormat = "Full";
-            temp.TimestampFontAttributes = "12,#a6a6a6a,Regular";
+            temp.TimestampFontAttributes = "12,#a6a6a6,Regular";
             return temp;
         }
 
