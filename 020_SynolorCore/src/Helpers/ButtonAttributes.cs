@@ -25,12 +25,12 @@ namespace Synolor.Core.Helpers
         public string BackgroundColor { get { return _backgroundColor; } }
 
         /// <summary>
-        /// Writes color before background, the reverse of the parsing order, so parsing this output
-        /// swaps the two colours.
+        /// Writes background before color, matching the parsing order, so parsing this output
+        /// keeps the two colours in place.
         /// </summary>
         public override string ToString()
         {
-            return string.Empty + Color + "," + BackgroundColor + "," + Size;
+            return string.Empty + BackgroundColor + "," + Color + "," + Size;
         }
     }
 }
