@@ -8,10 +8,10 @@ namespace Synolor.Core.Helpers
         /// </summary>
         public IconAttributes(string attributes)
         {
-            var strArr = string.IsNullOrEmpty(attributes) ? new[] { "fonts/synolor_rumlbasic_e_v01e.ttf", "28", "d", "#000000" } : attributes.Split(',');
-            strArr = strArr.Length == 3 ? new[] { "fonts/synolor_rumlbasic_e_v01e.ttf", "28", "d", "#000000" } : strArr;
+            var strArr = string.IsNullOrEmpty(attributes) ? new[] { "synolor_rumlbasic_e_v01e", "28", "d", "#000000" } : attributes.Split(',');
+            strArr = strArr.Length == 3 ? new[] { "synolor_rumlbasic_e_v01e", "28", "d", "#000000" } : strArr;
             // The name is lowercased and wrapped as "fonts/<name>.ttf". With the default array the
-            // result is "fonts/fonts/synolor_rumlbasic_e_v01e.ttf.ttf".
+            // result is "fonts/synolor_rumlbasic_e_v01e.ttf".
             Family = "fonts/" + strArr[0].ToLower() + ".ttf";
 
             int intValue;
@@ -29,8 +29,8 @@ namespace Synolor.Core.Helpers
         public string Letter { get; set; }
         public override string ToString()
         {
-            // Substring(5) strips the "fonts/" prefix, but the ".ttf" suffix stays in the output.
-            return string.Empty + Family.Substring(5) + "," + Size + "," + Letter + "," + Color;
+            // Substring(6, Family.Length - 10) strips the "fonts/" prefix and the ".ttf" suffix.
+            return string.Empty + Family.Substring(6, Family.Length - 10) + "," + Size + "," + Letter + "," + Color;
         }
     }
 }
