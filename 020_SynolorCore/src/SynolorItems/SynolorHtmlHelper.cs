@@ -192,9 +192,9 @@ namespace Synolor.Core.SynolorItems
 
         private void ProcessElementNode(HtmlNode currentNode, ISynolorItemContainer itemsContainer)
         {
-            // Any element whose outer HTML mentions this string, including an ancestor of it, is
-            // skipped with its whole subtree.
-            if (currentNode.OuterHtml.Contains("article-photographer"))
+            // Any element with an attribute value that mentions this string is skipped with its
+            // whole subtree.
+            if (currentNode.Attributes.Any(a => a.Value != null && a.Value.Contains("article-photographer")))
                 return;
 
             switch (currentNode.Name)
@@ -228,7 +228,10 @@ namespace Synolor.Core.SynolorItems
                     HandleHref(currentNode, itemsContainer);
                     break;
                 case "img":
-                    this.AddImage(currentNode, itemsContainer);
+                    if (currentNode.Attributes.Contains("src"))
+                        this.AddImage(currentNode, itemsContainer);
+                    else
+                        this.AddObject(currentNode, itemsContainer);
                     break;
                 case "figcaption":
                     this.AddObject(currentNode, itemsContainer);
