@@ -6,10 +6,11 @@ namespace Synolor.Core.Templates
     public class GridGenerator
     {
         /// <summary>
-        /// Static and shared by every caller: CreateBookmarksGrid sets it and every later ARTICLE
-        /// grid from CreateSimpleGrid picks it up, so concurrent callers can see each other's
-        /// attributes.
+        /// Per thread: CreateBookmarksGrid sets it for the duration of its own CreateSimpleGrid
+        /// call and clears it afterwards, so other ARTICLE grids and other threads do not see
+        /// these attributes.
         /// </summary>
+        [System.ThreadStatic]
         private static ArticleItemAttributes _articlesectionAtt; 
 
         public GridGenerator()
@@ -712,10 +713,18 @@ namespace Synolor.Core.Templates
         public static ITemplateItemsLayout CreateBookmarksGrid(int w, int h, bool isPortrait, ArticleItemAttributes att, string color, string type, string tag)
         {
                 // The attributes are stored in the static field before the build because
-                // CreateSimpleGrid reads them from there; they stay set for later calls.
+                // CreateSimpleGrid reads them from there; they are cleared after the build.
                 _articlesectionAtt = att;
         
-            var bookmarksGrid = CreateSimpleGrid(w, h, 1, isPortrait, ItemsTemplateType.ARTICLE, color, type, tag);
+            ITemplateItemsGridLayout bookmarksGrid;
+            try
+            {
+                bookmarksGrid = CreateSimpleGrid(w, h, 1, isPortrait, ItemsTemplateType.ARTICLE, color, type, tag);
+            }
+            finally
+            {
+                _articlesectionAtt = null;
+            }
 
             return bookmarksGrid;
         }
