@@ -87,6 +87,7 @@ namespace Synolor.Core.Templates
         public ITemplateItemsLayout Clone()
         {
             var templ = new GridTemplate(W, H, Sections, Separators);
+            templ.IsPortrait = IsPortrait;
             return templ;
         }
 
@@ -239,7 +240,7 @@ namespace Synolor.Core.Templates
             }
             else
             {
-                if (separators.Any(separator => separator.X <= x && x < separator.X + separator.Length && separator.Y == y))
+                if (separators.Any(separator => !separator.Vertical && separator.X <= x && x < separator.X + separator.Length && separator.Y == y))
                 {
                     return null;
                 }
