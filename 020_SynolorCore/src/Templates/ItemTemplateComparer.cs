@@ -18,9 +18,17 @@ namespace Synolor.Core.Templates
 
         public int GetHashCode(ITemplateItemsLayout obj)
         {
-            // Uses the instance hash, so equal layouts that are different objects mostly hash
-            // differently, and hash-based lookups may not pair them.
-            return obj.GetHashCode();
+            // Combines the sections' hashes in order, so layouts that are equal hash alike.
+            unchecked
+            {
+                int hash = 17;
+                foreach (object section in obj.Sections)
+                {
+                    hash = (hash * 31) + (section == null ? 0 : section.GetHashCode());
+                }
+
+                return hash;
+            }
         }     
     }
 }
