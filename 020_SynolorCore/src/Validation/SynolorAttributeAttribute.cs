@@ -23,13 +23,13 @@ namespace Synolor.Core.Validation
         }
 
         /// <summary>
-        /// The setters store true whatever value is assigned, so null is always accepted.
+        /// Whether a null value passes validation; true unless set otherwise.
         /// </summary>
-        public bool NullAllowed { get { return _nullAllowed; } set { _nullAllowed = true; } }
+        public bool NullAllowed { get { return _nullAllowed; } set { _nullAllowed = value; } }
         /// <summary>
-        /// The setters store true whatever value is assigned, so empty strings are always accepted.
+        /// Whether an empty string passes validation; true unless set otherwise.
         /// </summary>
-        public bool EmptyAllowed { get { return _emptyAllowed; } set { _emptyAllowed = true; } }
+        public bool EmptyAllowed { get { return _emptyAllowed; } set { _emptyAllowed = value; } }
 
         /// <summary>
         /// Null and empty strings pass before any type-specific rule runs, so the rules below only
@@ -377,7 +377,7 @@ namespace Synolor.Core.Validation
                 return false;
             }
 
-            // ValidFontSize throws on text that is not a number rather than returning false.
+            // ValidFontSize returns false on text that is not a number.
             var isSizeNumeric = ValidFontSize(splitString[1]);
 
             if (!isSizeNumeric)
@@ -424,12 +424,19 @@ namespace Synolor.Core.Validation
         }
 
         /// <summary>
-        /// Convert.ToInt32 throws FormatException on strings like "abc", so callers passing split
-        /// text can throw.
+        /// Strings like "abc" that Convert.ToInt32 cannot read fail validation.
         /// </summary>
         private bool ValidFontSize(object value)
         {
-            int typedValue = Convert.ToInt32(value);
+            int typedValue;
+            try
+            {
+                typedValue = Convert.ToInt32(value);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
             return typedValue > 0;
         }
 
