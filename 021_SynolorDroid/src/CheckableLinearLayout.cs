@@ -8,7 +8,7 @@ namespace Synolor.Droid
 	public class CheckableLinearLayout : LinearLayout, ICheckable {
 
 		private static readonly int[] _checkedStateSet = 
-		{ Android.Resource.Attribute.Checked };
+		{ Android.Resource.Attribute.StateChecked };
 		private bool _checked;
 
 		public CheckableLinearLayout (Context context) : base(context) {
