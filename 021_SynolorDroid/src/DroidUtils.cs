@@ -320,10 +320,10 @@ namespace Synolor.Droid
         {
 
 
-            // Both values are taken modulo 2, so they are only ever 0 or 1 (or negative for
-            // negative input), and the Large branch below cannot be reached from this overload.
-            int w = (int)(section.W % 2);
-            int h = (int)(section.H % 2);
+            // Both values are the section's size in cells, so sections more than one cell wide
+            // and tall are reported as Large.
+            int w = (int)(section.W);
+            int h = (int)(section.H);
             if ((w > 1) && (h > 1))
                 return StandardCellType.Large;
             else if (w == h)
