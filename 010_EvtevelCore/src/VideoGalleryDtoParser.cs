@@ -12,8 +12,8 @@ namespace Evtevel.Core
         
         /// <summary>
         /// Scans the text by hand rather than with a JSON library. Each pass reads the first
-        /// matching keys from the current text and then skips past the next "{", so one gallery is
-        /// added per "{" found. An empty or null input gives an empty array.
+        /// matching keys from the current text and then skips past the next "{" after its videos
+        /// list, so one gallery is added per gallery object. An empty or null input gives an empty array.
         /// </summary>
         public static VideoGalleryDto[] Parse(string jsonString)
         {
@@ -38,9 +38,9 @@ namespace Evtevel.Core
               
                 list.Add(galleryDto);
                 
-                // The cursor only moves one brace ahead, so nested objects such as the video
-                // entries also start new passes.
-                int currentPosition = jsonString.IndexOf("{");
+                // The cursor moves to the next brace after the videos list, so the video entries
+                // do not start new passes.
+                int currentPosition = jsonString.IndexOf("{", jsonString.IndexOf("]", jsonString.IndexOf("videos")));
                 if (currentPosition == -1)
                 {
                     jsonString = null;
