@@ -553,7 +553,7 @@ namespace Evtevel.Core.Services
 				Logger.Error("Article is null, event " + eventName);
 				return;
 			}
-			var e = CreateSocialEvent(eventName, network.ToString(),article.TheItem,null,article.Channel.Name);
+			var e = CreateSocialEvent(eventName, network.ToString(),article.TheItem,null,article.Channel != null ? article.Channel.Name : null);
 			AddEvent(e);
 			SendScreenEventIfNeeded(e.Name);
 		}
