@@ -81,6 +81,7 @@ namespace LorleTo.ViewHolders
             // Annotations are rebuilt on every bind because the category and timestamp change with
             // each article.
             BuildAnnotations(activeArticle);
+            _runningText.Text = Article.ArticleText;
         }
 
         protected override void OnActiveArticlePrpertyChanged(object sender, PropertyChangedEventArgs e)
