@@ -51,19 +51,20 @@ namespace Evtevel.Core.Services
         }
 
         /// <summary>
-        /// Not initialised here, so the add and remove calls throw until it is assigned.
+        /// Not initialised here, and null when the bookmarked articles could not be read; add and
+        /// remove do nothing while it is null.
         /// </summary>
         public List<ActiveArticle> BookMarkedArticles { get; set; }
 
         public void AddArticleToBookMarkedArticles(ActiveArticle article)
         {
-            BookMarkedArticles.Add(article);
+            BookMarkedArticles?.Add(article);
         }
 
         public void RemoveArticleFromeBookMarkedArticles(string id)
         {
             // Only the first article with a matching Id is removed.
-            var art = BookMarkedArticles.FirstOrDefault(a => a.TheItem.Id == id);
+            var art = BookMarkedArticles?.FirstOrDefault(a => a.TheItem.Id == id);
             if (art != null)
             {
                 BookMarkedArticles.Remove(art);

@@ -202,7 +202,7 @@ namespace Evtevel.Core.ViewModels
             {
                 // Articles that are no longer in the content store can still be commented on if
                 // they are bookmarked.
-                _article = Services.UserService.BookMarkedArticles.FirstOrDefault(a => a.Id == articleId);
+                _article = Services.UserService.BookMarkedArticles?.FirstOrDefault(a => a.Id == articleId);
             }
         }
 
