@@ -70,8 +70,8 @@ namespace Evtevel.Plugins.Ads.Droid.Proxy.GooglePlay.Admob
                 }
                 else
                 {
-                    // A null value throws here.
-                    extraBundle.PutString(item.Key, item.Value.ToString());
+                    // A null value is stored as a null string extra.
+                    extraBundle.PutString(item.Key, item.Value?.ToString());
                 }
             }
             var extras = new AdMobExtras(extraBundle);

@@ -96,8 +96,8 @@ namespace Evtevel.Plugins.Ads.Droid.Proxy.GooglePlay.Dfp
                 }
                 else
                 {
-                    // A null value throws here, and SetTargetingParams does not catch it.
-                    extraBundle.PutString(item.Key, item.Value.ToString());
+                    // A null value is stored as a null string extra.
+                    extraBundle.PutString(item.Key, item.Value?.ToString());
                 }
             }
             var extras = new AdMobExtras(extraBundle);
