@@ -56,6 +56,8 @@ namespace LorleTo.Activities
                 InitializedEventHandler = (s, e) => RunOnUiThread(() =>
                 {
                     Logger.Error("Running InitializedEventHandler", "OnResume");
+                    App.Current.Initialized -= InitializedEventHandler;
+                    InitializedEventHandler = null;
                     FinishedInitializing();
 
                     if (_progress != null)
@@ -78,7 +80,9 @@ namespace LorleTo.Activities
                 }
 
                 Logger.Debug("MainCanvasViewBase.App is initialized", "OnResume");
-                
+                // Initialization finished while paused: run the pending handler now.
+                if (InitializedEventHandler != null)
+                    InitializedEventHandler(this, EventArgs.Empty);
             }
         }
 
