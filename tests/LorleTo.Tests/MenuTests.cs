@@ -49,6 +49,17 @@ namespace LorleTo.Tests
         }
 
         [Fact]
+        public void TheChannelListFromTheServerHoldsEachEntryOnce()
+        {
+            var text = System.IO.File.ReadAllText(System.IO.Path.Combine(AppFixture.SampleData, "getChannelsNew.json"));
+            var sample = Newtonsoft.Json.Linq.JToken.Parse(text.Replace("{{server}}", "http://127.0.0.1"));
+
+            var parsed = Evtevel.Core.GetChannelsManagementResponseDtoParser.Parse(sample.ToString(Newtonsoft.Json.Formatting.None));
+
+            Assert.Equal(sample["data"].Select(d => (string)d["title"]), parsed.Data.Select(d => d.Title));
+        }
+
+        [Fact]
         public void PullingTheChannelDownReloadsItFromTheServer()
         {
             var file = System.IO.Path.Combine(_app.DataFolder, "Channel_1.json");

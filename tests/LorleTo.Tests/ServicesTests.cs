@@ -124,8 +124,16 @@ namespace LorleTo.Tests
                 var cover = host.Screen();
                 host.Run("click cover_cancel_button");
                 host.WaitUntil(() => Top(host) == "MainCanvasView", Wait);
-                var back = new object[] { cover, canceled, host.Screen() };
+                var back = new object[] { cover, canceled, host.Screen(), 0 };
                 token.Dispose();
+                // The cover is drawn twice (OnCreate, then its task), and one tap on switch user opens one sign-in.
+                OpenRow(host, "Rates stay the same this month");
+                host.WaitUntil(() => Top(host) == "Cover" && host.Screen().Contains("free articles"), Wait);
+                host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
+                host.Run("click cover_switch_user");
+                host.WaitUntil(() => Top(host) == "SignIn", Wait);
+                back[3] = host.Activities.Activities.Count(a => a.GetType().Name == "SignIn");
+                BackToCanvas(host);
                 host.Run("click homeImageView");
                 host.Settle(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(5));
                 ChooseChannel(host, "News");
@@ -137,6 +145,7 @@ namespace LorleTo.Tests
             Assert.Contains("You have read the 4 free articles", (string)result[0]);
             Assert.Equal(1, result[1]);
             Assert.Contains("#sectionName \"Business\"", (string)result[2]);
+            Assert.Equal(1, result[3]);
         }
 
         private static void OpenRow(AndroidHost.AndroidHost host, string title)
