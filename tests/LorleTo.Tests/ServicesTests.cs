@@ -57,7 +57,7 @@ namespace LorleTo.Tests
             }
         }
 
-        // J16 (b): the premium article of the sample opens the subscription screen for an unpaid reader;
+        // The premium article of the sample opens the subscription screen for an unpaid reader;
         // the store answers "not bought", so the article stays closed; back returns to Business.
         [Fact]
         public void PremiumArticleOpensSubscriptionsAndStaysLockedWhenTheStoreSaysNotBought()
@@ -98,7 +98,7 @@ namespace LorleTo.Tests
             Assert.Contains("#sectionName \"Business\"", (string)result[5]);
         }
 
-        // J16 (a): the metered paywall: past the free articles the PressPlus meter shows its cover; cancelling
+        // The metered paywall: past the free articles the PressPlus meter shows its cover; cancelling
         // it tells the paywall service and the reading pane goes back to the canvas.
         [Fact]
         public void ReadingPastTheFreeArticlesShowsTheCoverAndCancelReturnsToTheCanvas()
@@ -167,7 +167,7 @@ namespace LorleTo.Tests
             }
         }
 
-        // J16 (b): the server subscription: purchases offered by the content server, nothing bought.
+        // The server subscription: purchases offered by the content server, nothing bought.
         [Fact]
         public void InAppBillingReadsPurchasesAndNoSubscriptionFromTheServer()
         {
@@ -189,7 +189,7 @@ namespace LorleTo.Tests
             Assert.Contains("lorleto.yearly", (string)result[2]);
         }
 
-        // J17: the ads configuration comes from the server; the ad SDK answers no fill, banners stay
+        // The ads configuration comes from the server; the ad SDK answers no fill, banners stay
         // empty and the canvas goes on showing its articles.
         [Fact]
         public void AdsConfigurationLoadsAndEmptyBannersLeaveTheCanvasWorking()
@@ -211,7 +211,7 @@ namespace LorleTo.Tests
             Assert.Contains("#title", (string)result[4]);
         }
 
-        // J18: registration: from the start, the id GCM hands the app's GCM service reaches the
+        // Registration: from the start, the id GCM hands the app's GCM service reaches the
         // content server's push endpoint.
         [Fact]
         public void PushRegistrationSendsTheHandleToThePushServer()
@@ -236,7 +236,7 @@ namespace LorleTo.Tests
             Assert.Equal(result[2], result[3]);
         }
 
-        // J18: opening: a GCM message shows a notification; its tap brings the app up with the push
+        // Opening: a GCM message shows a notification; its tap brings the app up with the push
         // file's article in the reading pane.
         [Fact]
         public void OpeningAPushOpensItsArticle()
@@ -257,7 +257,7 @@ namespace LorleTo.Tests
             Assert.Contains("/articles/a101.html", screen);
         }
 
-        // J23: after enough engagement the "Content" survey of the sample opens in the in-app
+        // After enough engagement the "Content" survey of the sample opens in the in-app
         // message view's WebView, rendered from its template (once a session: if an earlier step of
         // this session already drew it, its try is counted).
         [Fact]
@@ -305,7 +305,7 @@ namespace LorleTo.Tests
             }
         }
 
-        // J24: the main canvas asks the tooltip service for its tip (how to swipe on a phone); the view
+        // The main canvas asks the tooltip service for its tip (how to swipe on a phone); the view
         // shows it and the reader's tap dismisses it for good.
         [Fact]
         public void MainCanvasShowsItsTooltipUntilTheReaderDismissesIt()
@@ -331,7 +331,7 @@ namespace LorleTo.Tests
             Assert.DoesNotContain("== dialog CustomFullScreenToolTip", (string)result[3]);
         }
 
-        // J25: events logged by the app reach the analytics providers, including the cold-start open
+        // Events logged by the app reach the analytics providers, including the cold-start open
         // event, though the client IP lookup (icanhazip.com) cannot leave the machine.
         [Fact]
         public void EventsReachTheAnalyticsProviders()
@@ -350,7 +350,7 @@ namespace LorleTo.Tests
             Assert.Contains(names, n => n.Contains("Open"));
         }
 
-        // J26: an exception escaping the main loop is published as an UnhandledException system event.
+        // An exception escaping the main loop is published as an UnhandledException system event.
         [Fact]
         public void UnhandledExceptionIsPublishedAsSystemEvent()
         {
