@@ -125,7 +125,7 @@ namespace LorleTo.Tests
                 TapSportsRow(host, 4);
                 host.WaitUntil(() => Top(host) == "OoyalaFullScreenActivity" && started(), Wait);
                 var activity = host.TopActivity;
-                var player = (Com.Jalralor.Android.OoyalaPlayer)activity.GetType()
+                var player = (Com.Ooyala.Android.OoyalaPlayer)activity.GetType()
                     .GetField("player", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(activity);
                 CloseTip(host);
                 host.Run("back");

@@ -17,8 +17,8 @@ using IObserver = Java.Util.IObserver;
 // ooyala
 namespace LorleTo.Activities
 {
-    using Com.Jalralor.Android;
-    using Com.Jalralor.Android.UI;
+    using Com.Ooyala.Android;
+    using Com.Ooyala.Android.UI;
     
     /// <summary>
     /// Orientation and size changes are handled in place, so the activity is not recreated and

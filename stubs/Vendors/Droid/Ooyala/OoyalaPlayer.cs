@@ -27,7 +27,7 @@ namespace Com.Ooyala.Android
         {
             var side = new OoyalaPlayerSide();
             JNIEnv.RegisterJavaSide(PlayerClass, side);
-            JNIEnv.RegisterJavaSide("com/jalralor/android/ui/JalralorPlayerLayoutController", side);
+            JNIEnv.RegisterJavaSide("com/ooyala/android/ui/OoyalaPlayerLayoutController", side);
         }
 
         public override bool Call(IntPtr self, string method, JValue[] args, out object result)

@@ -1,0 +1,28 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Ooyala.Android.Item {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ooyala.android.item']/class[@name='AdSpot']"
+	[global::Android.Runtime.Register ("com/ooyala/android/item/AdSpot", DoNotGenerateAcw=true)]
+	public class AdSpot : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ooyala/android/item/AdSpot", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (AdSpot); }
+		}
+
+		protected AdSpot (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+	}
+}
