@@ -1,4 +1,4 @@
-// Stand-in for the Ooyala player SDK's Java side (com.ooyala.android: the player, and the layout controller that hands it out), which the 007 binding calls: plain stand-in, no video is fetched or shown; the player takes an embed code, plays, pauses and seeks on a clock of its own, and tells its observers as the SDK does.
+// Stand-in for the Ooyala player SDK's Java side (com.ooyala.android: the player, and the layout controller that hands it out), which the Com.Ooyala.Android binding calls: plain stand-in, no video is fetched or shown; the player takes an embed code, plays, pauses and seeks on a clock of its own, and tells its observers as the SDK does.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

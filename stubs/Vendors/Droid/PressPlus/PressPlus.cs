@@ -1,4 +1,4 @@
-// Stand-in for the PressPlus paywall SDK's Java side (com.ixdevia.android: the meter, its borders and products), which the 008 binding calls: plain stand-in, no paywall, payment or sign-in service behind it. It counts reads against a free allowance of its own and shows the app's lightbox (Cover) past it; sign-in, sign-up and every purchase are refused, so nothing is ever paid.
+// Stand-in for the PressPlus paywall SDK's Java side (com.ixdevia.android: the meter, its borders and products), which the Com.Ixdevia.Android binding calls: plain stand-in, no paywall, payment or sign-in service behind it. It counts reads against a free allowance of its own and shows the app's lightbox (Cover) past it; sign-in, sign-up and every purchase are refused, so nothing is ever paid.
 using System;
 using System.Collections.Generic;
 using System.Linq;
