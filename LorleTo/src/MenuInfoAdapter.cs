@@ -142,19 +142,13 @@ namespace LorleTo
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var item = GetRawItem(position);
-            View bindableView = null;
             // A row is inflated and bound for every position. A recycled view is not reused, as its
             // holder keeps the item and row type it was first made for.
-            if (bindableView == null)
-            {
-                // Settings rows get their own layouts and holders. Every other raw item, such as a
-                // header string, is drawn as a section header.
-                if (item is ActiveSettingsMenuItem)
-                    return GetSettingsView(null, bindableView, item);
-                return GetSectionView(null, bindableView, item);
-                
-            }
-            return convertView;
+            // Settings rows get their own layouts and holders. Every other raw item, such as a
+            // header string, is drawn as a section header.
+            if (item is ActiveSettingsMenuItem)
+                return GetSettingsView(null, null, item);
+            return GetSectionView(null, null, item);
         }
 
 		View GetSectionView(View convertView, View bindableview, object item) {

@@ -322,8 +322,8 @@ namespace Synolor.Droid
 
             // Both values are the section's size in cells, so sections more than one cell wide
             // and tall are reported as Large.
-            int w = (int)(section.W);
-            int h = (int)(section.H);
+            int w = section.W;
+            int h = section.H;
             if ((w > 1) && (h > 1))
                 return StandardCellType.Large;
             else if (w == h)
