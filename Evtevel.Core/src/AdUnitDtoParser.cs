@@ -12,13 +12,20 @@ namespace Evtevel.Core
         }
         
         /// <summary>
-        /// Adds one ad unit for each "{" in the text. The nested DemandManager objects also contain
-        /// "{", so they add extra passes that read the keys of the next unit. Keys that differ only
-        /// by a prefix can match the wrong field.
+        /// Adds one ad unit for each unit object in the array text. Each pass reads the first
+        /// matching keys in the remaining text, then moves past the unit's DemandManager array to
+        /// the next unit's "{", so the nested demand manager objects start no passes of their own.
         /// </summary>
         public static List<AdUnitDto> Parse(string jsonString)
         {
             List<AdUnitDto> result = new List<AdUnitDto>();
+            
+            // Starts just inside the first "{" so the first unit is read once.
+            if (!string.IsNullOrEmpty(jsonString))
+            {
+                int firstPosition = jsonString.IndexOf("{");
+                jsonString = firstPosition == -1 ? null : jsonString.Substring(firstPosition + 1);
+            }
             
             while (!string.IsNullOrEmpty(jsonString))
             {
@@ -55,7 +62,8 @@ namespace Evtevel.Core
                 
                 result.Add(adUnitDto);
                 
-                int currentPosition = jsonString.IndexOf("{");
+                int demandManagerPosition = jsonString.IndexOf("DemandManager");
+                int currentPosition = jsonString.IndexOf("{", demandManagerPosition == -1 ? 0 : jsonString.IndexOf("]", demandManagerPosition) + 1);
                 if (currentPosition == -1)
                 {
                     jsonString = null;
@@ -72,9 +80,14 @@ namespace Evtevel.Core
         static void UpdateDemandManagerAttributes(string jsonString, AdUnitDto result)
         {        
             // The 13 is the length of "DemandManager", so the slice starts right after the key. If
-            // the key is missing, IndexOf returns -1 and the slice starts at index 12.
-            int tagPosition = jsonString.IndexOf("DemandManager") + 13;
-            string tempValue = jsonString.Substring(tagPosition);
+            // the key is missing, the unit has no demand managers.
+            int tagPosition = jsonString.IndexOf("DemandManager");
+            if (tagPosition == -1)
+            {
+                result.DemandManager = new List<DemandManagerAttributesDto>();
+                return;
+            }
+            string tempValue = jsonString.Substring(tagPosition + 13);
             // The slice runs to the first "]" after the key, which closes the DemandManager array.
             // If there is no "]", lastPosition is 0 and the slice is empty, which gives an empty
             // list.

@@ -539,10 +539,9 @@ namespace Evtevel.Plugin
                 // before any request is sent.
                 var tmpUrl = new Uri(url);
                 var response = await httpClient.GetAsync(tmpUrl).ConfigureAwait(false);
-                // Throws NullReferenceException when the reply carries no Location header. That
-                // happens when the handler follows the redirect itself or the URL does not
-                // redirect at all.
-                locationHeader = response.Headers.Location.ToString();
+                // Without a Location header (the handler followed the redirect itself, or the URL
+                // does not redirect at all) the real URL is the one the final request went to.
+                locationHeader = (response.Headers.Location ?? response.RequestMessage.RequestUri).ToString();
             }
 
             return locationHeader;

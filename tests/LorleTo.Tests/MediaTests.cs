@@ -188,12 +188,26 @@ namespace LorleTo.Tests
                 host.Run("click webProgressContainer");
                 host.WaitUntil(() => Top(host) == "WidgetView", Wait);
                 var web = (WebView)host.FindView("widgetWebView");
-                return row + "|" + TextOf(host, "menuSectionView") + "|" + web.Url;
+                // The page asks for the location: the widget's own origin gets it, another origin does not.
+                var answers = new GeolocationAnswers();
+                web.WebChromeClient.OnGeolocationPermissionsShowPrompt("http://weather.example/", answers);
+                web.WebChromeClient.OnGeolocationPermissionsShowPrompt("http://elsewhere.example/", answers);
+                return row + "|" + TextOf(host, "menuSectionView") + "|" + web.Url + "|" + string.Join(",", answers.Allowed);
             });
             HomeWithMenuClosed();
 
             Assert.Equal("http://weather.example/Widgets/SidebarWeather.html?BgColor=262626&Color=ffffff|Weather|"
-                + "http://weather.example/Widgets/MobileMainWeather.html", result);
+                + "http://weather.example/Widgets/MobileMainWeather.html|True,False", result);
+        }
+
+        private sealed class GeolocationAnswers : Java.Lang.Object, GeolocationPermissions.ICallback
+        {
+            public readonly System.Collections.Generic.List<bool> Allowed = new System.Collections.Generic.List<bool>();
+
+            public void Invoke(string origin, bool allow, bool retain)
+            {
+                Allowed.Add(allow);
+            }
         }
 
         [Fact]

@@ -82,6 +82,39 @@ namespace LorleTo.Tests
         }
 
         [Fact]
+        public void LosingTheConnectionInTheReadingPaneIsReportedUntilItComesBack()
+        {
+            _app.Home();
+            try
+            {
+                var changes = _app.OnMain(host =>
+                {
+                    OpenArticle(host, 0);
+                    var pane = ReadingPane(host);
+                    var seen = new System.Collections.Generic.List<bool>();
+                    pane.PropertyChanged += (sender, e) =>
+                    {
+                        if (e.PropertyName == "HasConnectivityProblems")
+                        {
+                            seen.Add(pane.HasConnectivityProblems);
+                        }
+                    };
+                    host.Run("network off");
+                    host.WaitUntil(() => seen.Count == 1, Timeout);
+                    host.Run("network on");
+                    host.WaitUntil(() => seen.Count == 2, Timeout);
+                    return seen;
+                });
+                Assert.Equal(new[] { true, false }, changes);
+            }
+            finally
+            {
+                _app.OnMain(host => host.Run("network on"));
+                _app.Home();
+            }
+        }
+
+        [Fact]
         public void BookmarkingAnArticleShowsItInTheBookmarksChannelAndRemovingTakesItOut()
         {
             _app.Home();

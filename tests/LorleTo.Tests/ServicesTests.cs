@@ -143,6 +143,9 @@ namespace LorleTo.Tests
             _app.Home();
 
             Assert.Contains("You have read the 4 free articles", (string)result[0]);
+            // The sign-in title goes to the cover's header; the cancel button keeps its label.
+            Assert.Contains("#header_text \"Sign in\"", (string)result[0]);
+            Assert.Contains("#cover_cancel_button \"Cancel\"", (string)result[0]);
             Assert.Equal(1, result[1]);
             Assert.Contains("#sectionName \"Business\"", (string)result[2]);
             Assert.Equal(1, result[3]);

@@ -129,8 +129,8 @@ namespace Evtevel.Core.Services
 		/// </summary>
 		public async Task<bool> Init()
 		{
-			// The first assignment finds _adsConfiguration null, so HandleOpenAppCold runs here
-			// against an empty default configuration. Later assignments do not repeat it.
+			// HandleOpenAppCold runs on each assignment until the configuration holds ad units,
+			// so it requests with the stored or remote units, not only the empty default.
 			AdsConfiguration = LoadDefaultAdsConfigurations();
 
 			AdsConfiguration = LoadLocalAdsConfigurations() ?? AdsConfiguration;
@@ -207,7 +207,9 @@ namespace Evtevel.Core.Services
 			private set
 			{
 				//Set loading to false in case the configuration is taken from a local DB.
-				if (_adsConfiguration == null)
+				// The empty default that Init sets first holds no units, so the cold open runs on
+				// the first configuration that has some.
+				if (_adsConfiguration == null || _adsConfiguration.AdUnitObjects.Count == 0)
 				{
 					_adsConfiguration = value;
 					HandleOpenAppCold();

@@ -145,8 +145,12 @@ namespace Evtevel.Core.Services
 			    }
 			    using (_profiler.Profile(Logger, null, "Init"))
 			    {
-			        // Init local saved events container
-			        InitLocalEventsContainer();
+			        // Init local saved events container, unless an event logged before Init already
+			        // did; its events are kept for the replay below.
+			        if (_eventsContainer == null)
+			        {
+			            InitLocalEventsContainer();
+			        }
 
 			        // Analytics services 
 			        if (!InitTrackService())

@@ -42,6 +42,22 @@ namespace Evtevel.Core.Services
             public int total_count { get; set; }
         }
 
+        /// <summary>
+        /// Resolves the type names of a channel payload only within the content model's assembly,
+        /// so a payload cannot name any other type.
+        /// </summary>
+        private class ContentTypesBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (assemblyName != typeof(Channel).Assembly.GetName().Name)
+                {
+                    throw new JsonSerializationException("Type not allowed in content: " + typeName + ", " + assemblyName);
+                }
+                return base.BindToType(assemblyName, typeName);
+            }
+        }
+
         #endregion
 
         #region Properties
@@ -351,7 +367,8 @@ namespace Evtevel.Core.Services
                 //Optimized
                 JsonSerializerSettings ser = new JsonSerializerSettings
                 {
-                    TypeNameHandling = TypeNameHandling.Auto
+                    TypeNameHandling = TypeNameHandling.Auto,
+                    SerializationBinder = new ContentTypesBinder()
                 };
 
                 var result = await _restService.GetAsync(
@@ -376,7 +393,8 @@ namespace Evtevel.Core.Services
                 //Optimized
                 JsonSerializerSettings ser = new JsonSerializerSettings
                     {
-                        TypeNameHandling = TypeNameHandling.Auto
+                        TypeNameHandling = TypeNameHandling.Auto,
+                        SerializationBinder = new ContentTypesBinder()
                     };
 
                 var result = await _restService.GetAsync(

@@ -24,7 +24,7 @@ namespace Evtevel.Core.Services
 {
     /// <summary>
     /// Holds the widget setup keyed by unit id and turns each unit's script into HTML placed inside
-    /// article pages. Nothing is applied until Init has loaded the setup at least once.
+    /// article pages. Nothing is applied until the setup has been loaded at least once.
     /// </summary>
     public class SyndicationService : ISyndicationService
     {
@@ -71,13 +71,13 @@ namespace Evtevel.Core.Services
         public async Task<bool> Init()
         {
 			IStopWatcher stopWatch = _profiler.StartLogic("[SYNDICATION] Init Profiler", false);
-			// Local units are loaded only when the server check reports a change and the remote
-			// load succeeds. A false result leaves IsInit false, so every Apply method returns its
-			// input unchanged.
+			// When the server check fails, the stored units are used. Without remote or stored
+			// units IsInit stays false until a later check loads them, so every Apply method
+			// returns its input unchanged until then.
 			bool isLoaded = await CheckSyndication().ConfigureAwait(false);
-            if (isLoaded)
+            LoadLocalSyndicationUnits();
+            if (isLoaded || SyndicationUnits != null)
             {
-                LoadLocalSyndicationUnits();
                 IsInit = true;
             }
 
@@ -583,6 +583,7 @@ namespace Evtevel.Core.Services
                         if (await LoadRemoteSyndicationConfigurations().ConfigureAwait(false))
                         {
                             _lastSyndicationManagementMessageId = csUnits.TimeChanged;
+                            IsInit = true;
                             return true;
                         }
                     }

@@ -1763,10 +1763,10 @@ namespace Evtevel.Core.ViewModels
         {
             get
             {
-                // This throws when the breaking news channel is not in the menu; the view must
-                // bind it only while HasBreakingNewsChannel is true.
+                // Without the breaking news channel in the menu, nothing is tracked and the command
+                // does nothing.
                 return new MvxTrackingCommand(EventNames.ChannelChosen, BreakingNewsChannel != null ? BreakingNewsChannel.TheItem : null,
-                new ChannelChosenEventArgs(null, BreakingNewsChannel.Id, BreakingNewsChannel.Name, true), ChooseBreakingNewsChannel);
+                BreakingNewsChannel != null ? new ChannelChosenEventArgs(null, BreakingNewsChannel.Id, BreakingNewsChannel.Name, true) : null, ChooseBreakingNewsChannel);
             }
         }
 

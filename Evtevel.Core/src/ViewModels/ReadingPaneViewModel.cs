@@ -873,10 +873,10 @@ namespace Evtevel.Core.ViewModels
                 }
                 else
                 {
-                    // This reads the current article's channel name without a null check, unlike
-                    // GoBackCommand.
+                    // Without a current article or its channel, the browser gets no section name,
+                    // as in GoBackCommand.
                     ShowViewModel<BrowserViewModel>(
-                        new { url = uri, senderEvent = EventNames.BrowserOpened, currentSection = _currentArticle.Channel.Name });
+                        new { url = uri, senderEvent = EventNames.BrowserOpened, currentSection = _currentArticle != null && _currentArticle.Channel != null ? _currentArticle.Channel.Name : string.Empty });
                 }
             }
         }
@@ -1000,10 +1000,10 @@ namespace Evtevel.Core.ViewModels
                 {
                     _hasConnectivityProblems = value;
                     CheckServices();
+                    RaisePropertyChanged(() => HasConnectivityProblems);
                 }
-                // When connectivity comes back, the block above has already stored false, so this
-                // comparison sees no change and no property change is raised for that transition.
-                // Only the false-to-true change is raised here.
+                // When connectivity comes back, the block above has already stored and raised the
+                // change, so only the false-to-true change is raised here.
                 if (value != _hasConnectivityProblems)
                 {
                     _hasConnectivityProblems = value;

@@ -52,8 +52,8 @@ namespace Evtevel.Plugins.Ads.Proxy
                 Drawable.SetCallback(null);
                 SetImageDrawable(null);
             }
-            // The Link field is loaded as the image, not Icon.
-            ImageHelper.ImageUrl = _banner.Link;
+            // The Icon field is the banner's image; Link is where a click leads.
+            ImageHelper.ImageUrl = _banner.Icon;
         }
 
         protected virtual async void ImageHelperOnImageChanged(object sender, MvxValueEventArgs<byte[]> mvxValueEventArgs)

@@ -97,7 +97,7 @@ namespace LorleTo.Adapters
 
         public void DoBind(ActiveGallery activeArticle)
         {
-            var titleText = _galleryTitle.Text;
+            var titleText = activeArticle.TheItem.Info.Title;
 
             // Strips seven characters from the start whenever "photos:" appears anywhere, ignoring
             // case; "Photos: Rome" becomes "Rome".

@@ -94,7 +94,7 @@ namespace LorleTo.Adapters
 
         public void DoBind(ActiveVideo activeVideo)
         {
-            var titleText = _videoTitle.Text;
+            var titleText = activeVideo.TheItem.Info.Title;
 
             // Same prefix strip as galleries: removes the first seven characters when "photos:"
             // occurs anywhere, ignoring case.

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
@@ -6,14 +8,27 @@ namespace LorleTo.Adapters
 {
     public class WeatherGeoChromeClient : WebChromeClient
     {
-        public WeatherGeoChromeClient()
+        private readonly string[] _widgetUrls;
+
+        /// <summary>
+        /// The location is granted only to the origins of the widget's own pages.
+        /// </summary>
+        public WeatherGeoChromeClient(params string[] widgetUrls)
             : base()
         {
+            _widgetUrls = widgetUrls;
         }
 
         public override void OnGeolocationPermissionsShowPrompt(string origin, GeolocationPermissions.ICallback callback)
         {
-            callback.Invoke(origin, true, false);
+            callback.Invoke(origin, _widgetUrls.Any(url => IsSameOrigin(url, origin)), false);
+        }
+
+        private static bool IsSameOrigin(string url, string origin)
+        {
+            Uri urlUri, originUri;
+            return Uri.TryCreate(url, UriKind.Absolute, out urlUri) && Uri.TryCreate(origin, UriKind.Absolute, out originUri)
+                && urlUri.GetLeftPart(UriPartial.Authority) == originUri.GetLeftPart(UriPartial.Authority);
         }
     }
 

@@ -38,7 +38,7 @@ namespace LorleTo.Adapters
             _webView = view.FindViewById<WebView>(Resource.Id.webProgress);
             SideBarAttributes sidebarAttrs = viewModel.ApplicationAttributes.SideBar.Attributes;
 
-            var client = new WeatherGeoChromeClient();
+            var client = new WeatherGeoChromeClient(widget.TheItem.Icon);
 
             // Software layering is applied from Honeycomb up, where SetLayerType exists.
             if ((int)Android.OS.Build.VERSION.SdkInt >= (int)BuildVersionCodes.Honeycomb)

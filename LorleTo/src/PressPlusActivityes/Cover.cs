@@ -110,7 +110,7 @@ namespace LorleTo.PressPlusActivityes
 		{
 			// Each redraw replaces the Click handler on the switch-user view, so repeated
 			// sign-outs keep a single handler.
-			var titleView = FindViewById<TextView>(Resource.Id.cover_cancel_button);
+			var titleView = FindViewById<TextView>(Resource.Id.header_text);
 			titleView.Text = GetString (Resource.String.signin_title);
 
 			string userHTML = string.Empty;

@@ -78,7 +78,7 @@ namespace LorleTo.Views
             if (!widget.IsGeolocation) {
                 _webView.SetWebChromeClient(new Android.Webkit.WebChromeClient());
             } else {
-                _webView.SetWebChromeClient(new WeatherGeoChromeClient());
+                _webView.SetWebChromeClient(new WeatherGeoChromeClient(widget.TabletLink, widget.PhoneLink));
                
                 _webView.Settings.SetAppCacheEnabled(true);
                 _webView.Settings.DatabaseEnabled = true;
